@@ -1,0 +1,35 @@
+namespace RENVAREN.ImportExport.MultiSpeak {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.multispeak.org/Version_3.0", IsNullable=false)]
+    public partial class payableItemList {
+        
+        private payableItem[] payableItemField;
+        
+        private allowableTransactionTypes allowableTransactionTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute("payableItem")]
+        public payableItem[] payableItem {
+            get {
+                return this.payableItemField;
+            }
+            set {
+                this.payableItemField = value;
+            }
+        }
+        
+        public allowableTransactionTypes allowableTransactionTypes {
+            get {
+                return this.allowableTransactionTypesField;
+            }
+            set {
+                this.allowableTransactionTypesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RENVAREN.ImportExport.MultiSpeak {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.multispeak.org/Version_3.0")]
+    [System.Xml.Serialization.XmlRootAttribute("timeZone", Namespace="http://www.multispeak.org/Version_3.0", IsNullable=false)]
+    public partial class timeZone1 : timeZone {
+    }
+}

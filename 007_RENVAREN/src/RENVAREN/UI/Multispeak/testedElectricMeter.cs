@@ -1,0 +1,26 @@
+using System.Xml.Serialization;
+
+namespace RENVAREN.UI.Multispeak
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.multispeak.org/Version_3.0", IsNullable=false)]
+	public partial class testedElectricMeter : receivedElectricMeter {
+		
+		private meterTestList meterTestListField;
+		
+		/// <remarks/>
+		public meterTestList meterTestList {
+			get {
+				return this.meterTestListField;
+			}
+			set {
+				this.meterTestListField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Data;
+
+
+namespace VellaNia_Host.Controls.DESS_Reports.Generic
+{
+    /// <summary>
+    /// Shows a CurrentWithAngle as text, one way only.
+    /// </summary>
+    class CurrentAndAngleConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            RENVAREN.User.BaseReport.CurrentWithAngle val = value as RENVAREN.User.BaseReport.CurrentWithAngle;
+            // Null or any other type shows as an empty cell rather than failing.
+            if (val == null)
+                return "";
+
+            return val.ToString();
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
