@@ -24,9 +24,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSendSystemModelGISUpdateAlertEmailCompleted(object state) {
-            if ((this.SendSystemModelGISUpdateAlertEmailCompleted != null)) {
+            if ((this.bw != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.SendSystemModelGISUpdateAlertEmailCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bw(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -74,9 +74,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetReferenceBindingsCompleted(object state) {
-            if ((this.GetReferenceBindingsCompleted != null)) {
+            if ((this.bx != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetReferenceBindingsCompleted(this, new GetReferenceBindingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bx(this, new GetReferenceBindingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSaveReferenceBindingsCompleted(object state) {
-            if ((this.SaveReferenceBindingsCompleted != null)) {
+            if ((this.bz != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveReferenceBindingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bz(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -175,9 +175,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnDeleteReferenceBindingsCompleted(object state) {
-            if ((this.DeleteReferenceBindingsCompleted != null)) {
+            if ((this.ca != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteReferenceBindingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ca(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -226,9 +226,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnDeleteSystemModelVoltageLayerBindingCompleted(object state) {
-            if ((this.DeleteSystemModelVoltageLayerBindingCompleted != null)) {
+            if ((this.cb != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteSystemModelVoltageLayerBindingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.cb(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSaveSystemModelVoltageLayerBindingCompleted(object state) {
-            if ((this.SaveSystemModelVoltageLayerBindingCompleted != null)) {
+            if ((this.cc != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveSystemModelVoltageLayerBindingCompleted(this, new SaveSystemModelVoltageLayerBindingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cc(this, new SaveSystemModelVoltageLayerBindingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -328,9 +328,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnClearSystemModelUpdatesCompleted(object state) {
-            if ((this.ClearSystemModelUpdatesCompleted != null)) {
+            if ((this.cd != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ClearSystemModelUpdatesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.cd(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -378,9 +378,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetTransformerImportTermsCompleted(object state) {
-            if ((this.GetTransformerImportTermsCompleted != null)) {
+            if ((this.ce != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetTransformerImportTermsCompleted(this, new GetTransformerImportTermsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ce(this, new GetTransformerImportTermsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -428,9 +428,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetPendingSystemLineUpdatesCompleted(object state) {
-            if ((this.GetPendingSystemLineUpdatesCompleted != null)) {
+            if ((this.cf != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetPendingSystemLineUpdatesCompleted(this, new GetPendingSystemLineUpdatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cf(this, new GetPendingSystemLineUpdatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -1,11 +1,9 @@
 namespace VellaNia.Exposer.VellaniaServRef {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain {
         private void OnGetAssetUpdatesForReportCompleted(object state) {
-            if ((this.GetAssetUpdatesForReportCompleted != null)) {
+            if ((this.cg != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAssetUpdatesForReportCompleted(this, new GetAssetUpdatesForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cg(this, new GetAssetUpdatesForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -58,9 +56,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetAssetImportErrorsForReportCompleted(object state) {
-            if ((this.GetAssetImportErrorsForReportCompleted != null)) {
+            if ((this.ch != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAssetImportErrorsForReportCompleted(this, new GetAssetImportErrorsForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ch(this, new GetAssetImportErrorsForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -114,9 +112,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetSystemLoadDateFromFormDataCompleted(object state) {
-            if ((this.GetSystemLoadDateFromFormDataCompleted != null)) {
+            if ((this.ci != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSystemLoadDateFromFormDataCompleted(this, new GetSystemLoadDateFromFormDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ci(this, new GetSystemLoadDateFromFormDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -169,9 +167,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetBoundaryMeterReadingsCompleted(object state) {
-            if ((this.GetBoundaryMeterReadingsCompleted != null)) {
+            if ((this.cj != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetBoundaryMeterReadingsCompleted(this, new GetBoundaryMeterReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cj(this, new GetBoundaryMeterReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -222,9 +220,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetLineMonitorReadingsCompleted(object state) {
-            if ((this.GetLineMonitorReadingsCompleted != null)) {
+            if ((this.ck != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetLineMonitorReadingsCompleted(this, new GetLineMonitorReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ck(this, new GetLineMonitorReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -275,9 +273,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetTransformerLoadReadingsCompleted(object state) {
-            if ((this.GetTransformerLoadReadingsCompleted != null)) {
+            if ((this.cl != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetTransformerLoadReadingsCompleted(this, new GetTransformerLoadReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cl(this, new GetTransformerLoadReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -326,9 +324,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetMaxTXLoadDateCompleted(object state) {
-            if ((this.GetMaxTXLoadDateCompleted != null)) {
+            if ((this.cm != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetMaxTXLoadDateCompleted(this, new GetMaxTXLoadDateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cm(this, new GetMaxTXLoadDateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -376,9 +374,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetProposedOutageMetersCompleted(object state) {
-            if ((this.GetProposedOutageMetersCompleted != null)) {
+            if ((this.cn != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetProposedOutageMetersCompleted(this, new GetProposedOutageMetersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cn(this, new GetProposedOutageMetersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -426,9 +424,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetMetersRestoredPendingConfirmationCompleted(object state) {
-            if ((this.GetMetersRestoredPendingConfirmationCompleted != null)) {
+            if ((this.co != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetMetersRestoredPendingConfirmationCompleted(this, new GetMetersRestoredPendingConfirmationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.co(this, new GetMetersRestoredPendingConfirmationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -476,9 +474,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetActiveEblastEmailListsCompleted(object state) {
-            if ((this.GetActiveEblastEmailListsCompleted != null)) {
+            if ((this.cp != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetActiveEblastEmailListsCompleted(this, new GetActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cp(this, new GetActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

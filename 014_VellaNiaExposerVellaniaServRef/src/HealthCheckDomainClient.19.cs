@@ -1,7 +1,5 @@
 namespace VellaNia.Exposer.VellaniaServRef {
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
 public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain {
     
     public void GetLRIDMeterMappingsAsync(User usr, object userState) {

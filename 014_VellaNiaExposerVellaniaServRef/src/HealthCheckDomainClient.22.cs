@@ -1,7 +1,5 @@
 namespace VellaNia.Exposer.VellaniaServRef {
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain {
         
         public void SetDefaultDashboardSettingsAsync(User usr, DashLayout layout, object userState) {

@@ -3,8 +3,6 @@
 namespace VellaNia.Exposer.VellaniaServRef {
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain>, VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain {
         
         public System.Collections.Generic.List<VellaNia.Exposer.VellaniaServRef.SystemModelVersion> GetAllSystemModelVersionsInfo(VellaNia.Exposer.VellaniaServRef.User usr) {

@@ -2,8 +2,6 @@ namespace VellaNia.Exposer.VellaniaServRef {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain>, VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain {
 
         public void GetReclosureAverageReadingsAsync(VellaNia.Exposer.VellaniaServRef.User usr, System.DateTime startDate, System.DateTime endDate, object userState) {

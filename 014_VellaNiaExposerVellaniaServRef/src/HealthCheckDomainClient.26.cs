@@ -1,7 +1,5 @@
 namespace VellaNia.Exposer.VellaniaServRef
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain
     {
         public void GetMapLinesByGeoboundsAsync(double left, double top, double right, double bottom, bool primary, User usr, object userState)

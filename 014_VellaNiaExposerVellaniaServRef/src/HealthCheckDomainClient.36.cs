@@ -1,8 +1,6 @@
 namespace VellaNia.Exposer.VellaniaServRef {
     using System;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain {
 
         public void RunOutageDetectionAsync(User usr, string meterNumber, System.DateTime outage_ts, object userState) {

@@ -1,6 +1,4 @@
 namespace VellaNia.Exposer.VellaniaServRef {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain>, VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain {
         
         public void UserAlertSubscribeAsync(int alertID, double threshold, int hours, int count, VellaNia.Exposer.VellaniaServRef.User usr, object userState) {

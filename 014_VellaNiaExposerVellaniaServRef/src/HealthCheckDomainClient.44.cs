@@ -3,8 +3,6 @@
 namespace VellaNia.Exposer.VellaniaServRef {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain>, VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain {
         public void GetMetersOutsideVoltageThresholdAsync(System.DateTime startDate, System.DateTime endDate, VellaNia.Exposer.VellaniaServRef.User usr, object userState) {
             if ((this.onBeginGetMetersOutsideVoltageThresholdDelegate == null)) {

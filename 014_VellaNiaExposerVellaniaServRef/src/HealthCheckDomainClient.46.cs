@@ -348,9 +348,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnGetBMLoadMinMaxAvgCompleted(object state) {
-			if ((this.GetBMLoadMinMaxAvgCompleted != null)) {
+			if ((this.ni != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.GetBMLoadMinMaxAvgCompleted(this, new GetBMLoadMinMaxAvgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.ni(this, new GetBMLoadMinMaxAvgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -412,9 +412,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnIsValidUserCompleted(object state) {
-			if ((this.IsValidUserCompleted != null)) {
+			if ((this.nj != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.IsValidUserCompleted(this, new IsValidUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.nj(this, new IsValidUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -476,9 +476,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnGetWindowsAppStartupDataCompleted(object state) {
-			if ((this.GetWindowsAppStartupDataCompleted != null)) {
+			if ((this.nk != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.GetWindowsAppStartupDataCompleted(this, new GetWindowsAppStartupDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.nk(this, new GetWindowsAppStartupDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -537,9 +537,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnIsTokenValidCompleted(object state) {
-			if ((this.IsTokenValidCompleted != null)) {
+			if ((this.nl != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.IsTokenValidCompleted(this, new IsTokenValidCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.nl(this, new IsTokenValidCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		

@@ -2,8 +2,6 @@ namespace VellaNia.Exposer.VellaniaServRef {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain>, VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain {
         private BeginOperationDelegate onBeginSendSystemModelGISUpdateAlertEmailDelegate;
         
@@ -1889,632 +1887,632 @@ namespace VellaNia.Exposer.VellaniaServRef {
         
         private System.Threading.SendOrPostCallback onRestoreOutageByAreaCompletedDelegate;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SendSystemModelGISUpdateAlertEmailCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bw;
         
-        private System.EventHandler<GetReferenceBindingsCompletedEventArgs> GetReferenceBindingsCompleted;
+        private System.EventHandler<GetReferenceBindingsCompletedEventArgs> bx;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveReferenceBindingsCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bz;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteReferenceBindingsCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ca;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteSystemModelVoltageLayerBindingCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cb;
         
-        private System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs> SaveSystemModelVoltageLayerBindingCompleted;
+        private System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs> cc;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ClearSystemModelUpdatesCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cd;
         
-        private System.EventHandler<GetTransformerImportTermsCompletedEventArgs> GetTransformerImportTermsCompleted;
+        private System.EventHandler<GetTransformerImportTermsCompletedEventArgs> ce;
         
-        private System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs> GetPendingSystemLineUpdatesCompleted;
+        private System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs> cf;
         
-        private System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs> GetAssetUpdatesForReportCompleted;
+        private System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs> cg;
         
-        private System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs> GetAssetImportErrorsForReportCompleted;
+        private System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs> ch;
         
-        private System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs> GetSystemLoadDateFromFormDataCompleted;
+        private System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs> ci;
         
-        private System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs> GetBoundaryMeterReadingsCompleted;
+        private System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs> cj;
         
-        private System.EventHandler<GetLineMonitorReadingsCompletedEventArgs> GetLineMonitorReadingsCompleted;
+        private System.EventHandler<GetLineMonitorReadingsCompletedEventArgs> ck;
         
-        private System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs> GetTransformerLoadReadingsCompleted;
+        private System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs> cl;
         
-        private System.EventHandler<GetMaxTXLoadDateCompletedEventArgs> GetMaxTXLoadDateCompleted;
+        private System.EventHandler<GetMaxTXLoadDateCompletedEventArgs> cm;
         
-        private System.EventHandler<GetProposedOutageMetersCompletedEventArgs> GetProposedOutageMetersCompleted;
+        private System.EventHandler<GetProposedOutageMetersCompletedEventArgs> cn;
         
-        private System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs> GetMetersRestoredPendingConfirmationCompleted;
+        private System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs> co;
         
-        private System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs> GetActiveEblastEmailListsCompleted;
+        private System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs> cp;
         
-        private System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs> UpdateActiveEblastEmailListsCompleted;
+        private System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs> cq;
         
-        private System.EventHandler<GetEBlastDefaultsCompletedEventArgs> GetEBlastDefaultsCompleted;
+        public event System.EventHandler<GetEBlastDefaultsCompletedEventArgs> GetEBlastDefaultsCompleted;
         
-        private System.EventHandler<SendEBlastCompletedEventArgs> SendEBlastCompleted;
+        public event System.EventHandler<SendEBlastCompletedEventArgs> SendEBlastCompleted;
         
-        private System.EventHandler<GetAllEBlastsForOutageCompletedEventArgs> GetAllEBlastsForOutageCompleted;
+        public event System.EventHandler<GetAllEBlastsForOutageCompletedEventArgs> GetAllEBlastsForOutageCompleted;
         
-        private System.EventHandler<GetSystemRepoweringOutagesCompletedEventArgs> GetSystemRepoweringOutagesCompleted;
+        public event System.EventHandler<GetSystemRepoweringOutagesCompletedEventArgs> GetSystemRepoweringOutagesCompleted;
         
-        private System.EventHandler<GetFeederPeakLoadDateTimesCompletedEventArgs> GetFeederPeakLoadDateTimesCompleted;
+        public event System.EventHandler<GetFeederPeakLoadDateTimesCompletedEventArgs> GetFeederPeakLoadDateTimesCompleted;
         
-        private System.EventHandler<GetFeederPeakDataCompletedEventArgs> GetFeederPeakDataCompleted;
+        public event System.EventHandler<GetFeederPeakDataCompletedEventArgs> GetFeederPeakDataCompleted;
         
-        private System.EventHandler<GetMetersMappedToTransformersCompletedEventArgs> GetMetersMappedToTransformersCompleted;
+        public event System.EventHandler<GetMetersMappedToTransformersCompletedEventArgs> GetMetersMappedToTransformersCompleted;
         
-        private System.EventHandler<GetMetersMappedToTransformerByDateCompletedEventArgs> GetMetersMappedToTransformerByDateCompleted;
+        public event System.EventHandler<GetMetersMappedToTransformerByDateCompletedEventArgs> GetMetersMappedToTransformerByDateCompleted;
         
-        private System.EventHandler<GetLineMonitorHourlyAveragesCompletedEventArgs> GetLineMonitorHourlyAveragesCompleted;
+        public event System.EventHandler<GetLineMonitorHourlyAveragesCompletedEventArgs> GetLineMonitorHourlyAveragesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RunNonTechnicalLossesDetectionCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RunNonTechnicalLossesDetectionCompleted;
         
-        private System.EventHandler<GetLossZonesByDateCompletedEventArgs> GetLossZonesByDateCompleted;
+        public event System.EventHandler<GetLossZonesByDateCompletedEventArgs> GetLossZonesByDateCompleted;
         
-        private System.EventHandler<GetLossZoneReadingsByDateAndLossZoneCompletedEventArgs> GetLossZoneReadingsByDateAndLossZoneCompleted;
+        public event System.EventHandler<GetLossZoneReadingsByDateAndLossZoneCompletedEventArgs> GetLossZoneReadingsByDateAndLossZoneCompleted;
         
-        private System.EventHandler<GetZonesOfInterestForDateRangeCompletedEventArgs> GetZonesOfInterestForDateRangeCompleted;
+        public event System.EventHandler<GetZonesOfInterestForDateRangeCompletedEventArgs> GetZonesOfInterestForDateRangeCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateCTPTsForBoundaryMetersCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateCTPTsForBoundaryMetersCompleted;
         
-        private System.EventHandler<GetPhaseLabelsCompletedEventArgs> GetPhaseLabelsCompleted;
+        public event System.EventHandler<GetPhaseLabelsCompletedEventArgs> GetPhaseLabelsCompleted;
         
-        private System.EventHandler<GetPhaseLabelLookupCompletedEventArgs> GetPhaseLabelLookupCompleted;
+        public event System.EventHandler<GetPhaseLabelLookupCompletedEventArgs> GetPhaseLabelLookupCompleted;
         
-        private System.EventHandler<GetLRIDMeterMappingsCompletedEventArgs> GetLRIDMeterMappingsCompleted;
+        public event System.EventHandler<GetLRIDMeterMappingsCompletedEventArgs> GetLRIDMeterMappingsCompleted;
         
-        private System.EventHandler<GetRealtimeGeneratorsCompletedEventArgs> GetRealtimeGeneratorsCompleted;
+        public event System.EventHandler<GetRealtimeGeneratorsCompletedEventArgs> GetRealtimeGeneratorsCompleted;
         
-        private System.EventHandler<GetGeneratorMaxKWReadingsForDayCompletedEventArgs> GetGeneratorMaxKWReadingsForDayCompleted;
+        public event System.EventHandler<GetGeneratorMaxKWReadingsForDayCompletedEventArgs> GetGeneratorMaxKWReadingsForDayCompleted;
         
-        private System.EventHandler<GetSuggestedGeneratorsForMapCompletedEventArgs> GetSuggestedGeneratorsForMapCompleted;
+        public event System.EventHandler<GetSuggestedGeneratorsForMapCompletedEventArgs> GetSuggestedGeneratorsForMapCompleted;
         
-        private System.EventHandler<GetMapBoundariesCompletedEventArgs> GetMapBoundariesCompleted;
+        public event System.EventHandler<GetMapBoundariesCompletedEventArgs> GetMapBoundariesCompleted;
         
-        private System.EventHandler<GetPingStatusForClientCompletedEventArgs> GetPingStatusForClientCompleted;
+        public event System.EventHandler<GetPingStatusForClientCompletedEventArgs> GetPingStatusForClientCompleted;
         
-        private System.EventHandler<GetTransformerPeakDataCompletedEventArgs> GetTransformerPeakDataCompleted;
+        public event System.EventHandler<GetTransformerPeakDataCompletedEventArgs> GetTransformerPeakDataCompleted;
         
-        private System.EventHandler<GetVehicleLocationsCompletedEventArgs> GetVehicleLocationsCompleted;
+        public event System.EventHandler<GetVehicleLocationsCompletedEventArgs> GetVehicleLocationsCompleted;
         
-        private System.EventHandler<GetAMIConnectionCompletedEventArgs> GetAMIConnectionCompleted;
+        public event System.EventHandler<GetAMIConnectionCompletedEventArgs> GetAMIConnectionCompleted;
         
-        private System.EventHandler<GetPublicOutageDataCompletedEventArgs> GetPublicOutageDataCompleted;
+        public event System.EventHandler<GetPublicOutageDataCompletedEventArgs> GetPublicOutageDataCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AlterCustomerCountCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AlterCustomerCountCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RevertCustomerCountCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RevertCustomerCountCompleted;
         
-        private System.EventHandler<GetLossZoneDataIntegrityCompletedEventArgs> GetLossZoneDataIntegrityCompleted;
+        public event System.EventHandler<GetLossZoneDataIntegrityCompletedEventArgs> GetLossZoneDataIntegrityCompleted;
         
-        private System.EventHandler<GetImpactedMetersForDeviceCompletedEventArgs> GetImpactedMetersForDeviceCompleted;
+        public event System.EventHandler<GetImpactedMetersForDeviceCompletedEventArgs> GetImpactedMetersForDeviceCompleted;
         
-        private System.EventHandler<GetOMDeviceTypeCompletedEventArgs> GetOMDeviceTypeCompleted;
+        public event System.EventHandler<GetOMDeviceTypeCompletedEventArgs> GetOMDeviceTypeCompleted;
         
-        private System.EventHandler<GetActiveMetersForTransformersCompletedEventArgs> GetActiveMetersForTransformersCompleted;
+        public event System.EventHandler<GetActiveMetersForTransformersCompletedEventArgs> GetActiveMetersForTransformersCompleted;
         
-        private System.EventHandler<GetSinglePhMetersWithMultiChanVoltReadsCompletedEventArgs> GetSinglePhMetersWithMultiChanVoltReadsCompleted;
+        public event System.EventHandler<GetSinglePhMetersWithMultiChanVoltReadsCompletedEventArgs> GetSinglePhMetersWithMultiChanVoltReadsCompleted;
         
-        private System.EventHandler<GetMeterTxAndAccountAtTimeCompletedEventArgs> GetMeterTxAndAccountAtTimeCompleted;
+        public event System.EventHandler<GetMeterTxAndAccountAtTimeCompletedEventArgs> GetMeterTxAndAccountAtTimeCompleted;
         
-        private System.EventHandler<RestoreAllHMOutagesCompletedEventArgs> RestoreAllHMOutagesCompleted;
+        public event System.EventHandler<RestoreAllHMOutagesCompletedEventArgs> RestoreAllHMOutagesCompleted;
         
-        private System.EventHandler<DoLoginCompletedEventArgs> DoLoginCompleted;
+        public event System.EventHandler<DoLoginCompletedEventArgs> DoLoginCompleted;
         
-        private System.EventHandler<CheckUserCompletedEventArgs> CheckUserCompleted;
+        public event System.EventHandler<CheckUserCompletedEventArgs> CheckUserCompleted;
         
-        private System.EventHandler<SecurityCheckCompletedEventArgs> SecurityCheckCompleted;
+        public event System.EventHandler<SecurityCheckCompletedEventArgs> SecurityCheckCompleted;
         
-        private System.EventHandler<ResetPasswordCompletedEventArgs> ResetPasswordCompleted;
+        public event System.EventHandler<ResetPasswordCompletedEventArgs> ResetPasswordCompleted;
         
-        private System.EventHandler<GetRecentErrors_TESTCompletedEventArgs> GetRecentErrors_TESTCompleted;
+        public event System.EventHandler<GetRecentErrors_TESTCompletedEventArgs> GetRecentErrors_TESTCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReportErrorCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReportErrorCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserSettingsCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserSettingsCompleted;
         
-        private System.EventHandler<GetUserDashboardTilesCompletedEventArgs> GetUserDashboardTilesCompleted;
+        public event System.EventHandler<GetUserDashboardTilesCompletedEventArgs> GetUserDashboardTilesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserDashboardTilesCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserDashboardTilesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateDashboardTileCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateDashboardTileCompleted;
         
-        private System.EventHandler<GetDefaultDashboardSettingsCompletedEventArgs> GetDefaultDashboardSettingsCompleted;
+        public event System.EventHandler<GetDefaultDashboardSettingsCompletedEventArgs> GetDefaultDashboardSettingsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetDefaultDashboardSettingsCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetDefaultDashboardSettingsCompleted;
         
-        private System.EventHandler<PingMeterCompletedEventArgs> PingMeterCompleted;
+        public event System.EventHandler<PingMeterCompletedEventArgs> PingMeterCompleted;
         
-        private System.EventHandler<PingMeterLocalTimeCompletedEventArgs> PingMeterLocalTimeCompleted;
+        public event System.EventHandler<PingMeterLocalTimeCompletedEventArgs> PingMeterLocalTimeCompleted;
         
-        private System.EventHandler<PingMetersCompletedEventArgs> PingMetersCompleted;
+        public event System.EventHandler<PingMetersCompletedEventArgs> PingMetersCompleted;
         
-        private System.EventHandler<GetTemperaturesBetweenDatesCompletedEventArgs> GetTemperaturesBetweenDatesCompleted;
+        public event System.EventHandler<GetTemperaturesBetweenDatesCompletedEventArgs> GetTemperaturesBetweenDatesCompleted;
         
-        private System.EventHandler<GetTemperatureForIntervalCompletedEventArgs> GetTemperatureForIntervalCompleted;
+        public event System.EventHandler<GetTemperatureForIntervalCompletedEventArgs> GetTemperatureForIntervalCompleted;
         
-        private System.EventHandler<GetModelStartDateCompletedEventArgs> GetModelStartDateCompleted;
+        public event System.EventHandler<GetModelStartDateCompletedEventArgs> GetModelStartDateCompleted;
         
-        private System.EventHandler<GetMetersWithoutReadingsForXDaysCompletedEventArgs> GetMetersWithoutReadingsForXDaysCompleted;
+        public event System.EventHandler<GetMetersWithoutReadingsForXDaysCompletedEventArgs> GetMetersWithoutReadingsForXDaysCompleted;
         
-        private System.EventHandler<GetMeterModelCDRDiscrepanciesCompletedEventArgs> GetMeterModelCDRDiscrepanciesCompleted;
+        public event System.EventHandler<GetMeterModelCDRDiscrepanciesCompletedEventArgs> GetMeterModelCDRDiscrepanciesCompleted;
         
-        private System.EventHandler<UpdateMonitoredMetersCompletedEventArgs> UpdateMonitoredMetersCompleted;
+        public event System.EventHandler<UpdateMonitoredMetersCompletedEventArgs> UpdateMonitoredMetersCompleted;
         
-        private System.EventHandler<GetAllSystemModelVersionsInfoCompletedEventArgs> GetAllSystemModelVersionsInfoCompleted;
+        public event System.EventHandler<GetAllSystemModelVersionsInfoCompletedEventArgs> GetAllSystemModelVersionsInfoCompleted;
         
-        private System.EventHandler<GetInitialSmartMeterVoltageReadingDateCompletedEventArgs> GetInitialSmartMeterVoltageReadingDateCompleted;
+        public event System.EventHandler<GetInitialSmartMeterVoltageReadingDateCompletedEventArgs> GetInitialSmartMeterVoltageReadingDateCompleted;
         
-        private System.EventHandler<GetMetersMinMaxAvgVoltageOverSpanForTxCompletedEventArgs> GetMetersMinMaxAvgVoltageOverSpanForTxCompleted;
+        public event System.EventHandler<GetMetersMinMaxAvgVoltageOverSpanForTxCompletedEventArgs> GetMetersMinMaxAvgVoltageOverSpanForTxCompleted;
         
-        private System.EventHandler<GetSystemLoadsCompletedEventArgs> GetSystemLoadsCompleted;
+        public event System.EventHandler<GetSystemLoadsCompletedEventArgs> GetSystemLoadsCompleted;
         
-        private System.EventHandler<GetScadaDataCompletedEventArgs> GetScadaDataCompleted;
+        public event System.EventHandler<GetScadaDataCompletedEventArgs> GetScadaDataCompleted;
         
-        private System.EventHandler<GetTransformersCurrentlyOutCompletedEventArgs> GetTransformersCurrentlyOutCompleted;
+        public event System.EventHandler<GetTransformersCurrentlyOutCompletedEventArgs> GetTransformersCurrentlyOutCompleted;
         
-        private System.EventHandler<GetSystemModelWithTxLoadsCompletedEventArgs> GetSystemModelWithTxLoadsCompleted;
+        public event System.EventHandler<GetSystemModelWithTxLoadsCompletedEventArgs> GetSystemModelWithTxLoadsCompleted;
         
-        private System.EventHandler<RunLoadFlowAnalysisForIntervalCompletedEventArgs> RunLoadFlowAnalysisForIntervalCompleted;
+        public event System.EventHandler<RunLoadFlowAnalysisForIntervalCompletedEventArgs> RunLoadFlowAnalysisForIntervalCompleted;
         
-        private System.EventHandler<GetReclosuresCompletedEventArgs> GetReclosuresCompleted;
+        public event System.EventHandler<GetReclosuresCompletedEventArgs> GetReclosuresCompleted;
         
-        private System.EventHandler<GetReclosureReadingsCompletedEventArgs> GetReclosureReadingsCompleted;
+        public event System.EventHandler<GetReclosureReadingsCompletedEventArgs> GetReclosureReadingsCompleted;
         
-        private System.EventHandler<GetAverageReclosureReadingsCompletedEventArgs> GetAverageReclosureReadingsCompleted;
+        public event System.EventHandler<GetAverageReclosureReadingsCompletedEventArgs> GetAverageReclosureReadingsCompleted;
         
-        private System.EventHandler<GetMaxReclosureReadingsCompletedEventArgs> GetMaxReclosureReadingsCompleted;
+        public event System.EventHandler<GetMaxReclosureReadingsCompletedEventArgs> GetMaxReclosureReadingsCompleted;
         
-        private System.EventHandler<GetMinReclosureReadingsCompletedEventArgs> GetMinReclosureReadingsCompleted;
+        public event System.EventHandler<GetMinReclosureReadingsCompletedEventArgs> GetMinReclosureReadingsCompleted;
         
-        private System.EventHandler<GetReclosuresIntervalCompletedEventArgs> GetReclosuresIntervalCompleted;
+        public event System.EventHandler<GetReclosuresIntervalCompletedEventArgs> GetReclosuresIntervalCompleted;
         
-        private System.EventHandler<GetReclosureDataRealtimeCompletedEventArgs> GetReclosureDataRealtimeCompleted;
+        public event System.EventHandler<GetReclosureDataRealtimeCompletedEventArgs> GetReclosureDataRealtimeCompleted;
         
-        private System.EventHandler<GetReclosureDataIntervalCompletedEventArgs> GetReclosureDataIntervalCompleted;
+        public event System.EventHandler<GetReclosureDataIntervalCompletedEventArgs> GetReclosureDataIntervalCompleted;
         
-        private System.EventHandler<GetReclosureDataCompletedEventArgs> GetReclosureDataCompleted;
+        public event System.EventHandler<GetReclosureDataCompletedEventArgs> GetReclosureDataCompleted;
         
-        private System.EventHandler<GetReclosureAverageReadingsCompletedEventArgs> GetReclosureAverageReadingsCompleted;
+        public event System.EventHandler<GetReclosureAverageReadingsCompletedEventArgs> GetReclosureAverageReadingsCompleted;
         
-        private System.EventHandler<GetLatestReclosureReadingsByRangeCompletedEventArgs> GetLatestReclosureReadingsByRangeCompleted;
+        public event System.EventHandler<GetLatestReclosureReadingsByRangeCompletedEventArgs> GetLatestReclosureReadingsByRangeCompleted;
         
-        private System.EventHandler<GetReclosureMinMaxAvgReadingsCompletedEventArgs> GetReclosureMinMaxAvgReadingsCompleted;
+        public event System.EventHandler<GetReclosureMinMaxAvgReadingsCompletedEventArgs> GetReclosureMinMaxAvgReadingsCompleted;
         
-        private System.EventHandler<GetReclosureOperationsByRangeCompletedEventArgs> GetReclosureOperationsByRangeCompleted;
+        public event System.EventHandler<GetReclosureOperationsByRangeCompletedEventArgs> GetReclosureOperationsByRangeCompleted;
         
-        private System.EventHandler<GetReclosureStatsCompletedEventArgs> GetReclosureStatsCompleted;
+        public event System.EventHandler<GetReclosureStatsCompletedEventArgs> GetReclosureStatsCompleted;
         
-        private System.EventHandler<GetSuggestedReclosersForMapCompletedEventArgs> GetSuggestedReclosersForMapCompleted;
+        public event System.EventHandler<GetSuggestedReclosersForMapCompletedEventArgs> GetSuggestedReclosersForMapCompleted;
         
-        private System.EventHandler<GetAppSettingsCompletedEventArgs> GetAppSettingsCompleted;
+        public event System.EventHandler<GetAppSettingsCompletedEventArgs> GetAppSettingsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateApplicationSettingCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateApplicationSettingCompleted;
         
-        private System.EventHandler<GetLoadAnalysisTemperatureCompletedEventArgs> GetLoadAnalysisTemperatureCompleted;
+        public event System.EventHandler<GetLoadAnalysisTemperatureCompletedEventArgs> GetLoadAnalysisTemperatureCompleted;
         
-        private System.EventHandler<GetMapLinesByGeoboundsCompletedEventArgs> GetMapLinesByGeoboundsCompleted;
+        public event System.EventHandler<GetMapLinesByGeoboundsCompletedEventArgs> GetMapLinesByGeoboundsCompleted;
         
-        private System.EventHandler<AddSwitchOperationCompletedEventArgs> AddSwitchOperationCompleted;
+        public event System.EventHandler<AddSwitchOperationCompletedEventArgs> AddSwitchOperationCompleted;
         
-        private System.EventHandler<GetPendingSwitchOperationsCompletedEventArgs> GetPendingSwitchOperationsCompleted;
+        public event System.EventHandler<GetPendingSwitchOperationsCompletedEventArgs> GetPendingSwitchOperationsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteSwitchOperationCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteSwitchOperationCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RestoreOutageMeterCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RestoreOutageMeterCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetOutageMeterStatusCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetOutageMeterStatusCompleted;
         
-        private System.EventHandler<GetBoundaryMetersByDateCompletedEventArgs> GetBoundaryMetersByDateCompleted;
+        public event System.EventHandler<GetBoundaryMetersByDateCompletedEventArgs> GetBoundaryMetersByDateCompleted;
         
-        private System.EventHandler<CheckRealtimeUpdatedCompletedEventArgs> CheckRealtimeUpdatedCompleted;
+        public event System.EventHandler<CheckRealtimeUpdatedCompletedEventArgs> CheckRealtimeUpdatedCompleted;
         
-        private System.EventHandler<CheckSystemModelUpdatedCompletedEventArgs> CheckSystemModelUpdatedCompleted;
+        public event System.EventHandler<CheckSystemModelUpdatedCompletedEventArgs> CheckSystemModelUpdatedCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> PopulateRealtimeTableCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> PopulateRealtimeTableCompleted;
         
-        private System.EventHandler<GetRealtimeDataCompletedEventArgs> GetRealtimeDataCompleted;
+        public event System.EventHandler<GetRealtimeDataCompletedEventArgs> GetRealtimeDataCompleted;
         
-        private System.EventHandler<GetLineMonitorCurrentFaultsCompletedEventArgs> GetLineMonitorCurrentFaultsCompleted;
+        public event System.EventHandler<GetLineMonitorCurrentFaultsCompletedEventArgs> GetLineMonitorCurrentFaultsCompleted;
         
-        private System.EventHandler<GetReconciliationPointsRealtimeCompletedEventArgs> GetReconciliationPointsRealtimeCompleted;
+        public event System.EventHandler<GetReconciliationPointsRealtimeCompletedEventArgs> GetReconciliationPointsRealtimeCompleted;
         
-        private System.EventHandler<GetReconciliationPointsByRangeCompletedEventArgs> GetReconciliationPointsByRangeCompleted;
+        public event System.EventHandler<GetReconciliationPointsByRangeCompletedEventArgs> GetReconciliationPointsByRangeCompleted;
         
-        private System.EventHandler<GetLineDetailsCompletedEventArgs> GetLineDetailsCompleted;
+        public event System.EventHandler<GetLineDetailsCompletedEventArgs> GetLineDetailsCompleted;
         
-        private System.EventHandler<GetLineLoadCompletedEventArgs> GetLineLoadCompleted;
+        public event System.EventHandler<GetLineLoadCompletedEventArgs> GetLineLoadCompleted;
         
-        private System.EventHandler<GetLineVoltageCompletedEventArgs> GetLineVoltageCompleted;
+        public event System.EventHandler<GetLineVoltageCompletedEventArgs> GetLineVoltageCompleted;
         
-        private System.EventHandler<GetLineOverloadCompletedEventArgs> GetLineOverloadCompleted;
+        public event System.EventHandler<GetLineOverloadCompletedEventArgs> GetLineOverloadCompleted;
         
-        private System.EventHandler<GetCurrentMetersCompletedEventArgs> GetCurrentMetersCompleted;
+        public event System.EventHandler<GetCurrentMetersCompletedEventArgs> GetCurrentMetersCompleted;
         
-        private System.EventHandler<GetCurrentTransformersCompletedEventArgs> GetCurrentTransformersCompleted;
+        public event System.EventHandler<GetCurrentTransformersCompletedEventArgs> GetCurrentTransformersCompleted;
         
-        private System.EventHandler<GetCurrentLineMonitorsCompletedEventArgs> GetCurrentLineMonitorsCompleted;
+        public event System.EventHandler<GetCurrentLineMonitorsCompletedEventArgs> GetCurrentLineMonitorsCompleted;
         
-        private System.EventHandler<GetCurrentBoundaryMetersCompletedEventArgs> GetCurrentBoundaryMetersCompleted;
+        public event System.EventHandler<GetCurrentBoundaryMetersCompletedEventArgs> GetCurrentBoundaryMetersCompleted;
         
-        private System.EventHandler<GetCurrentLinesCompletedEventArgs> GetCurrentLinesCompleted;
+        public event System.EventHandler<GetCurrentLinesCompletedEventArgs> GetCurrentLinesCompleted;
         
-        private System.EventHandler<GetRealtimeTransformersForMapCompletedEventArgs> GetRealtimeTransformersForMapCompleted;
+        public event System.EventHandler<GetRealtimeTransformersForMapCompletedEventArgs> GetRealtimeTransformersForMapCompleted;
         
-        private System.EventHandler<GetRealtimeLinesForMapCompletedEventArgs> GetRealtimeLinesForMapCompleted;
+        public event System.EventHandler<GetRealtimeLinesForMapCompletedEventArgs> GetRealtimeLinesForMapCompleted;
         
-        private System.EventHandler<GetCurrentMetersAndOutagesCompletedEventArgs> GetCurrentMetersAndOutagesCompleted;
+        public event System.EventHandler<GetCurrentMetersAndOutagesCompletedEventArgs> GetCurrentMetersAndOutagesCompleted;
         
-        private System.EventHandler<GetRealtimeBoundaryMeterMapDataCompletedEventArgs> GetRealtimeBoundaryMeterMapDataCompleted;
+        public event System.EventHandler<GetRealtimeBoundaryMeterMapDataCompletedEventArgs> GetRealtimeBoundaryMeterMapDataCompleted;
         
-        private System.EventHandler<GetCurrentMeterOutagesByBoundsCompletedEventArgs> GetCurrentMeterOutagesByBoundsCompleted;
+        public event System.EventHandler<GetCurrentMeterOutagesByBoundsCompletedEventArgs> GetCurrentMeterOutagesByBoundsCompleted;
         
-        private System.EventHandler<GetCurrentOutagesForMapCompletedEventArgs> GetCurrentOutagesForMapCompleted;
+        public event System.EventHandler<GetCurrentOutagesForMapCompletedEventArgs> GetCurrentOutagesForMapCompleted;
         
-        private System.EventHandler<GetSystemModelUpdatesCountCompletedEventArgs> GetSystemModelUpdatesCountCompleted;
+        public event System.EventHandler<GetSystemModelUpdatesCountCompletedEventArgs> GetSystemModelUpdatesCountCompleted;
         
-        private System.EventHandler<GetAllMetersCompletedEventArgs> GetAllMetersCompleted;
+        public event System.EventHandler<GetAllMetersCompletedEventArgs> GetAllMetersCompleted;
         
-        private System.EventHandler<GetAllLineMonitorSetsCompletedEventArgs> GetAllLineMonitorSetsCompleted;
+        public event System.EventHandler<GetAllLineMonitorSetsCompletedEventArgs> GetAllLineMonitorSetsCompleted;
         
-        private System.EventHandler<GetSwitchLocationsCompletedEventArgs> GetSwitchLocationsCompleted;
+        public event System.EventHandler<GetSwitchLocationsCompletedEventArgs> GetSwitchLocationsCompleted;
         
-        private System.EventHandler<GetBoundaryMeterByMeterNumberCompletedEventArgs> GetBoundaryMeterByMeterNumberCompleted;
+        public event System.EventHandler<GetBoundaryMeterByMeterNumberCompletedEventArgs> GetBoundaryMeterByMeterNumberCompleted;
         
-        private System.EventHandler<GetAllBoundaryMetersCompletedEventArgs> GetAllBoundaryMetersCompleted;
+        public event System.EventHandler<GetAllBoundaryMetersCompletedEventArgs> GetAllBoundaryMetersCompleted;
         
-        private System.EventHandler<GetSystemModelPathCompletedEventArgs> GetSystemModelPathCompleted;
+        public event System.EventHandler<GetSystemModelPathCompletedEventArgs> GetSystemModelPathCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateSystemLineUpdatesCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateSystemLineUpdatesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAssetUpdatesCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAssetUpdatesCompleted;
         
-        private System.EventHandler<GetMeterUpdatesCompletedEventArgs> GetMeterUpdatesCompleted;
+        public event System.EventHandler<GetMeterUpdatesCompletedEventArgs> GetMeterUpdatesCompleted;
         
-        private System.EventHandler<GetTransformerUpdatesCompletedEventArgs> GetTransformerUpdatesCompleted;
+        public event System.EventHandler<GetTransformerUpdatesCompletedEventArgs> GetTransformerUpdatesCompleted;
         
-        private System.EventHandler<GetSwitchUpdatesCompletedEventArgs> GetSwitchUpdatesCompleted;
+        public event System.EventHandler<GetSwitchUpdatesCompletedEventArgs> GetSwitchUpdatesCompleted;
         
-        private System.EventHandler<GetDeclinedSystemModelUpdatesCompletedEventArgs> GetDeclinedSystemModelUpdatesCompleted;
+        public event System.EventHandler<GetDeclinedSystemModelUpdatesCompletedEventArgs> GetDeclinedSystemModelUpdatesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateOutageByAreaStatusCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateOutageByAreaStatusCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddNewOutageEmailCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddNewOutageEmailCompleted;
         
-        private System.EventHandler<GetOutageEmailListCompletedEventArgs> GetOutageEmailListCompleted;
+        public event System.EventHandler<GetOutageEmailListCompletedEventArgs> GetOutageEmailListCompleted;
         
-        private System.EventHandler<GetAllAreasCompletedEventArgs> GetAllAreasCompleted;
+        public event System.EventHandler<GetAllAreasCompletedEventArgs> GetAllAreasCompleted;
         
-        private System.EventHandler<GetFeederListCompletedEventArgs> GetFeederListCompleted;
+        public event System.EventHandler<GetFeederListCompletedEventArgs> GetFeederListCompleted;
         
-        private System.EventHandler<GetImpactedFeedersCompletedEventArgs> GetImpactedFeedersCompleted;
+        public event System.EventHandler<GetImpactedFeedersCompletedEventArgs> GetImpactedFeedersCompleted;
         
-        private System.EventHandler<GetOutageReasonListCompletedEventArgs> GetOutageReasonListCompleted;
+        public event System.EventHandler<GetOutageReasonListCompletedEventArgs> GetOutageReasonListCompleted;
         
-        private System.EventHandler<GetLocationListCompletedEventArgs> GetLocationListCompleted;
+        public event System.EventHandler<GetLocationListCompletedEventArgs> GetLocationListCompleted;
         
-        private System.EventHandler<GetNumImpactedCustomersCompletedEventArgs> GetNumImpactedCustomersCompleted;
+        public event System.EventHandler<GetNumImpactedCustomersCompletedEventArgs> GetNumImpactedCustomersCompleted;
         
-        private System.EventHandler<GetNumRestoredCustomersCompletedEventArgs> GetNumRestoredCustomersCompleted;
+        public event System.EventHandler<GetNumRestoredCustomersCompletedEventArgs> GetNumRestoredCustomersCompleted;
         
-        private System.EventHandler<GetOutageAreaDetailsCompletedEventArgs> GetOutageAreaDetailsCompleted;
+        public event System.EventHandler<GetOutageAreaDetailsCompletedEventArgs> GetOutageAreaDetailsCompleted;
         
-        private System.EventHandler<GetAreaTownEmailListCompletedEventArgs> GetAreaTownEmailListCompleted;
+        public event System.EventHandler<GetAreaTownEmailListCompletedEventArgs> GetAreaTownEmailListCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAreaTownEmailListCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAreaTownEmailListCompleted;
         
-        private System.EventHandler<GetOldestLastGaspByOutageAreaCompletedEventArgs> GetOldestLastGaspByOutageAreaCompleted;
+        public event System.EventHandler<GetOldestLastGaspByOutageAreaCompletedEventArgs> GetOldestLastGaspByOutageAreaCompleted;
         
-        private System.EventHandler<GetAvgCoordinatesCompletedEventArgs> GetAvgCoordinatesCompleted;
+        public event System.EventHandler<GetAvgCoordinatesCompletedEventArgs> GetAvgCoordinatesCompleted;
         
-        private System.EventHandler<DeleteOutageCompletedEventArgs> DeleteOutageCompleted;
+        public event System.EventHandler<DeleteOutageCompletedEventArgs> DeleteOutageCompleted;
         
-        private System.EventHandler<GetMatchingCustomersCompletedEventArgs> GetMatchingCustomersCompleted;
+        public event System.EventHandler<GetMatchingCustomersCompletedEventArgs> GetMatchingCustomersCompleted;
         
-        private System.EventHandler<GetOMUnassignedOutageCallsCompletedEventArgs> GetOMUnassignedOutageCallsCompleted;
+        public event System.EventHandler<GetOMUnassignedOutageCallsCompletedEventArgs> GetOMUnassignedOutageCallsCompleted;
         
-        private System.EventHandler<GetOMAllOutageCallsCompletedEventArgs> GetOMAllOutageCallsCompleted;
+        public event System.EventHandler<GetOMAllOutageCallsCompletedEventArgs> GetOMAllOutageCallsCompleted;
         
-        private System.EventHandler<AddOMOutageCallCompletedEventArgs> AddOMOutageCallCompleted;
+        public event System.EventHandler<AddOMOutageCallCompletedEventArgs> AddOMOutageCallCompleted;
         
-        private System.EventHandler<AddOMNewOutageCompletedEventArgs> AddOMNewOutageCompleted;
+        public event System.EventHandler<AddOMNewOutageCompletedEventArgs> AddOMNewOutageCompleted;
         
-        private System.EventHandler<OMLinkOutageCallsToOutageCompletedEventArgs> OMLinkOutageCallsToOutageCompleted;
+        public event System.EventHandler<OMLinkOutageCallsToOutageCompletedEventArgs> OMLinkOutageCallsToOutageCompleted;
         
-        private System.EventHandler<GetOmOutagesAndFuturePlannedCompletedEventArgs> GetOmOutagesAndFuturePlannedCompleted;
+        public event System.EventHandler<GetOmOutagesAndFuturePlannedCompletedEventArgs> GetOmOutagesAndFuturePlannedCompleted;
         
-        private System.EventHandler<GetOMOutageForIDCompletedEventArgs> GetOMOutageForIDCompleted;
+        public event System.EventHandler<GetOMOutageForIDCompletedEventArgs> GetOMOutageForIDCompleted;
         
-        private System.EventHandler<GetOMAllOutagesCompletedEventArgs> GetOMAllOutagesCompleted;
+        public event System.EventHandler<GetOMAllOutagesCompletedEventArgs> GetOMAllOutagesCompleted;
         
-        private System.EventHandler<AddOMOutageNotesCompletedEventArgs> AddOMOutageNotesCompleted;
+        public event System.EventHandler<AddOMOutageNotesCompletedEventArgs> AddOMOutageNotesCompleted;
         
-        private System.EventHandler<AddOMOutageAttachmentsCompletedEventArgs> AddOMOutageAttachmentsCompleted;
+        public event System.EventHandler<AddOMOutageAttachmentsCompletedEventArgs> AddOMOutageAttachmentsCompleted;
         
-        private System.EventHandler<GetOMOutageCallsForOutageCompletedEventArgs> GetOMOutageCallsForOutageCompleted;
+        public event System.EventHandler<GetOMOutageCallsForOutageCompletedEventArgs> GetOMOutageCallsForOutageCompleted;
         
-        private System.EventHandler<GetOMNotesForOutageCompletedEventArgs> GetOMNotesForOutageCompleted;
+        public event System.EventHandler<GetOMNotesForOutageCompletedEventArgs> GetOMNotesForOutageCompleted;
         
-        private System.EventHandler<GetOMAttachmentsForOutageCompletedEventArgs> GetOMAttachmentsForOutageCompleted;
+        public event System.EventHandler<GetOMAttachmentsForOutageCompletedEventArgs> GetOMAttachmentsForOutageCompleted;
         
-        private System.EventHandler<GetOMRestoreStepsForOutageCompletedEventArgs> GetOMRestoreStepsForOutageCompleted;
+        public event System.EventHandler<GetOMRestoreStepsForOutageCompletedEventArgs> GetOMRestoreStepsForOutageCompleted;
         
-        private System.EventHandler<DownloadOMAttachmentCompletedEventArgs> DownloadOMAttachmentCompleted;
+        public event System.EventHandler<DownloadOMAttachmentCompletedEventArgs> DownloadOMAttachmentCompleted;
         
-        private System.EventHandler<GetOMImpactedMetersForOutageCompletedEventArgs> GetOMImpactedMetersForOutageCompleted;
+        public event System.EventHandler<GetOMImpactedMetersForOutageCompletedEventArgs> GetOMImpactedMetersForOutageCompleted;
         
-        private System.EventHandler<GetProtectionElementAndSourceCompletedEventArgs> GetProtectionElementAndSourceCompleted;
+        public event System.EventHandler<GetProtectionElementAndSourceCompletedEventArgs> GetProtectionElementAndSourceCompleted;
         
-        private System.EventHandler<GetFeederDetailsCompletedEventArgs> GetFeederDetailsCompleted;
+        public event System.EventHandler<GetFeederDetailsCompletedEventArgs> GetFeederDetailsCompleted;
         
-        private System.EventHandler<GetOMOutagesImpactingCustomerCompletedEventArgs> GetOMOutagesImpactingCustomerCompleted;
+        public event System.EventHandler<GetOMOutagesImpactingCustomerCompletedEventArgs> GetOMOutagesImpactingCustomerCompleted;
         
-        private System.EventHandler<GetOMOutageCallsForCustomerCompletedEventArgs> GetOMOutageCallsForCustomerCompleted;
+        public event System.EventHandler<GetOMOutageCallsForCustomerCompletedEventArgs> GetOMOutageCallsForCustomerCompleted;
         
-        private System.EventHandler<GetOMProposedOutagesByCustomerCompletedEventArgs> GetOMProposedOutagesByCustomerCompleted;
+        public event System.EventHandler<GetOMProposedOutagesByCustomerCompletedEventArgs> GetOMProposedOutagesByCustomerCompleted;
         
-        private System.EventHandler<UpdateOMOutageCompletedEventArgs> UpdateOMOutageCompleted;
+        public event System.EventHandler<UpdateOMOutageCompletedEventArgs> UpdateOMOutageCompleted;
         
-        private System.EventHandler<UpdateOMOutageCallCompletedEventArgs> UpdateOMOutageCallCompleted;
+        public event System.EventHandler<UpdateOMOutageCallCompletedEventArgs> UpdateOMOutageCallCompleted;
         
-        private System.EventHandler<AddUpdateOMRestoreStepsCompletedEventArgs> AddUpdateOMRestoreStepsCompleted;
+        public event System.EventHandler<AddUpdateOMRestoreStepsCompletedEventArgs> AddUpdateOMRestoreStepsCompleted;
         
-        private System.EventHandler<RestoreOMImpactedMetersCompletedEventArgs> RestoreOMImpactedMetersCompleted;
+        public event System.EventHandler<RestoreOMImpactedMetersCompletedEventArgs> RestoreOMImpactedMetersCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AssignOMProposedOutageCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AssignOMProposedOutageCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RejectOMProposedOutageCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RejectOMProposedOutageCompleted;
         
-        private System.EventHandler<GetOMAllDeviceTypesCompletedEventArgs> GetOMAllDeviceTypesCompleted;
+        public event System.EventHandler<GetOMAllDeviceTypesCompletedEventArgs> GetOMAllDeviceTypesCompleted;
         
-        private System.EventHandler<GetOMAllRestoreCodesCompletedEventArgs> GetOMAllRestoreCodesCompleted;
+        public event System.EventHandler<GetOMAllRestoreCodesCompletedEventArgs> GetOMAllRestoreCodesCompleted;
         
-        private System.EventHandler<GetOMAllProposedOutagesCompletedEventArgs> GetOMAllProposedOutagesCompleted;
+        public event System.EventHandler<GetOMAllProposedOutagesCompletedEventArgs> GetOMAllProposedOutagesCompleted;
         
-        private System.EventHandler<GetOMReportSetByNamesCompletedEventArgs> GetOMReportSetByNamesCompleted;
+        public event System.EventHandler<GetOMReportSetByNamesCompletedEventArgs> GetOMReportSetByNamesCompleted;
         
-        private System.EventHandler<GetOMDictionaryReportByNameCompletedEventArgs> GetOMDictionaryReportByNameCompleted;
+        public event System.EventHandler<GetOMDictionaryReportByNameCompletedEventArgs> GetOMDictionaryReportByNameCompleted;
         
-        private System.EventHandler<GetOMReportByNameCompletedEventArgs> GetOMReportByNameCompleted;
+        public event System.EventHandler<GetOMReportByNameCompletedEventArgs> GetOMReportByNameCompleted;
         
-        private System.EventHandler<GetOMARsForDateRangeCompletedEventArgs> GetOMARsForDateRangeCompleted;
+        public event System.EventHandler<GetOMARsForDateRangeCompletedEventArgs> GetOMARsForDateRangeCompleted;
         
-        private System.EventHandler<GetOMFrequencyReportCompletedEventArgs> GetOMFrequencyReportCompleted;
+        public event System.EventHandler<GetOMFrequencyReportCompletedEventArgs> GetOMFrequencyReportCompleted;
         
-        private System.EventHandler<AddOMNoteToARCompletedEventArgs> AddOMNoteToARCompleted;
+        public event System.EventHandler<AddOMNoteToARCompletedEventArgs> AddOMNoteToARCompleted;
         
-        private System.EventHandler<RunOutageDetectionCompletedEventArgs> RunOutageDetectionCompleted;
+        public event System.EventHandler<RunOutageDetectionCompletedEventArgs> RunOutageDetectionCompleted;
         
-        private System.EventHandler<RunOutageDetectionForLineMonitorFaultCompletedEventArgs> RunOutageDetectionForLineMonitorFaultCompleted;
+        public event System.EventHandler<RunOutageDetectionForLineMonitorFaultCompletedEventArgs> RunOutageDetectionForLineMonitorFaultCompleted;
         
-        private System.EventHandler<RunOutageDetectionForBoundaryMeterOutageCompletedEventArgs> RunOutageDetectionForBoundaryMeterOutageCompleted;
+        public event System.EventHandler<RunOutageDetectionForBoundaryMeterOutageCompletedEventArgs> RunOutageDetectionForBoundaryMeterOutageCompleted;
         
-        private System.EventHandler<RunOutageDetectionForLineMonitorOutageCompletedEventArgs> RunOutageDetectionForLineMonitorOutageCompleted;
+        public event System.EventHandler<RunOutageDetectionForLineMonitorOutageCompletedEventArgs> RunOutageDetectionForLineMonitorOutageCompleted;
         
-        private System.EventHandler<RunOutageDetectionForReclosureOperationCompletedEventArgs> RunOutageDetectionForReclosureOperationCompleted;
+        public event System.EventHandler<RunOutageDetectionForReclosureOperationCompletedEventArgs> RunOutageDetectionForReclosureOperationCompleted;
         
-        private System.EventHandler<GetMeterCurrentAveragesCompletedEventArgs> GetMeterCurrentAveragesCompleted;
+        public event System.EventHandler<GetMeterCurrentAveragesCompletedEventArgs> GetMeterCurrentAveragesCompleted;
         
-        private System.EventHandler<GetTransformerCurrentAveragesCompletedEventArgs> GetTransformerCurrentAveragesCompleted;
+        public event System.EventHandler<GetTransformerCurrentAveragesCompletedEventArgs> GetTransformerCurrentAveragesCompleted;
         
-        private System.EventHandler<GetLineMonitorMapDataByDateAndGeoBoundsCompletedEventArgs> GetLineMonitorMapDataByDateAndGeoBoundsCompleted;
+        public event System.EventHandler<GetLineMonitorMapDataByDateAndGeoBoundsCompletedEventArgs> GetLineMonitorMapDataByDateAndGeoBoundsCompleted;
         
-        private System.EventHandler<GetLineMonitorMapDataByGeoBoundsCompletedEventArgs> GetLineMonitorMapDataByGeoBoundsCompleted;
+        public event System.EventHandler<GetLineMonitorMapDataByGeoBoundsCompletedEventArgs> GetLineMonitorMapDataByGeoBoundsCompleted;
         
-        private System.EventHandler<GetLineMonitorMapDataCompletedEventArgs> GetLineMonitorMapDataCompleted;
+        public event System.EventHandler<GetLineMonitorMapDataCompletedEventArgs> GetLineMonitorMapDataCompleted;
         
-        private System.EventHandler<GetNumberOfLineMonitorFaultsCompletedEventArgs> GetNumberOfLineMonitorFaultsCompleted;
+        public event System.EventHandler<GetNumberOfLineMonitorFaultsCompletedEventArgs> GetNumberOfLineMonitorFaultsCompleted;
         
-        private System.EventHandler<GetLineMonitorSetReadingsCompletedEventArgs> GetLineMonitorSetReadingsCompleted;
+        public event System.EventHandler<GetLineMonitorSetReadingsCompletedEventArgs> GetLineMonitorSetReadingsCompleted;
         
-        private System.EventHandler<GetLineMonitorDailyAveragesCompletedEventArgs> GetLineMonitorDailyAveragesCompleted;
+        public event System.EventHandler<GetLineMonitorDailyAveragesCompletedEventArgs> GetLineMonitorDailyAveragesCompleted;
         
-        private System.EventHandler<GetLineMonitorCurrentAveragesCompletedEventArgs> GetLineMonitorCurrentAveragesCompleted;
+        public event System.EventHandler<GetLineMonitorCurrentAveragesCompletedEventArgs> GetLineMonitorCurrentAveragesCompleted;
         
-        private System.EventHandler<GetLineMonitorSetByNodeNameCompletedEventArgs> GetLineMonitorSetByNodeNameCompleted;
+        public event System.EventHandler<GetLineMonitorSetByNodeNameCompletedEventArgs> GetLineMonitorSetByNodeNameCompleted;
         
-        private System.EventHandler<GetLineMonitorSetLocationCompletedEventArgs> GetLineMonitorSetLocationCompleted;
+        public event System.EventHandler<GetLineMonitorSetLocationCompletedEventArgs> GetLineMonitorSetLocationCompleted;
         
-        private System.EventHandler<GetLineMonitorFaultsByDateCompletedEventArgs> GetLineMonitorFaultsByDateCompleted;
+        public event System.EventHandler<GetLineMonitorFaultsByDateCompletedEventArgs> GetLineMonitorFaultsByDateCompleted;
         
-        private System.EventHandler<GetLineMonitorSetFaultHistoryCompletedEventArgs> GetLineMonitorSetFaultHistoryCompleted;
+        public event System.EventHandler<GetLineMonitorSetFaultHistoryCompletedEventArgs> GetLineMonitorSetFaultHistoryCompleted;
         
-        private System.EventHandler<GetLineMonitorsFaultHistoryForDateRangeCompletedEventArgs> GetLineMonitorsFaultHistoryForDateRangeCompleted;
+        public event System.EventHandler<GetLineMonitorsFaultHistoryForDateRangeCompletedEventArgs> GetLineMonitorsFaultHistoryForDateRangeCompleted;
         
-        private System.EventHandler<GetLineMonitorDataIntegrityCompletedEventArgs> GetLineMonitorDataIntegrityCompleted;
+        public event System.EventHandler<GetLineMonitorDataIntegrityCompletedEventArgs> GetLineMonitorDataIntegrityCompleted;
         
-        private System.EventHandler<GetSuggestedGSSetsForMapCompletedEventArgs> GetSuggestedGSSetsForMapCompleted;
+        public event System.EventHandler<GetSuggestedGSSetsForMapCompletedEventArgs> GetSuggestedGSSetsForMapCompleted;
         
-        private System.EventHandler<GetSystemModelAtDateCompletedEventArgs> GetSystemModelAtDateCompleted;
+        public event System.EventHandler<GetSystemModelAtDateCompletedEventArgs> GetSystemModelAtDateCompleted;
         
-        private System.EventHandler<GetSystemModelInfoForDateCompletedEventArgs> GetSystemModelInfoForDateCompleted;
+        public event System.EventHandler<GetSystemModelInfoForDateCompletedEventArgs> GetSystemModelInfoForDateCompleted;
         
-        private System.EventHandler<GetCurrentSystemModelCompletedEventArgs> GetCurrentSystemModelCompleted;
+        public event System.EventHandler<GetCurrentSystemModelCompletedEventArgs> GetCurrentSystemModelCompleted;
         
-        private System.EventHandler<GetCurrentSystemModelInfoCompletedEventArgs> GetCurrentSystemModelInfoCompleted;
+        public event System.EventHandler<GetCurrentSystemModelInfoCompletedEventArgs> GetCurrentSystemModelInfoCompleted;
         
-        private System.EventHandler<GetModelsForUserCompletedEventArgs> GetModelsForUserCompleted;
+        public event System.EventHandler<GetModelsForUserCompletedEventArgs> GetModelsForUserCompleted;
         
-        private System.EventHandler<GetUserModelForIDCompletedEventArgs> GetUserModelForIDCompleted;
+        public event System.EventHandler<GetUserModelForIDCompletedEventArgs> GetUserModelForIDCompleted;
         
-        private System.EventHandler<SaveModelOnServerCompletedEventArgs> SaveModelOnServerCompleted;
+        public event System.EventHandler<SaveModelOnServerCompletedEventArgs> SaveModelOnServerCompleted;
         
-        private System.EventHandler<SetEditingSystemModelCompletedEventArgs> SetEditingSystemModelCompleted;
+        public event System.EventHandler<SetEditingSystemModelCompletedEventArgs> SetEditingSystemModelCompleted;
         
-        private System.EventHandler<SetEditingSystemModelDoneCompletedEventArgs> SetEditingSystemModelDoneCompleted;
+        public event System.EventHandler<SetEditingSystemModelDoneCompletedEventArgs> SetEditingSystemModelDoneCompleted;
         
-        private System.EventHandler<GetUsersEditingSystemModelCompletedEventArgs> GetUsersEditingSystemModelCompleted;
+        public event System.EventHandler<GetUsersEditingSystemModelCompletedEventArgs> GetUsersEditingSystemModelCompleted;
         
-        private System.EventHandler<GetOtherUsersEditingSystemModelCompletedEventArgs> GetOtherUsersEditingSystemModelCompleted;
+        public event System.EventHandler<GetOtherUsersEditingSystemModelCompletedEventArgs> GetOtherUsersEditingSystemModelCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAlertCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAlertCompleted;
         
-        private System.EventHandler<GetAllAlertsCompletedEventArgs> GetAllAlertsCompleted;
+        public event System.EventHandler<GetAllAlertsCompletedEventArgs> GetAllAlertsCompleted;
         
-        private System.EventHandler<GetAllAlertsForApplicationCompletedEventArgs> GetAllAlertsForApplicationCompleted;
+        public event System.EventHandler<GetAllAlertsForApplicationCompletedEventArgs> GetAllAlertsForApplicationCompleted;
         
-        private System.EventHandler<GetAllUserAlertsCompletedEventArgs> GetAllUserAlertsCompleted;
+        public event System.EventHandler<GetAllUserAlertsCompletedEventArgs> GetAllUserAlertsCompleted;
         
-        private System.EventHandler<UserAlertSubscribeCompletedEventArgs> UserAlertSubscribeCompleted;
+        public event System.EventHandler<UserAlertSubscribeCompletedEventArgs> UserAlertSubscribeCompleted;
         
-        private System.EventHandler<UserAlertUnsubscribeCompletedEventArgs> UserAlertUnsubscribeCompleted;
+        public event System.EventHandler<UserAlertUnsubscribeCompletedEventArgs> UserAlertUnsubscribeCompleted;
         
-        private System.EventHandler<UpdateUserAlertSubscriptionCompletedEventArgs> UpdateUserAlertSubscriptionCompleted;
+        public event System.EventHandler<UpdateUserAlertSubscriptionCompletedEventArgs> UpdateUserAlertSubscriptionCompleted;
         
-        private System.EventHandler<SearchForMeterForMapCompletedEventArgs> SearchForMeterForMapCompleted;
+        public event System.EventHandler<SearchForMeterForMapCompletedEventArgs> SearchForMeterForMapCompleted;
         
-        private System.EventHandler<GetSuggestedMetersForMapCompletedEventArgs> GetSuggestedMetersForMapCompleted;
+        public event System.EventHandler<GetSuggestedMetersForMapCompletedEventArgs> GetSuggestedMetersForMapCompleted;
         
-        private System.EventHandler<GetMapRegionsCompletedEventArgs> GetMapRegionsCompleted;
+        public event System.EventHandler<GetMapRegionsCompletedEventArgs> GetMapRegionsCompleted;
         
-        private System.EventHandler<GetTransformerMeterMappingsCompletedEventArgs> GetTransformerMeterMappingsCompleted;
+        public event System.EventHandler<GetTransformerMeterMappingsCompletedEventArgs> GetTransformerMeterMappingsCompleted;
         
-        private System.EventHandler<GetSwitchLocationsByGeoBoundsCompletedEventArgs> GetSwitchLocationsByGeoBoundsCompleted;
+        public event System.EventHandler<GetSwitchLocationsByGeoBoundsCompletedEventArgs> GetSwitchLocationsByGeoBoundsCompleted;
         
-        private System.EventHandler<GetSuggestedSwitchesForMapCompletedEventArgs> GetSuggestedSwitchesForMapCompleted;
+        public event System.EventHandler<GetSuggestedSwitchesForMapCompletedEventArgs> GetSuggestedSwitchesForMapCompleted;
         
-        private System.EventHandler<GetSwitchLocationBySwitchNumberCompletedEventArgs> GetSwitchLocationBySwitchNumberCompleted;
+        public event System.EventHandler<GetSwitchLocationBySwitchNumberCompletedEventArgs> GetSwitchLocationBySwitchNumberCompleted;
         
-        private System.EventHandler<GetTransformerLocationsByGeoBoundsCompletedEventArgs> GetTransformerLocationsByGeoBoundsCompleted;
+        public event System.EventHandler<GetTransformerLocationsByGeoBoundsCompletedEventArgs> GetTransformerLocationsByGeoBoundsCompleted;
         
-        private System.EventHandler<SearchForTransformerForMapCompletedEventArgs> SearchForTransformerForMapCompleted;
+        public event System.EventHandler<SearchForTransformerForMapCompletedEventArgs> SearchForTransformerForMapCompleted;
         
-        private System.EventHandler<GetSuggestedTxsForMapCompletedEventArgs> GetSuggestedTxsForMapCompleted;
+        public event System.EventHandler<GetSuggestedTxsForMapCompletedEventArgs> GetSuggestedTxsForMapCompleted;
         
-        private System.EventHandler<GetSystemLinesCompletedEventArgs> GetSystemLinesCompleted;
+        public event System.EventHandler<GetSystemLinesCompletedEventArgs> GetSystemLinesCompleted;
         
-        private System.EventHandler<GetLineReferenceImportTermsCompletedEventArgs> GetLineReferenceImportTermsCompleted;
+        public event System.EventHandler<GetLineReferenceImportTermsCompletedEventArgs> GetLineReferenceImportTermsCompleted;
         
-        private System.EventHandler<CopySingleLineReadingsCompletedEventArgs> CopySingleLineReadingsCompleted;
+        public event System.EventHandler<CopySingleLineReadingsCompletedEventArgs> CopySingleLineReadingsCompleted;
         
-        private System.EventHandler<CopyLineReadingsCompletedEventArgs> CopyLineReadingsCompleted;
+        public event System.EventHandler<CopyLineReadingsCompletedEventArgs> CopyLineReadingsCompleted;
         
-        private System.EventHandler<GetTransformerLoadMapDataByDateAndGeoBoundsAndPercentageCompletedEventArgs> GetTransformerLoadMapDataByDateAndGeoBoundsAndPercentageCompleted;
+        public event System.EventHandler<GetTransformerLoadMapDataByDateAndGeoBoundsAndPercentageCompletedEventArgs> GetTransformerLoadMapDataByDateAndGeoBoundsAndPercentageCompleted;
         
-        private System.EventHandler<GetTransformerLoadStatsByDateCompletedEventArgs> GetTransformerLoadStatsByDateCompleted;
+        public event System.EventHandler<GetTransformerLoadStatsByDateCompletedEventArgs> GetTransformerLoadStatsByDateCompleted;
         
-        private System.EventHandler<GetTransformerLoadStatsForRealtimeCompletedEventArgs> GetTransformerLoadStatsForRealtimeCompleted;
+        public event System.EventHandler<GetTransformerLoadStatsForRealtimeCompletedEventArgs> GetTransformerLoadStatsForRealtimeCompleted;
         
-        private System.EventHandler<GetMeterVoltageMapDataByDateAndGeoBoundsAndPercentageCompletedEventArgs> GetMeterVoltageMapDataByDateAndGeoBoundsAndPercentageCompleted;
+        public event System.EventHandler<GetMeterVoltageMapDataByDateAndGeoBoundsAndPercentageCompletedEventArgs> GetMeterVoltageMapDataByDateAndGeoBoundsAndPercentageCompleted;
         
-        private System.EventHandler<GetMeterVoltageStatsByDateCompletedEventArgs> GetMeterVoltageStatsByDateCompleted;
+        public event System.EventHandler<GetMeterVoltageStatsByDateCompletedEventArgs> GetMeterVoltageStatsByDateCompleted;
         
-        private System.EventHandler<CustomerLookupCompletedEventArgs> CustomerLookupCompleted;
+        public event System.EventHandler<CustomerLookupCompletedEventArgs> CustomerLookupCompleted;
         
-        private System.EventHandler<GetBoundaryMeterMapDataCompletedEventArgs> GetBoundaryMeterMapDataCompleted;
+        public event System.EventHandler<GetBoundaryMeterMapDataCompletedEventArgs> GetBoundaryMeterMapDataCompleted;
         
-        private System.EventHandler<GetNumberOfOutagesCompletedEventArgs> GetNumberOfOutagesCompleted;
+        public event System.EventHandler<GetNumberOfOutagesCompletedEventArgs> GetNumberOfOutagesCompleted;
         
-        private System.EventHandler<GetMeterLoadedStatisticsCompletedEventArgs> GetMeterLoadedStatisticsCompleted;
+        public event System.EventHandler<GetMeterLoadedStatisticsCompletedEventArgs> GetMeterLoadedStatisticsCompleted;
         
-        private System.EventHandler<GetOverloadedTransformersCompletedEventArgs> GetOverloadedTransformersCompleted;
+        public event System.EventHandler<GetOverloadedTransformersCompletedEventArgs> GetOverloadedTransformersCompleted;
         
-        private System.EventHandler<GetTransformersLoadsCompletedEventArgs> GetTransformersLoadsCompleted;
+        public event System.EventHandler<GetTransformersLoadsCompletedEventArgs> GetTransformersLoadsCompleted;
         
-        private System.EventHandler<GetTransformersCompletedEventArgs> GetTransformersCompleted;
+        public event System.EventHandler<GetTransformersCompletedEventArgs> GetTransformersCompleted;
         
-        private System.EventHandler<GetTransformerLoadsCompletedEventArgs> GetTransformerLoadsCompleted;
+        public event System.EventHandler<GetTransformerLoadsCompletedEventArgs> GetTransformerLoadsCompleted;
         
-        private System.EventHandler<GetAllTransformerLoadsCompletedEventArgs> GetAllTransformerLoadsCompleted;
+        public event System.EventHandler<GetAllTransformerLoadsCompletedEventArgs> GetAllTransformerLoadsCompleted;
         
-        private System.EventHandler<GetAllTransformerMinMaxLoadsCompletedEventArgs> GetAllTransformerMinMaxLoadsCompleted;
+        public event System.EventHandler<GetAllTransformerMinMaxLoadsCompletedEventArgs> GetAllTransformerMinMaxLoadsCompleted;
         
-        private System.EventHandler<GetMeterLoadCompletedEventArgs> GetMeterLoadCompleted;
+        public event System.EventHandler<GetMeterLoadCompletedEventArgs> GetMeterLoadCompleted;
         
-        private System.EventHandler<GetMeterLoadByTransformerIDCompletedEventArgs> GetMeterLoadByTransformerIDCompleted;
+        public event System.EventHandler<GetMeterLoadByTransformerIDCompletedEventArgs> GetMeterLoadByTransformerIDCompleted;
         
-        private System.EventHandler<GetTransformerDetailsCompletedEventArgs> GetTransformerDetailsCompleted;
+        public event System.EventHandler<GetTransformerDetailsCompletedEventArgs> GetTransformerDetailsCompleted;
         
-        private System.EventHandler<GetMetersOutsideVoltageThresholdCompletedEventArgs> GetMetersOutsideVoltageThresholdCompleted;
+        public event System.EventHandler<GetMetersOutsideVoltageThresholdCompletedEventArgs> GetMetersOutsideVoltageThresholdCompleted;
         
-        private System.EventHandler<GetMeterVoltageCompletedEventArgs> GetMeterVoltageCompleted;
+        public event System.EventHandler<GetMeterVoltageCompletedEventArgs> GetMeterVoltageCompleted;
         
-        private System.EventHandler<GetMeterDetailsCompletedEventArgs> GetMeterDetailsCompleted;
+        public event System.EventHandler<GetMeterDetailsCompletedEventArgs> GetMeterDetailsCompleted;
         
-        private System.EventHandler<GetCDRMeterCompletedEventArgs> GetCDRMeterCompleted;
+        public event System.EventHandler<GetCDRMeterCompletedEventArgs> GetCDRMeterCompleted;
         
-        private System.EventHandler<GetAllCDRMetersCompletedEventArgs> GetAllCDRMetersCompleted;
+        public event System.EventHandler<GetAllCDRMetersCompletedEventArgs> GetAllCDRMetersCompleted;
         
-        private System.EventHandler<GetCurrentOutagesCompletedEventArgs> GetCurrentOutagesCompleted;
+        public event System.EventHandler<GetCurrentOutagesCompletedEventArgs> GetCurrentOutagesCompleted;
         
-        private System.EventHandler<GetLastGaspMessagesCompletedEventArgs> GetLastGaspMessagesCompleted;
+        public event System.EventHandler<GetLastGaspMessagesCompletedEventArgs> GetLastGaspMessagesCompleted;
         
-        private System.EventHandler<GetLastGaspMessagesForOutageCompletedEventArgs> GetLastGaspMessagesForOutageCompleted;
+        public event System.EventHandler<GetLastGaspMessagesForOutageCompletedEventArgs> GetLastGaspMessagesForOutageCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateLastGaspHandledFlagCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateLastGaspHandledFlagCompleted;
         
-        private System.EventHandler<GetOMCurrentProposedOutagesCompletedEventArgs> GetOMCurrentProposedOutagesCompleted;
+        public event System.EventHandler<GetOMCurrentProposedOutagesCompletedEventArgs> GetOMCurrentProposedOutagesCompleted;
         
-        private System.EventHandler<GetOMLatestMeterOutagesCompletedEventArgs> GetOMLatestMeterOutagesCompleted;
+        public event System.EventHandler<GetOMLatestMeterOutagesCompletedEventArgs> GetOMLatestMeterOutagesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateExcludedMeterCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateExcludedMeterCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateExcludedLMCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateExcludedLMCompleted;
         
-        private System.EventHandler<GetAllExcludedMetersCompletedEventArgs> GetAllExcludedMetersCompleted;
+        public event System.EventHandler<GetAllExcludedMetersCompletedEventArgs> GetAllExcludedMetersCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateOutageAlertMailsCompleted;
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUpdateOutageAlertMailsCompleted;
         
-        private System.EventHandler<GetOMOutageAlertMailsCompletedEventArgs> GetOMOutageAlertMailsCompleted;
+        public event System.EventHandler<GetOMOutageAlertMailsCompletedEventArgs> GetOMOutageAlertMailsCompleted;
         
-        private System.EventHandler<GetNonExcludedLMCompletedEventArgs> GetNonExcludedLMCompleted;
+        public event System.EventHandler<GetNonExcludedLMCompletedEventArgs> GetNonExcludedLMCompleted;
         
-        private System.EventHandler<GetAllExcludedLMCompletedEventArgs> GetAllExcludedLMCompleted;
+        public event System.EventHandler<GetAllExcludedLMCompletedEventArgs> GetAllExcludedLMCompleted;
         
-        private System.EventHandler<GetAllBoundaryMetersLastReadingsCompletedEventArgs> GetAllBoundaryMetersLastReadingsCompleted;
+        public event System.EventHandler<GetAllBoundaryMetersLastReadingsCompletedEventArgs> GetAllBoundaryMetersLastReadingsCompleted;
         
-        private System.EventHandler<GetAllBoundaryMeterLoadMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterLoadMinMaxAvgCompleted;
+        public event System.EventHandler<GetAllBoundaryMeterLoadMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterLoadMinMaxAvgCompleted;
         
-        private System.EventHandler<GetAllBoundaryMeterVoltageMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterVoltageMinMaxAvgCompleted;
+        public event System.EventHandler<GetAllBoundaryMeterVoltageMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterVoltageMinMaxAvgCompleted;
         
-        private System.EventHandler<GetAllBoundaryMeterScadaMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterScadaMinMaxAvgCompleted;
+        public event System.EventHandler<GetAllBoundaryMeterScadaMinMaxAvgCompletedEventArgs> GetAllBoundaryMeterScadaMinMaxAvgCompleted;
         
-        private System.EventHandler<GetBMVoltageMinMaxAvgCompletedEventArgs> GetBMVoltageMinMaxAvgCompleted;
+        public event System.EventHandler<GetBMVoltageMinMaxAvgCompletedEventArgs> GetBMVoltageMinMaxAvgCompleted;
         
-        private System.EventHandler<GetBMScadaMinMaxAvgCompletedEventArgs> GetBMScadaMinMaxAvgCompleted;
+        public event System.EventHandler<GetBMScadaMinMaxAvgCompletedEventArgs> GetBMScadaMinMaxAvgCompleted;
         
-        private System.EventHandler<GetBMLoadMinMaxAvgCompletedEventArgs> GetBMLoadMinMaxAvgCompleted;
+        private System.EventHandler<GetBMLoadMinMaxAvgCompletedEventArgs> ni;
         
-        private System.EventHandler<IsValidUserCompletedEventArgs> IsValidUserCompleted;
+        private System.EventHandler<IsValidUserCompletedEventArgs> nj;
         
-        private System.EventHandler<GetWindowsAppStartupDataCompletedEventArgs> GetWindowsAppStartupDataCompleted;
+        private System.EventHandler<GetWindowsAppStartupDataCompletedEventArgs> nk;
         
-        private System.EventHandler<IsTokenValidCompletedEventArgs> IsTokenValidCompleted;
+        private System.EventHandler<IsTokenValidCompletedEventArgs> nl;
         
-        private System.EventHandler<GetUserFromTokenCompletedEventArgs> GetUserFromTokenCompleted;
+        private System.EventHandler<GetUserFromTokenCompletedEventArgs> nm;
         
-        private System.EventHandler<GetAllTransformerDisplayAlertsCompletedEventArgs> GetAllTransformerDisplayAlertsCompleted;
+        private System.EventHandler<GetAllTransformerDisplayAlertsCompletedEventArgs> nn;
         
-        private System.EventHandler<GetAllUserLevelsCompletedEventArgs> GetAllUserLevelsCompleted;
+        private System.EventHandler<GetAllUserLevelsCompletedEventArgs> no;
         
-        private System.EventHandler<UpdateUserPasswordCompletedEventArgs> UpdateUserPasswordCompleted;
+        private System.EventHandler<UpdateUserPasswordCompletedEventArgs> np;
         
-        private System.EventHandler<ForgotPasswordCompletedEventArgs> ForgotPasswordCompleted;
+        private System.EventHandler<ForgotPasswordCompletedEventArgs> nq;
         
-        private System.EventHandler<UpdateUserSecurityQAndACompletedEventArgs> UpdateUserSecurityQAndACompleted;
+        private System.EventHandler<UpdateUserSecurityQAndACompletedEventArgs> nr;
         
-        private System.EventHandler<CheckUserSecurityQuestionCompletedEventArgs> CheckUserSecurityQuestionCompleted;
+        private System.EventHandler<CheckUserSecurityQuestionCompletedEventArgs> ns;
         
-        private System.EventHandler<AddUpdateUserCompletedEventArgs> AddUpdateUserCompleted;
+        private System.EventHandler<AddUpdateUserCompletedEventArgs> nt;
         
-        private System.EventHandler<GetAllUserNamesCompletedEventArgs> GetAllUserNamesCompleted;
+        private System.EventHandler<GetAllUserNamesCompletedEventArgs> nu;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserLockCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> nv;
         
-        private System.EventHandler<GetAllUsersCompletedEventArgs> GetAllUsersCompleted;
+        private System.EventHandler<GetAllUsersCompletedEventArgs> nw;
         
-        private System.EventHandler<DeleteUserCompletedEventArgs> DeleteUserCompleted;
+        private System.EventHandler<DeleteUserCompletedEventArgs> nx;
         
-        private System.EventHandler<GetOutageAreasNoEmailCompletedEventArgs> GetOutageAreasNoEmailCompleted;
+        private System.EventHandler<GetOutageAreasNoEmailCompletedEventArgs> ny;
         
-        private System.EventHandler<GetOutageAreasEmailSentCompletedEventArgs> GetOutageAreasEmailSentCompleted;
+        private System.EventHandler<GetOutageAreasEmailSentCompletedEventArgs> nz;
         
-        private System.EventHandler<GetOutageAreasFilteredCompletedEventArgs> GetOutageAreasFilteredCompleted;
+        private System.EventHandler<GetOutageAreasFilteredCompletedEventArgs> oa;
         
-        private System.EventHandler<AddOutageByAreaCompletedEventArgs> AddOutageByAreaCompleted;
+        private System.EventHandler<AddOutageByAreaCompletedEventArgs> ob;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateOutageByAreaCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> oc;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RestoreOutageByAreaCompleted;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> od;
     }
 }

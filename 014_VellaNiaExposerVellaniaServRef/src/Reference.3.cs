@@ -3,6 +3,7 @@ namespace VellaNia.Exposer.VellaniaServRef {
     using System;
     
     
+    public partial class EBlastData {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="EmailType", Namespace="http://schemas.datacontract.org/2004/07/HealthCheck.Domain.Common")]
     public enum EmailType : int {
@@ -18,6 +19,7 @@ namespace VellaNia.Exposer.VellaniaServRef {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Adhoc = 3,
+    }
     }
 }
 
