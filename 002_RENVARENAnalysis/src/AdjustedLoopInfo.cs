@@ -312,10 +312,10 @@ namespace RENVAREN.Analysis
         {
             switch (line.Type)
             {
-                case LineType.OverheadConductor:
+                case LineType.Normal:
                     // Overhead loading is current over the conductor rating.
                     return (float)(current / line.ConductorRef.Rating);
-                case LineType.PowerTransformer:
+                case LineType.PowerTrans:
                     PowerTransformer pt = line.AssocElmt(ElementType.PowerTransformer) as PowerTransformer;
                     // Transformer loading is per-phase kVA from the current times the upstream
                     // voltage / 1000, over the larger of the base and cooled sizes split per

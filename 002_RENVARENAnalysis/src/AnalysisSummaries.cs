@@ -215,7 +215,7 @@ namespace RENVAREN.Analysis
 
 			// Only detailed loads contribute periods; each load set's season contributes a month
 			// range for all days.
-			foreach (DetailedLoad load in system.Elements.Values(DeviceType.Load))
+			foreach (DetailedLoad load in system.Elements.Values(ElementType.Load))
 			{
 				if (!load.IsDetailed)
 					continue;

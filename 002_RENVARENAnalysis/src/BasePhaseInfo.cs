@@ -53,7 +53,7 @@ namespace RENVAREN.Analysis
 					changes[3] = new PhasingChange(PhaseType.C, PhaseType.A, PhaseType.None);
 					changes[4] = new PhasingChange(PhaseType.C, PhaseType.B, PhaseType.None);
 					break;
-				case PhaseType.AC:
+				case PhaseType.CA:
 					changes = new PhasingChange[5];
 					changes[0] = new PhasingChange(PhaseType.A, PhaseType.None, PhaseType.B);
 					changes[1] = new PhasingChange(PhaseType.B, PhaseType.None, PhaseType.A);

@@ -77,12 +77,12 @@ namespace RENVAREN.Analysis
             SetFaultInjections();
 
             // Then, change the Transformers to non automatic
-            foreach ( PowerTransformer xfmr in System.Elements.Values( CollectionCode.TRANSFORMER ) )
+            foreach ( PowerTransformer xfmr in System.Elements.Values( ElementType.PowerTransformer ) )
             {
                 xfmr.IsAutomatic = false;
             }
 
-            foreach ( LoadFlowRegulator regulator in System.Elements.Values( CollectionCode.REGULATOR ) )
+            foreach ( LoadFlowRegulator regulator in System.Elements.Values( ElementType.Regulator ) )
             {
                 regulator.IsAutomatic = false;
             }

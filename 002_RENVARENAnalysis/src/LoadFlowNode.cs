@@ -138,7 +138,7 @@ namespace RENVAREN.Analysis
             // The element type decides how losses are worked out. Any type that is not
             // transformer, regulator or line uses the voltage difference between the two end
             // nodes, so both nodes must be LoadFlowNodes.
-            if (Type == LineType.Transforme || Type ==  LineType.Regulator)
+            if (Type == LineType.PowerTrans || Type ==  LineType.Regulator)
                 {
                     // Transformer and regulator losses come from the element at AssocElmt(3). If
                     // that element is not a LoadFlowPowerTrans, the cast gives null and this line
@@ -149,7 +149,7 @@ namespace RENVAREN.Analysis
                     else 
                     return SerLosses[phaseIndex];
                 }
-            else if (Type == LineType.Line)
+            else if (Type == LineType.Normal)
             {
                 // The series loss is |I|² times the self impedance, divided by 1000. For example,
                 // 10 A at 2+3j gives 100 × (2+3j) / 1000 = 0.2+0.3j. The mutual impedance is not

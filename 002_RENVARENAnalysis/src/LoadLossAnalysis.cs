@@ -236,7 +236,7 @@ namespace RENVAREN.Analysis
             }
 
             // With fewer than two generators, the meshed-section pass below is skipped.
-            if (mSystem.Elements.Count(ElementType.Generator) < 2)
+            if (mSystem.Elements.Count(ElementType.MotorGenerator) < 2)
             {
                 return;
             }

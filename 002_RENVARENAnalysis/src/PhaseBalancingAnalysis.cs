@@ -164,7 +164,7 @@ namespace RENVAREN.Analysis
 				Phasing nodePh = node.AttachedPhasing();
 
 				// Check for transformer changes
-				DistributionTransformer trans = node.ContainsElmt(AssetType.DistributionTransformer) as DistributionTransformer;
+				DistributionTransformer trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 
 				if (trans != null && trans.PhElement.NumPhases() < nodePh.NumPhases())
 				{
@@ -253,7 +253,7 @@ namespace RENVAREN.Analysis
 
 						spurLines[innerLine] = null;
 						LoadFlowNode nd = innerLine.DownNode() as LoadFlowNode;
-						Switch swch = nd.ContainsElmt(AssetType.Switch) as Switch;
+						Switch swch = nd.ContainsElmt(ElementType.Switch) as Switch;
 
 						// points reachable through a switch open on the same phase as the line have new phases
 						if (swch != null && swch.PhOpen.Contains(innerLine.PhLine) && nd.Lines.Count == 2 && !openPointNodes.ContainsKey(nd)

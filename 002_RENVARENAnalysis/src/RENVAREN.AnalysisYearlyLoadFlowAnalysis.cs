@@ -288,7 +288,7 @@ namespace RENVAREN.Analysis
 				{
 					// Only these line types are recorded. Other lines, such as switches, may have
 					// no conductor reference, so their ranges stay empty.
-					if (l.Type == LineType.Service || l.Type == LineType.KabelJord || l.Type == LineType.Luftledning)
+					if (l.Type == LineType.Normal)
 					{
 						li = LineData[l] as LineItem;
 						li.CurrentA.AddValue(period, hour, l.Current[0]);
@@ -315,7 +315,7 @@ namespace RENVAREN.Analysis
 			}
 
 			// Store power transformer losses
-			foreach (LoadFlowPowerTrans t in mSystem.Elements.Values(ElementType.PowerTrans))
+			foreach (LoadFlowPowerTrans t in mSystem.Elements.Values(ElementType.PowerTransformer))
 			{
 				ComplexSet series = t.SeriesLosses(null);
 				seriesPowerSum += series.SumPhases();

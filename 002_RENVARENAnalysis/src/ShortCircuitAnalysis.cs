@@ -169,7 +169,7 @@ namespace RENVAREN.Analysis
 			DeleteUnconnectedNodes(sys);
 			foreach(Element element in sys.Elements.Values(ElementType.Source))
 				(element.ParentNode as SCNode).Preserve = true;
-			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.Transformer))
+			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.PowerTransformer))
 			{
 				(xfmr.ParentNode as SCNode).Preserve = true;
 				(xfmr.SecondaryNode as SCNode).Preserve = true;
@@ -184,7 +184,7 @@ namespace RENVAREN.Analysis
 			// Machine nodes are kept only at maximum fault level. At minimum, machines are left
 			// out unless included through the setting.
 			if (type == FaultLevel.Max)
-				foreach(Element element in sys.Elements.Values(ElementType.MotorGen))
+				foreach(Element element in sys.Elements.Values(ElementType.MotorGenerator))
 					(element.ParentNode as SCNode).Preserve = true;
 
 			// Simplify System as much as possible
@@ -201,7 +201,7 @@ namespace RENVAREN.Analysis
 
 			// Mark out all tied node on double secondary systems before removing result spurs
 			// Otherwise, the sum of fault currents between secondaries will not be correct
-			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.Transformer))
+			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.PowerTransformer))
 			{
 				(xfmr.ParentNode as SCNode).Preserve = true;
 				(xfmr.SecondaryNode as SCNode).Preserve = true;
@@ -309,7 +309,7 @@ namespace RENVAREN.Analysis
 			{
 				switch (line.Type)
 				{
-					case LineType.Line:
+					case LineType.Normal:
 						// Example: with 12470 V nominal, conv = 1e8 / 12470^2, about 0.643 pu per
 						// ohm. Only Node1's voltage is used, so both ends are taken to share a
 						// nominal voltage.
@@ -361,7 +361,7 @@ namespace RENVAREN.Analysis
 			if (type == FaultLevel.Max || mMinIncludeMotorGen)
 			{
 				SCNode node;
-				foreach(MotorGenerator machine in sys.Elements.Values(ElementType.MotorGen))
+				foreach(MotorGenerator machine in sys.Elements.Values(ElementType.MotorGenerator))
 				{
 					node = machine.ParentNode as SCNode;
 					conv = 100000.0f / machine.RatedSize;	// pu conversion for machine impedance (MVA=.1)
@@ -398,7 +398,7 @@ namespace RENVAREN.Analysis
 			}
 
 			// Transformers (YG-YG, YG-YG-YG)
-			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.Transformer))
+			foreach(PowerTransformer xfmr in sys.Elements.Values(ElementType.PowerTransformer))
 			{
 				float sizePerPhase = xfmr.Size / xfmr.PhElement.NumPhases();
 				Complex zcorrected;
@@ -408,7 +408,7 @@ namespace RENVAREN.Analysis
 					// In the double-secondary case only the first Transformer-type line at the
 					// parent receives the tzs[0] branch.
 					foreach(SCLine line in xfmr.ParentNode.Lines)
-						if (line.Type == LineType.Transformer)
+						if (line.Type == LineType.PowerTransPrimary)
 						{
 							zcorrected = ImpedanceCorrection(tzs[0], mIEC, xfmr.SecondaryNode.NomVoltage);
 							AddTransformerAdmittance(sizePerPhase, line, zcorrected, WindingType.GroundedWye_GroundedWye, line.OtherNode(xfmr.ParentNode) as SCNode,

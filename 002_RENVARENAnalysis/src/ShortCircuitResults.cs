@@ -160,7 +160,7 @@ namespace RENVAREN.Analysis
 					nodeTable.Rows.Add(newRow);
 					// Only nodes holding a distribution transformer get a second row, in NodeLV,
 					// for the low-voltage side.
-					if (node.ContainsElmt(DeviceType.DistributionTransformer) != null)
+					if (node.ContainsElmt(ElementType.DistributionTransformer) != null)
 					{
 						newRow = CalculateSecondary(node, res);
 						lvNodeTable.Rows.Add(newRow);
@@ -269,14 +269,14 @@ namespace RENVAREN.Analysis
 			PowerSystem scs = new PowerSystem();
 			Node n, n1;
 			Line l;
-			Source s = (Source)scs.NewElement(DeviceType.Source);
-			Conductor c = (Conductor)scs.NewReference(ElementType.Conductor);
+			Source s = (Source)scs.NewElement(ElementType.Source);
+			Conductor c = (Conductor)scs.NewReference(ReferenceType.Conductor);
 			// The layer is cloned twice so the high and low voltage sides can carry different
 			// voltages.
 			Layer hv = (Layer)node.LayerRef.Clone(scs);
 			Layer lv = (Layer)node.LayerRef.Clone(scs);
-			DistributionTransformer t = (DistributionTransformer)node.ContainsElmt(DeviceType.DistributionTransformer);
-			PowerTransformer xfmr = (PowerTransformer)scs.NewElement(DeviceType.PowerTransformer);
+			DistributionTransformer t = (DistributionTransformer)node.ContainsElmt(ElementType.DistributionTransformer);
+			PowerTransformer xfmr = (PowerTransformer)scs.NewElement(ElementType.PowerTransformer);
 			xfmr.IsHVTap = t.TransRef.HasHVTap;
 			xfmr.IsPrimaryNeutralGrounded = t.TransRef.HVNeutralGrounded;
 			xfmr.IsSecondaryNeutralGrounded = t.TransRef.LVNeutralGrounded;

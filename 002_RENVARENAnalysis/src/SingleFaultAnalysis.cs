@@ -63,7 +63,7 @@ namespace RENVAREN.Analysis
 		{
 			get { return mFaultPhasing; }
 			set {
-				if ((PhaseType)value == PhaseType.Empty)
+				if ((PhaseType)value == PhaseType.None)
 					throw new ArgumentOutOfRangeException("Fault phasing cannot be empty");
 
 				mFaultPhasing = value;
@@ -110,7 +110,7 @@ namespace RENVAREN.Analysis
 			FlagUpstream(resultNode);
 
 			// Make sure that we preserve everything upstream from a transformer with a fault
-			foreach (PowerTransformer xfmr in fsys.Elements.Values((int)ObjectType.PowerTransformer)) {
+			foreach (PowerTransformer xfmr in fsys.Elements.Values((int)ElementType.PowerTransformer)) {
 				// Transformer primaries are kept upstream and secondary and tertiary nodes
 				// preserved, so CalculatePhaseShifts can still cross every transformer.
 				FlagUpstream(xfmr.ParentNode as SCNode);
@@ -121,7 +121,7 @@ namespace RENVAREN.Analysis
 			// Make sure that the node for motor generator injection sources are on the upstream
 			// path when the faults are at MAX (or at MIN when motor generators are included there)
 			if (type == FaultLevel.Max || mMinIncludeMotorGen) {
-				foreach (Element mg in fsys.Elements.Values((int)ObjectType.MotorGen))
+				foreach (Element mg in fsys.Elements.Values((int)ElementType.MotorGenerator))
 					FlagUpstream(mg.ParentNode as SCNode);
 			}
 
@@ -398,8 +398,8 @@ namespace RENVAREN.Analysis
 					phaseShifts[on.ID] = thisShift;
 
 					// check to see if there is a transformer connection
-					if (line.Type == LineType.Transformer) {
-						PowerTransformer pt = line.AssocElmt((byte)ObjectType.PowerTransformer) as PowerTransformer;
+					if (line.Type == LineType.PowerTrans) {
+						PowerTransformer pt = line.AssocElmt((byte)ElementType.PowerTransformer) as PowerTransformer;
 						// The shift is negated when walking from secondary back to primary so the
 						// direction of travel decides its sign.
 						float ps = ((pt.ParentNode == on)

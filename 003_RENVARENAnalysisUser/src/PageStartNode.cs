@@ -121,7 +121,7 @@ namespace RENVAREN.Analysis.User
 			XmlIni ini = new XmlIni();
 			RENVAREN.RenvarenObjectCollection collection = mUserSystem.SelectedObjects;
 			// Several selected objects, or one that is not a node, leave id at 0.
-			if( collection.Count == 1 && collection[0].ObjectType == RenvarenObjectType.Node )
+			if( collection.Count == 1 && collection[0].ObjectType == DessObjectType.Node )
 				if( ((Node)collection[0]).LayerRef != null && !((Node)collection[0]).LayerRef.IsMeterLayer )
 					id = collection[0].ID;
 		
@@ -168,7 +168,7 @@ namespace RENVAREN.Analysis.User
 				if( mAnalysis is LoadLossAnalysis )
 				{
 					// Incremental loss needs a node that has a load or could take one.
-					if( !node.CanAddElement(RenvarenElementType.Load, false) )
+					if( !node.CanAddElement(ElementType.Load, false) )
 					{
 						ShowValidationError(this.txtNode, "You must select a node where a load exists or could be added");
 						return false;

@@ -60,7 +60,7 @@ namespace RENVAREN.Analysis.User
 				// Subtransmission nodes use line-to-line voltages against the nominal voltage;
 				// other nodes use phase voltages against nominal divided by the square root of 3,
 				// e.g. 12470 V becomes about 7200 V per phase.
-				if (node.LayerRef.Type == LayerType.SUBTRANSMISSION)
+				if (node.LayerRef.Type == LayerType.Subtransmission)
 				{
 					float volt = (int)row["NomVolt"];
 					vAB = (float)row["VoltAB"] / volt;
@@ -112,7 +112,7 @@ namespace RENVAREN.Analysis.User
 				if (node.PhConnected.NumPhases() < 2)
 					continue;
 
-				if (node.LayerRef.Type == LayerType.SUBTRANSMISSION)
+				if (node.LayerRef.Type == LayerType.Subtransmission)
 				{
 					// The "A/B/C" columns hold line-to-line voltages on subtransmission nodes.
 					voltA = (float)row["VoltAB"];
@@ -165,7 +165,7 @@ namespace RENVAREN.Analysis.User
 				if (node == null)
 					continue;
 
-				if (node.LayerRef.Type == LayerType.SUBTRANSMISSION)
+				if (node.LayerRef.Type == LayerType.Subtransmission)
 				{
 					float volt = (int)row["NomVolt"];
 					voltA = (float)row["VoltAB"] / volt;
@@ -234,11 +234,11 @@ namespace RENVAREN.Analysis.User
 
 				// The same layer rule as the calculation decides whether line-to-line or phase
 				// voltages are exported.
-				VoltA = (float)(node.LayerRef.Type == LayerType.SUBTRANSMISSION ?
+				VoltA = (float)(node.LayerRef.Type == LayerType.Subtransmission ?
 					row["VoltAB"] : row["VoltA"]);
-				VoltB = (float)(node.LayerRef.Type == LayerType.SUBTRANSMISSION ?
+				VoltB = (float)(node.LayerRef.Type == LayerType.Subtransmission ?
 					row["VoltBC"] : row["VoltB"]);
-				VoltC = (float)(node.LayerRef.Type == LayerType.SUBTRANSMISSION ?
+				VoltC = (float)(node.LayerRef.Type == LayerType.Subtransmission ?
 					row["VoltAC"] : row["VoltC"]);
 
 				Unbalance = (float)row["Unbalance"];

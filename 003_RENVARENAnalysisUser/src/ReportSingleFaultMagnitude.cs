@@ -87,7 +87,7 @@ namespace RENVAREN.Analysis.User {
 
                 // Only objects of type Line get a row; other line types and IDs with no matching
                 // object are skipped.
-                if ( line is null || line.Type != LineType.Line ) continue;
+                if ( line is null || line.Type != LineType.Normal ) continue;
 
                 // When filtering by selection, the selected flag of the map line decides whether
                 // the line is kept.
@@ -154,7 +154,7 @@ namespace RENVAREN.Analysis.User {
                 
                 // ONLY EXPORT DATA THAT IS PART OF THE ANALYSIS AND SELECTION (IF USING SELECT AND SELECTFLAG = TRUE)
                 
-                if ( line !=null && line.Type == LineType.Line && ( !showSelected || line.MapLine.Selected) ) {
+                if ( line !=null && line.Type == LineType.Normal && ( !showSelected || line.MapLine.Selected) ) {
                     set.Add( new TableData( row, line ) );
                 } else {
                     // Removing the row from the table also drops it from the sorted view; since

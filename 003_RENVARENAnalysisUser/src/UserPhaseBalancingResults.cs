@@ -56,9 +56,9 @@ namespace RENVAREN.Analysis.User
                 (float)dr["TotalRealSavings"], (float)dr["TotalReactiveSavings"]);
             // One line per phase, in the order A, B, C. A phase with an empty new-phase
             // description adds nothing.
-            r += OutputPhasing(PhaseType.ptPhaseA, dr["NewPhaseA"] as string);
-            r += OutputPhasing(PhaseType.ptPhaseB, dr["NewPhaseB"] as string);
-            r += OutputPhasing(PhaseType.ptPhaseC, dr["NewPhaseC"] as string);
+            r += OutputPhasing(PhaseType.A, dr["NewPhaseA"] as string);
+            r += OutputPhasing(PhaseType.B, dr["NewPhaseB"] as string);
+            r += OutputPhasing(PhaseType.C, dr["NewPhaseC"] as string);
             return r + "\n";
         }
 

@@ -341,13 +341,13 @@ namespace RENVAREN.Analysis.User
             string c = "---";
             // Here dessObject must be a Line. The as-cast gives null for anything else, and
             // reading PhLine would then throw.
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} A\n",
                 row["MaxCurrentA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} A\n",
                 row["MaxCurrentB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} A",
                 row["MaxCurrentC"]);
             // Unlike node labels, this returns even when all three phases are "---". So a line
@@ -362,13 +362,13 @@ namespace RENVAREN.Analysis.User
             string a = "---\n";
             string b = "---\n";
             string c = "---";
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} A\n",
                 row["AvgCurrentA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} A\n",
                 row["AvgCurrentB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} A",
                 row["AvgCurrentC"]);
             return a + b + c;
@@ -381,13 +381,13 @@ namespace RENVAREN.Analysis.User
             string a = "---\n";
             string b = "---\n";
             string c = "---";
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} A\n",
                 row["MinCurrentA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} A\n",
                 row["MinCurrentB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} A",
                 row["MinCurrentC"]);
             return a + b + c;
@@ -401,13 +401,13 @@ namespace RENVAREN.Analysis.User
             string a = "---\n";
             string b = "---\n";
             string c = "---";
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} %\n",
                 row["MaxLoadingA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} %\n",
                 row["MaxLoadingB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} %",
                 row["MaxLoadingC"]);
             return a + b + c;
@@ -420,13 +420,13 @@ namespace RENVAREN.Analysis.User
             string a = "---\n";
             string b = "---\n";
             string c = "---";
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} %\n",
                 row["AvgLoadingA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} %\n",
                 row["AvgLoadingB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} %",
                 row["AvgLoadingC"]);
             return a + b + c;
@@ -439,13 +439,13 @@ namespace RENVAREN.Analysis.User
             string a = "---\n";
             string b = "---\n";
             string c = "---";
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} %\n",
                 row["MinLoadingA"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} %\n",
                 row["MinLoadingB"]);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} %",
                 row["MinLoadingC"]);
             return a + b + c;
@@ -460,13 +460,13 @@ namespace RENVAREN.Analysis.User
             string c = "---";
             // Loss energy is scaled by 1000 in the same way as load energy. For example, 850
             // prints as "0.85 MWh".
-            if ((dessObject as Line).PhLine.Contains(PhaseType.APhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.A))
               a = String.Format("{0:0.##} MWh\n",
                 (float)row["LossesEnergyA"] / (float)1000);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.BPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.B))
               b = String.Format("{0:0.##} MWh\n",
                 (float)row["LossesEnergyB"] / (float)1000);
-            if ((dessObject as Line).PhLine.Contains(PhaseType.CPhase))
+            if ((dessObject as Line).PhLine.Contains(PhaseType.C))
               c = String.Format("{0:0.##} MWh",
                 (float)row["LossesEnergyC"] / (float)1000);
             return a + b + c;

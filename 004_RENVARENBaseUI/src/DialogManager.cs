@@ -142,11 +142,11 @@ namespace RENVAREN.BaseUI
                 throw new InvalidOperationException("System cannot be null to show dialogs");
             if (obj is Element)
             {
-                switch ((obj as Element).SubType)
+                switch ((ElementType)(obj as Element).SubType)
                 {
-                    case DessObjectSubType.Capacitor:
+                    case ElementType.Capacitor:
                         return new FrmCapacitor();
-                    case DessObjectSubType.Load:
+                    case ElementType.Load:
                         // We must determine if this is a "simple load" or a "complex load"
                         if (obj is RENVAREN.Detailed.DetailedLoad && (obj as RENVAREN.Detailed.DetailedLoad).IsDetailed)
                         {
@@ -156,21 +156,21 @@ namespace RENVAREN.BaseUI
                         {
                             return new FrmLoadSimple();
                         }
-                    case DessObjectSubType.MotorGenerator:
+                    case ElementType.MotorGenerator:
                         return new FrmMotorGenerator();
-                    case DessObjectSubType.PowerTransformer:
+                    case ElementType.PowerTransformer:
                         return new FrmPowerTransformer();
-                    case DessObjectSubType.Protection:
+                    case ElementType.Protection:
                         return new FrmProtection();
-                    case DessObjectSubType.Reactor:
+                    case ElementType.Reactor:
                         return new FrmReactor();
-                    case DessObjectSubType.Regulator:
+                    case ElementType.Regulator:
                         return new FrmRegulator();
-                    case DessObjectSubType.Source:
+                    case ElementType.Source:
                         return new FrmSource();
-                    case DessObjectSubType.Switch:
+                    case ElementType.Switch:
                         return new FrmSwitch();
-                    case DessObjectSubType.Meter:
+                    case ElementType.Meter:
                         return new FrmMeter();
                 }
             }
@@ -178,15 +178,15 @@ namespace RENVAREN.BaseUI
             {
                 switch ((obj as Reference).SubType)
                 {
-                    case DessObjectSubType.Category:
+                    case ReferenceType.Category:
                         return new FrmCategory();
-                    case DessObjectSubType.Component:
+                    case ReferenceType.Component:
                         return new FrmComponent();
-                    case DessObjectSubType.Protection:
+                    case ReferenceType.ProtectionRef:
                         return new FrmProtectionRef();
-                    case DessObjectSubType.Season:
+                    case ReferenceType.Season:
                         return new FrmSeason();
-                    case DessObjectSubType.Week:
+                    case ReferenceType.Week:
                         return new FrmWeek();
                 }
             }

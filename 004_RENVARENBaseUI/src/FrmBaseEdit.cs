@@ -198,7 +198,7 @@ namespace RENVAREN.BaseUI
                 if(mControls[i] is RadDropDownList)
                 {
                     if((mProperties[i].ObjectDescriptor != null) &&
-                        ((mProperties[i].ObjectDescriptor.InternalType & TypeType.ReferenceType) > 0))
+                        ((mProperties[i].ObjectDescriptor.InternalType & DescObjType.Reference) > 0))
                     {
                         LoadReferenceList(mControls[i] as RadDropDownList, i);
                     }
@@ -233,7 +233,7 @@ namespace RENVAREN.BaseUI
                 if(mControls[i] is System.Windows.Forms.ComboBox)
                 {
                     if((mProperties[i].ObjectDescriptor != null) &&
-                        ((mProperties[i].ObjectDescriptor.InternalType & TypeType.ReferenceType) > 0))
+                        ((mProperties[i].ObjectDescriptor.InternalType & DescObjType.Reference) > 0))
                     {
                         LoadReferenceList(mControls[i] as ComboBox, i);
                     }
@@ -407,7 +407,7 @@ namespace RENVAREN.BaseUI
                 if(mControls[i] is System.Windows.Forms.ComboBox)
                 {
                     if((mProperties[i].ObjectDescriptor != null) &&
-                        ((mProperties[i].ObjectDescriptor.InternalType & TypeType.ReferenceType) > 0))
+                        ((mProperties[i].ObjectDescriptor.InternalType & DescObjType.Reference) > 0))
                     {
                         // A ComboBox stores the reference object itself, since its items are the
                         // objects. The RadDropDownList branch reads SelectedValue instead, because
@@ -422,7 +422,7 @@ namespace RENVAREN.BaseUI
                 if(mControls[i] is RadDropDownList)
                 {
                     if((mProperties[i].ObjectDescriptor != null) &&
-                        ((mProperties[i].ObjectDescriptor.InternalType & TypeType.ReferenceType) > 0))
+                        ((mProperties[i].ObjectDescriptor.InternalType & DescObjType.Reference) > 0))
                     {
                         mNew[i] = (mControls[i] as RadDropDownList).SelectedValue;
                     }

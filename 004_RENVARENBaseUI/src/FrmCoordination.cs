@@ -222,7 +222,7 @@ namespace RENVAREN.BaseUI
                     CreateCurve(item, item.Protection.Settings, PhGen, OpGen);
                 }
                 else
-                    if (item.Protection.ProtectionRef.Type == Detailed.ProtectionType.Recl)
+                    if (item.Protection.ProtectionRef.Type == Detailed.ProtectionType.Recloser)
                 {
                     TCElementSettingCollection lockouts = item.Protection.Settings.Filter("Operation", "Lockout");
                     if (lockouts.Count > 0 & lockout)

@@ -560,7 +560,7 @@ namespace RENVAREN.BaseUI
 		{
 			if (this.mSuppressPhaseChange) return;
 			if (this.cmbPhasing.SelectedValue == null) return;
-			Phasing oldPhs = new Phasing(PhaseType.NA);
+			Phasing oldPhs = new Phasing(PhaseType.None);
 			foreach (RENVAREN.Detailed.LoadSet tmpLS in this.mLoadSets)
 			{
 				if (tmpLS.LoadingA != 0) oldPhs[0] = true;

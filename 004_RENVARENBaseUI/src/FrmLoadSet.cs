@@ -48,7 +48,7 @@ namespace RENVAREN.BaseUI {
             mPhaseToPhase = phaseToPhase;
             mMicroGen = microGen;
 
-            foreach (Season season in mManager.System.References.Values(ClassType.Season))
+            foreach (Season season in mManager.System.References.Values(ReferenceType.Season))
                 cmbSeason.Items.Add(new RadListDataItem(season.ToString(), season));
             if (cmbSeason.Items.Count > 0)
                 cmbSeason.SelectedIndex = 0;
@@ -78,7 +78,7 @@ namespace RENVAREN.BaseUI {
                     mActivePhases = (Phasing)PhaseType.A;
                 if ((PhaseType)mPhasing == PhaseType.BC)
                     mActivePhases = (Phasing)PhaseType.B;
-                if ((PhaseType)mPhasing == PhaseType.AC)
+                if ((PhaseType)mPhasing == PhaseType.CA)
                     mActivePhases = (Phasing)PhaseType.C;
             }
             mMultiPhase = mActivePhases.NumPhases() > 1;

@@ -144,7 +144,7 @@ namespace RENVAREN.BaseUI {
             int nunmetered = 0;
             if (chkUnmetered.Checked) {               
                 foreach (Element el in load.ParentNode.Elements) {
-                    if (el.SubType == DeviceSubType.ConstantPower) 
+                    if (el.SubType == (int)ElementType.Load) 
                     { 
                         Load tempload = el as Load;
                         if (tempload.IsUnmetered) 

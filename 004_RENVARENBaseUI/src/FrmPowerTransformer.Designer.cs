@@ -1295,7 +1295,7 @@ namespace RENVAREN.BaseUI
             var tBadOptions = new System.Collections.Generic.List<Telerik.WinControls.UI.RadListDataItem>();
             foreach (Telerik.WinControls.UI.RadListDataItem li in cmbDamageCurve.Items)
                 if ((li.Value as RENVAREN.Detailed.ProtectionRef).ID != 0)
-                    if (!(li.Value as RENVAREN.Detailed.ProtectionRef).Type.Equals(RENVAREN.Detailed.ProtectionType.TCC_Curve))
+                    if (!(li.Value as RENVAREN.Detailed.ProtectionRef).Type.Equals(RENVAREN.Detailed.ProtectionType.TransformerDamage))
                         tBadOptions.Add(li);
             foreach (Telerik.WinControls.UI.RadListDataItem li in tBadOptions)
                 cmbDamageCurve.Items.Remove(li);

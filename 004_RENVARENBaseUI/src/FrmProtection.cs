@@ -621,7 +621,7 @@ namespace RENVAREN.BaseUI
 		{
 			List<Telerik.WinControls.UI.RadListDataItem> removeItems = new List<Telerik.WinControls.UI.RadListDataItem>();
 			foreach (Telerik.WinControls.UI.RadListDataItem li in cmbReference.Items)
-				if ((li.Value as Detailed.ProtectionRef).Type == Detailed.ProtectionType.Damage)
+				if ((li.Value as Detailed.ProtectionRef).Type == Detailed.ProtectionType.ConductorDamage || (li.Value as Detailed.ProtectionRef).Type == Detailed.ProtectionType.TransformerDamage)
 					removeItems.Add(li);
 			foreach (Telerik.WinControls.UI.RadListDataItem li in removeItems)
 				cmbReference.Items.Remove(li);

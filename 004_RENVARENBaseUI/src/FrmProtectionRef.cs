@@ -683,7 +683,7 @@ namespace RENVAREN.BaseUI
 			if (mType == ProtectionType.Fuse) {
 				mCurveElmts.Add(new TCElement());
 				mCurveElmts[0].Name = "Fuse";
-				mCurveElmts[0].Type = TCElementType.PtByPtCurve;
+				mCurveElmts[0].Type = TCElementType.UpperLower;
 				mCurveElmts[0].Curves.Add(new TCCurve());
 				mCurveElmts[0].Curves.Add(new TCCurve());
 			}
@@ -691,7 +691,7 @@ namespace RENVAREN.BaseUI
 			if (mType == ProtectionType.TransformerDamage) {
 				mCurveElmts.Add(new TCElement());
 				mCurveElmts[0].Name = "Transformer Damage Curve";
-				mCurveElmts[0].Type = TCElementType.PtByPtCurve;
+				mCurveElmts[0].Type = TCElementType.UpperLower;
 				mCurveElmts[0].Curves.Add(new TCCurve());
 			}
 		}
@@ -757,10 +757,10 @@ namespace RENVAREN.BaseUI
 				// drawn twice, at the minimum and maximum time dial, so they show as a band. For
 				// example, two equation elements add four shapes numbered 0 to 3.
 				switch (elmt.Type) {
-					case TCElementType.PtByPtCurve: case TCElementType.Recloser:
+					case TCElementType.UpperLower: case TCElementType.Single:
 						this.tcDisplay.Shapes.Add(new TCGShape(i++, elmt, 0, curPen, curBrush));
 						break;
-                    case TCElementType.Equation: case TCElementType.Trip:
+                    case TCElementType.EquationSet: case TCElementType.DiscreteSet:
 						this.tcDisplay.Shapes.Add(new TCGShape(i++, elmt, elmt.TimeDial.Minimum, curPen, curBrush));
 						this.tcDisplay.Shapes.Add(new TCGShape(i++, elmt, elmt.TimeDial.Maximum, curPen, curBrush));
 						break;
@@ -792,7 +792,7 @@ namespace RENVAREN.BaseUI
 		private void btnRelayAddEquation_Click(object sender, System.EventArgs e) {
 			FrmEquationElmt frm = new FrmEquationElmt();
 			TCElement elmt = new TCElement();
-			elmt.Type = TCElementType.Equation;
+			elmt.Type = TCElementType.EquationSet;
 
 			// The new element is added only when the dialog returns OK, so a cancelled dialog
 			// leaves the list unchanged.
@@ -805,7 +805,7 @@ namespace RENVAREN.BaseUI
 		private void btnRelayAddDigitized_Click(object sender, System.EventArgs e) {
 			FrmPointSetElmt frm = new FrmPointSetElmt();
 			TCElement elmt = new TCElement();
-			elmt.Type = TCElementType.Trip;
+			elmt.Type = TCElementType.DiscreteSet;
 
 			if (frm.ShowDialog(this, elmt, mManager) == DialogResult.OK) {
 				mCurveElmts.Add(elmt);
@@ -819,12 +819,12 @@ namespace RENVAREN.BaseUI
 			TCElement elmt = this.lstRelayElements.SelectedValue as TCElement;
 			// Only Equation and Trip elements can be edited from the relay list; other element
 			// types are ignored.
-			if (elmt.Type == TCElementType.Equation) {
+			if (elmt.Type == TCElementType.EquationSet) {
 				FrmEquationElmt frm = new FrmEquationElmt();
 				if (frm.ShowDialog(this, elmt, mManager) == DialogResult.OK)
 					UpdateUI();
 			}
-			if (elmt.Type == TCElementType.Trip) {
+			if (elmt.Type == TCElementType.DiscreteSet) {
 				FrmPointSetElmt frm = new FrmPointSetElmt();
 				if (frm.ShowDialog(this, elmt, mManager) == DialogResult.OK)
 					UpdateUI();
@@ -869,7 +869,7 @@ namespace RENVAREN.BaseUI
 			// The element is built only after OK, using the name entered in the dialog.
 			if (frmPointDlg.ShowDialog(this, curve, null, mManager) == DialogResult.OK) {
 				TCElement elmt = new TCElement();
-				elmt.Type = TCElementType.Recloser;
+				elmt.Type = TCElementType.Single;
 				elmt.Curves.Add(curve);
 				elmt.Name = frmPointDlg.CurveName;
 				mCurveElmts.Add(elmt);
@@ -902,7 +902,7 @@ namespace RENVAREN.BaseUI
 
 		private void btnCndctrEquation_Click(object sender, System.EventArgs e) {
 			try {
-				TCElement elmt = new TCElement() { Type = TCElementType.Equation };
+				TCElement elmt = new TCElement() { Type = TCElementType.EquationSet };
 
 				// When one element exists it is edited in place. The fresh element is added only
 				// when the list was empty, so a conductor curve holds at most the one element

@@ -405,7 +405,7 @@ namespace RENVAREN.User
 			XmlIni settings = new XmlIni(mSettingsPath);
 
 			string[] coreNames = new string[3]{"Week", "Weekday", "Weekend"};
-			// Bit masks over DayType with Sunday in the low bit: 127 is all seven days, 31 covers
+			// Bit masks over DayType with Monday in the low bit: 127 is all seven days, 31 covers
 			// the first five days and 96 covers the last two. These masks assume the enum's bit
 			// order.
 			int[] coreValues = new int[3]{127, 31, 96};
@@ -1379,7 +1379,7 @@ namespace RENVAREN.User
 			DataTable table = GetTable(mSystemConn, "Loads");
 			foreach(DataRow row in table.Rows)
 			{
-				load = (DetailedLoad)mSystem.NewElement((int)ElementType.DetailedLoad);
+				load = (DetailedLoad)mSystem.NewElement((int)ElementType.Load);
 
 				try
 				{
@@ -1403,7 +1403,7 @@ namespace RENVAREN.User
 					//Since the DESS application automatically scaled energy readings
 					//by to the load period, I need to do that here.  Note that I did
 					//not add an extra scaling property in the DESS 6.0 record format.
-					if(ls.LoadUnit == LoadUnit.Energy) 
+					if(ls.LoadUnit == LoadUnit.SeasonkWh) 
 					{
 						// Energy readings are rescaled by the season's days divided by the load
 						// period. For example, 3 months with a period of 30 gives 91.2/30 = 3.04.

@@ -887,7 +887,7 @@ namespace RENVAREN.User
             List<Telerik.WinControls.UI.RadListDataItem> accessItems = new List<Telerik.WinControls.UI.RadListDataItem>();
             foreach (Telerik.WinControls.UI.RadListDataItem item in this.cmbDamageCurve.Items)
                 if ((item.Value as RENVAREN.Detailed.ProtectionRef).ID != 0)
-                    if (!((item.Value as RENVAREN.Detailed.ProtectionRef).Type == RENVAREN.Detailed.ProtectionType.Transformer))
+                    if (!((item.Value as RENVAREN.Detailed.ProtectionRef).Type == RENVAREN.Detailed.ProtectionType.TransformerDamage))
                         accessItems.Add(item);
             foreach (Telerik.WinControls.UI.RadListDataItem item in accessItems)
                 this.cmbDamageCurve.Items.Remove(item);

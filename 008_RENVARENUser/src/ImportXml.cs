@@ -325,11 +325,11 @@ namespace RENVAREN.User
 						// Only the presence of each letter is tested, so for example "ca" gives
 						// PhaseA | PhaseC, and order or case does not matter.
 						if(s.IndexOf(mPhaseNames[0]) > -1)
-							phase |= PhaseType.PhaseA;
+							phase |= PhaseType.A;
 						if(s.IndexOf(mPhaseNames[1]) > -1)
-							phase |= PhaseType.PhaseB;
+							phase |= PhaseType.B;
 						if(s.IndexOf(mPhaseNames[2]) > -1)
-							phase |= PhaseType.PhaseC;
+							phase |= PhaseType.C;
 						o = phase;
 						}
 					else
@@ -337,7 +337,7 @@ namespace RENVAREN.User
 
 					break;
 
-				case DescPropType.Number:
+				case DescPropType.Double:
 					s = reader.ReadElementString();
 					// A blank number is read as zero.
 					if(s.Trim() == "") s = "0";

@@ -714,7 +714,7 @@ namespace RENVAREN.User
 			if (obj is DessNode)
 				((obj as DessNode).LayerRef as DessLayer).MapLayer.Add((obj as DessNode).MapPoint);
 			// Only conductor lines get a map line added to a layer.
-			if (obj is DessLine && (obj as DessLine).Type == LineType.Conductor)
+			if (obj is DessLine && (obj as DessLine).Type == LineType.Normal)
 				((obj as DessLine).DetermineLayer() as DessLayer).MapLayer.Add((obj as DessLine).MapLine);
 
 			base.OnObjectAdded(obj);
@@ -732,7 +732,7 @@ namespace RENVAREN.User
 
 				if (obj is DessNode)
 					((obj as DessNode).LayerRef as DessLayer).MapLayer.Remove((obj as DessNode).MapPoint);
-				if (obj is DessLine && (obj as DessLine).Type == LineType.Conductor)
+				if (obj is DessLine && (obj as DessLine).Type == LineType.Normal)
 					(obj as DessLine).MapLine.Layer.Remove((obj as DessLine).MapLine);
 
 				base.OnObjectRemoved(obj);

@@ -66,7 +66,7 @@ namespace Syratec.Cleanup.Plugin
                 if (node.Lines.Count == 1 && (node.Lines[0] as Line).Length < maxLen)
                 {
                     Line line = node.Lines[0] as Line;
-                    if (node.ContainsElmt(ElementType.TRANSFORMER) != null && line.OtherNode(node).Elements.Count == 0)
+                    if (node.ContainsElmt(ElementType.DistributionTransformer) != null && line.OtherNode(node).Elements.Count == 0)
                     {
                         toMove.Add(node);
                     }
@@ -234,7 +234,7 @@ namespace Syratec.Cleanup.Plugin
             // Connectivity is set first so PhConnected and UpPhases are current.
             manager.System.SetRadialConnectivity();
 
-            foreach (Switch customer in manager.System.Elements.Values(ElementType.SWITCH))
+            foreach (Switch customer in manager.System.Elements.Values(ElementType.Switch))
             {
                 // A candidate is a switch with no open phases on a connected node with more than
                 // two lines.
@@ -357,7 +357,7 @@ namespace Syratec.Cleanup.Plugin
                     }
                     else
                     {
-                        commonNode = manager.System.CommonUpNode(otherNode1, otherNode2, Phasing.ALL) as DessNode;
+                        commonNode = manager.System.CommonUpNode(otherNode1, otherNode2, Phasing.All) as DessNode;
                     }
 
                     // A loop is opened only if its loop node lies within 20 transform distance

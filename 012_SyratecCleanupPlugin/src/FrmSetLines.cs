@@ -411,7 +411,7 @@ namespace Syratec.Cleanup.Plugin
 
             foreach (Line otherLine in node.Lines)
             {
-                if (otherLine != line && otherLine.Type == LineType.NORMAL)
+                if (otherLine != line && otherLine.Type == LineType.Normal)
                 {
                     normalLines.Add(otherLine);
                 }

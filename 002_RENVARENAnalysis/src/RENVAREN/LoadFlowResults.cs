@@ -389,14 +389,14 @@ namespace RENVAREN
                 // the previous transformer carries over.
                 LoadFlowLine downside = null;
 
-                foreach (LoadFlowPowerTrans transformer in mSystem.Elements.Values((int)ElementType.Transformer)) {
+                foreach (LoadFlowPowerTrans transformer in mSystem.Elements.Values((int)ElementType.PowerTransformer)) {
                     DataRow row = table.NewRow();
 
                     // Get the downside branch
                     if (transformer.DoubleSecondary) {
                         // Find the double secondary line
                         foreach (LoadFlowLine line in transformer.ParentNode.Lines) {
-                            if (line.Type == LineType.DoubleWound) {
+                            if (line.Type == LineType.PowerTransPrimary) {
                                 downside = line;
                                 break;
                             }
@@ -489,7 +489,7 @@ namespace RENVAREN
                     DessObjectCollection lines = new DessObjectCollection();
                     // Each source traces its downstream network. A node reached by two sources
                     // keeps the ID of the last one traced.
-                    mSystem.DirectedTrace(source.ParentNode, null, true, true, Phasing.ALL, nodes, lines);
+                    mSystem.DirectedTrace(source.ParentNode, null, true, true, Phasing.All, nodes, lines);
                     foreach (Node node in nodes) {
                         // Every traced node is assumed to have a node row; Find returning null
                         // would throw here. Lines can lack rows (non-normal types), so those are
@@ -550,10 +550,10 @@ namespace RENVAREN
                     newRow[4] = powerFlow.Im;
                 }
 
-                foreach (MotorGenerator machine in mSystem.Elements.Values((int)ElementType.MotorGen)) {
+                foreach (MotorGenerator machine in mSystem.Elements.Values((int)ElementType.MotorGenerator)) {
                     // Motors and unconnected nodes are skipped. Generation is removed from the
                     // region's net load and reported separately.
-                    if (machine.IsMotor || machine.ParentNode.PhConnected == Phasing.NONE) continue;
+                    if (machine.IsMotor || machine.ParentNode.PhConnected == Phasing.None) continue;
 
                     Complex powerGen = Complex.Zero;
                     foreach (Injection injct in (machine.ParentNode as LoadFlowNode).Injections)
@@ -571,7 +571,7 @@ namespace RENVAREN
                 // Capacitor output is handled the same way as generation: it is taken off the net
                 // load and recorded in its own columns.
                 foreach (Capacitor cap in mSystem.Elements.Values((int)ElementType.Capacitor)) {
-                    if (cap.ParentNode.PhConnected == Phasing.NONE) continue;
+                    if (cap.ParentNode.PhConnected == Phasing.None) continue;
 
                     Complex capPower = Complex.Zero;
                     foreach (Injection injct in (cap.ParentNode as LoadFlowNode).Injections)

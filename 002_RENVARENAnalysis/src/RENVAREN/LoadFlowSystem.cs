@@ -50,7 +50,7 @@ namespace RENVAREN
             {
                 switch ((ElementType)elmtType) {
                     case ElementType.Regulator: return new LoadFlowRegulator();
-                    case ElementType.Transformer: return new LoadFlowPowerTrans();
+                    case ElementType.PowerTransformer: return new LoadFlowPowerTrans();
                     default: break;
                 }
 
@@ -82,7 +82,7 @@ namespace RENVAREN
                     for (int i = 0; i < mSelectedObjects.Count; i++) {
                         if (mSelectedObjects[i].ObjectType == DessObjectType.Node)
                             nodeIDs.Remove(mSelectedObjects[i].ID);
-                        else if (mSelectedObjects[i].ObjectType == DessObjectType.Link)
+                        else if (mSelectedObjects[i].ObjectType == DessObjectType.Line)
                             lineIDs.Remove(mSelectedObjects[i].ID);
                     }
 

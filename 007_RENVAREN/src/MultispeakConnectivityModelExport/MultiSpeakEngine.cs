@@ -212,7 +212,7 @@ namespace MultispeakConnectivityModelExport
 				case PhaseType.A: return phaseCd.A;
 				case PhaseType.AB: return phaseCd.AB;
 				case PhaseType.ABC: return phaseCd.ABC;
-				case PhaseType.AC: return phaseCd.AC;
+				case PhaseType.CA: return phaseCd.AC;
 				case PhaseType.B: return phaseCd.B;
 				case PhaseType.BC: return phaseCd.BC;
 				case PhaseType.C: return phaseCd.C;
@@ -412,17 +412,17 @@ namespace MultispeakConnectivityModelExport
 			// here leaves swType at its default value.
 			switch (capacitor.ControlType)
 			{
-				case CapacitorControlType.CAPACITOR_CURRENT: aCapacitor.swType = swType.Current;
+				case CapacitorControlType.Current: aCapacitor.swType = swType.Current;
 					break;
-				case CapacitorControlType.CAPACITOR_MANUAL: aCapacitor.swType = swType.Manual;
+				case CapacitorControlType.Open: case CapacitorControlType.Closed: aCapacitor.swType = swType.Manual;
 					break;
-				case CapacitorControlType.CAPACITOR_PF: aCapacitor.swType = swType.ReactiveAmps;
+				case CapacitorControlType.Power: aCapacitor.swType = swType.ReactiveAmps;
 					break;
-				case CapacitorControlType.CAPACITOR_TIME: aCapacitor.swType = swType.Time;
+				case CapacitorControlType.Time: aCapacitor.swType = swType.Time;
 					break;
-				case CapacitorControlType.CAPACITOR_VAR: aCapacitor.swType = swType.ReactiveAmps;
+				case CapacitorControlType.Vars: aCapacitor.swType = swType.ReactiveAmps;
 					break;
-				case CapacitorControlType.CAPACITOR_VOLTAGE: aCapacitor.swType = swType.Voltage;
+				case CapacitorControlType.Voltage: aCapacitor.swType = swType.Voltage;
 					break;
 			}
 
@@ -638,16 +638,16 @@ namespace MultispeakConnectivityModelExport
 			// A protection type other than fuse, recloser or breaker leaves smallProtection null.
 			// The next assignment then throws, and the catch in ExportMultispeakModel reports the
 			// whole export as failed.
-			if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.PROTECTION_FUSE)
+			if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.Fuse)
 			{
 				smallProtection = new fuse();
 				smallProtection.facilityID = protection.Description;
 			}
-			else if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.PROTECTION_RECLOSER)
+			else if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.Recloser)
 			{
 				smallProtection = new recloser();
 			}
-			else if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.PROTECTION_BREAKER)
+			else if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.Relay)
 			{
 				smallProtection = new breaker();
 				

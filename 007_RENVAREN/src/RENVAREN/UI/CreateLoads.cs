@@ -51,7 +51,7 @@ namespace RENVAREN.UI
 			// Load Info
 			DataColumn category = null;
 			DataColumn phasing = null;
-			LoadUnit unit = LoadUnit.Average;
+			LoadUnit unit = LoadUnit.SeasonkWh;
 			Hashtable categoryTable = null;
 			Hashtable seasonTable;
 			Hashtable loadSets=null;

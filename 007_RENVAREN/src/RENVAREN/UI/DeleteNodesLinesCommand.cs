@@ -43,7 +43,7 @@ namespace RENVAREN.UI
                     {
                         // A line of type MSElement stands for an element, so its associated
                         // element is recorded instead of the line itself.
-                        if (line.Type == LineType.MSElement)
+                        if (line.Type == LineType.PowerTrans)
                         {
                             elmt = line.AssocElmt(3);
                             if (!usedIDs.ContainsKey(elmt))

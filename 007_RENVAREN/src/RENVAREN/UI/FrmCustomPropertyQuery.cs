@@ -470,7 +470,7 @@ namespace RENVAREN.UI
 
 			// InternalType is a flag set, so this bitwise test picks out every element descriptor
 			// whatever its other flags.
-			if ((objDesc.InternalType & DescPropType.Element) > 0)
+			if ((objDesc.InternalType & DescObjType.Element) > 0)
 			{
 				Element child;
 				// necessary to use node descriptor because element descriptor cannot return collections of elements..

@@ -121,7 +121,7 @@ namespace RENVAREN.UI
                 comboLoadUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem(unit.ToString(), unit));
 
             }
-            comboDefUnit.SelectedValue = LoadUnit.kWh;
+            comboDefUnit.SelectedValue = LoadUnit.SeasonkWh;
             ArrayList categories = new ArrayList(manager.System.References.Values((int)RefType.LoadCategory));
             categories.Sort(new DessObjectIDComparer());
             foreach (LoadCategory cat in categories)
@@ -1258,7 +1258,7 @@ namespace RENVAREN.UI
             else
                 radioKeepLoads.IsChecked = true;
 
-            comboDefUnit.SelectedValue = LoadUnit.kWh;
+            comboDefUnit.SelectedValue = LoadUnit.SeasonkWh;
             try
             {
                 existing = xmlIni.GetSetting("Tools.LoadImport.DefaultLoadUnit", "kWh");
@@ -1333,9 +1333,9 @@ namespace RENVAREN.UI
                 if (nodeHash.ContainsKey(link))
                 {
                     DessNode other = nodeHash[link] as DessNode;
-                    if (other.ContainsElmt((int)ElementType.Xfmr) != null ||
+                    if (other.ContainsElmt((int)ElementType.DistributionTransformer) != null ||
                         other.CanAddElement((int)SubType.Load, false) && 
-                        n.ContainsElmt((int)ElementType.Xfmr) == null)
+                        n.ContainsElmt((int)ElementType.DistributionTransformer) == null)
                         continue;
                 }
                 // Nodes with a blank name or description are never stored, so a row with a blank
@@ -1415,13 +1415,13 @@ namespace RENVAREN.UI
 
                 // Phasing comes from the node's distribution transformer when there is one,
                 // otherwise from the node's own connection.
-                xfmr = node.ContainsElmt((int)ElementType.Xfmr) as DistributionTransformer;
+                xfmr = node.ContainsElmt((int)ElementType.DistributionTransformer) as DistributionTransformer;
                 if (xfmr == null)
                     nodePhase = node.PhConnected;
                 else
                     nodePhase = xfmr.PhElement;
                 // A connection with no phase is treated as three-phase.
-                if ((PhaseType)nodePhase == PhaseType.NoPhase)
+                if ((PhaseType)nodePhase == PhaseType.None)
                     nodePhase = (Phasing)PhaseType.ABC;
 
                 // On a secondary layer a two-phase connection is narrowed to its first phase, so
@@ -1488,7 +1488,7 @@ namespace RENVAREN.UI
             foreach (DictionaryEntry entry in nodeHash)
             {
                 node = entry.Value as DessNode;
-                if (node.ContainsElmt((int)ElementType.Xfmr) == null && node.ContainsElmt((int)SubType.Load) == null)
+                if (node.ContainsElmt((int)ElementType.DistributionTransformer) == null && node.ContainsElmt((int)SubType.Load) == null)
                     continue;
                 if (DoneNodes.ContainsKey(entry.Key))
                     // In the data, no other report needed

@@ -560,7 +560,7 @@ namespace RENVAREN.UI
 			// progress bar.
 			mExternal.Progress -= new RENVAREN.Util.ProgressEventHandler(mExternal_Progress);
 
-		    if (errors.MaxSeverity >= SeverityType.Fatal)
+		    if (errors.MaxSeverity >= ErrorType.FatalError)
 			{
 				mExternal = null;
 				MessageBox.Show(this, "An error occurred trying to load the system from '" + filename + ". Please check the file is valid",

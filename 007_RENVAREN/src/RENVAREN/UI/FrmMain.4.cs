@@ -250,7 +250,7 @@ namespace RENVAREN.UI
 			{
 				// Toggles each switch. A closed switch is opened on all its element phases, and an
 				// open switch is closed by clearing its open phases.
-				phOpenValue = s.PhOpenValue == PhaseType.NoPhase ? (PhaseType)s.PhElementValue : PhaseType.NoPhase;
+				phOpenValue = s.PhOpenValue == PhaseType.None ? (PhaseType)s.PhElementValue : PhaseType.None;
 				// Each toggle is a separate undoable command, so toggling several switches adds
 				// several undo steps.
 				mManager.CommandManager.Do(new EditObjectCommand(s, objDescriptor, propDescriptor, s.PhOpenValue, phOpenValue, map));
@@ -422,16 +422,16 @@ namespace RENVAREN.UI
 			{
 				Line l = startObj as Line;
 				if (up)
-					n = l.PhConnected == PhaseType.NoPhase ? l.Node1 : l.UpNode();
+					n = l.PhConnected == PhaseType.None ? l.Node1 : l.UpNode();
 				else
-					n = l.PhConnected == PhaseType.NoPhase ? l.Node1 : l.DownNode();
+					n = l.PhConnected == PhaseType.None ? l.Node1 : l.DownNode();
 
 				nodes.Add(n);
 				lines.Add(startObj as Line);
 			}
 
 			// The user is warned about an unenergized start node, but the trace still runs.
-			if (n.PhConnected == PhaseType.NoPhase)
+			if (n.PhConnected == PhaseType.None)
 				MessageBox.Show(this, "Selected node is not energized. You cannot trace from this node.", "Trace", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
 			((PowerSystem)mManager.System).DirectedTrace(n, null, !up, false, Phasing.All, nodes, lines);
@@ -483,7 +483,7 @@ namespace RENVAREN.UI
 					excluded = false;
 					// A node with open phases is dropped as soon as any one of its lines lies
 					// outside the traced set.
-					if (node.PhOpen != PhaseType.NoPhase)
+					if (node.PhOpen != PhaseType.None)
 					{
 						foreach (DessLine line in node.Lines)
 							if (!hashedLines.ContainsKey(line))

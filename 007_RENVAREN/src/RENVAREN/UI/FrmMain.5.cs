@@ -63,10 +63,10 @@ namespace RENVAREN.UI
                 // ends up empty rather than showing stale layers.
                 cmdMapCurrentLayer.Items.Clear();
                 if (this.mManager.System == null) return;
-                foreach (RENVAREN.User.DessLayer layer in this.mManager.System.References.Values(RENVAREN.User.ReferenceType.Layer))
+                foreach (RENVAREN.User.DessLayer layer in this.mManager.System.References.Values(RENVAREN.ReferenceType.Layer))
                     cmdMapCurrentLayer.Items.Add(new ListItem(layer.Description, layer));
                 (this.cmdMapCurrentLayer.ComboBoxEx as System.Windows.Forms.ComboBox).Sorted = true;
-                foreach (RENVAREN.User.DessLayer layer in this.mManager.System.References.Values(RENVAREN.User.ReferenceType.Layer))
+                foreach (RENVAREN.User.DessLayer layer in this.mManager.System.References.Values(RENVAREN.ReferenceType.Layer))
                     layers.Add(layer);
                 // The active layer is found by reference, not by description. If no item matches,
                 // the selection is left as it was.
@@ -291,7 +291,7 @@ namespace RENVAREN.UI
                                 string subTypeValue = element.Description;
                                 // Meters show identifying numbers and ratings instead of their
                                 // description.
-                                if (element.SubType == (int)RENVAREN.User.ElementType.Meter)
+                                if (element.SubType == (int)RENVAREN.ElementType.Meter)
                                 {
                                     RENVAREN.User.Meter meter = (RENVAREN.User.Meter)element;
                                     subTypeValue = $"{meter.MeterNumber}, {meter.AccountNumber}, {meter.Voltage} V, {meter.Amps} A, {Manager.System.PhaseName(meter.PhElement)}";
@@ -306,12 +306,12 @@ namespace RENVAREN.UI
                                     // lists the open phases.
                                     if (brake.PhOpen == brake.PhElement || brake.PhOpen == brake.ParentNode.AttachedPhasing())
                                         subTypeValue = "Open";
-                                    else if (brake.PhOpen == PhaseType.Empty)
+                                    else if (brake.PhOpen == PhaseType.None)
                                         subTypeValue = "Closed";
                                     else
                                         subTypeValue = this.Manager.System.PhaseName(brake.PhOpen) + " Open";
                                 }
-                                else if (element.SubType == (int)RENVAREN.User.ElementType.LoadGenerator)
+                                else if (element.SubType == (int)RENVAREN.ElementType.LoadGenerator)
                                 {
                                     if (mManager.IsRealtime)
                                     {
@@ -588,7 +588,7 @@ namespace RENVAREN.UI
             {
                 // A node without a transformer element, or with one of another type, gives null
                 // and the trace is skipped.
-                DistributionTransformer xfmr = (this.Manager.System.SelectedObjects[0] as Node).ContainsElmt((int)ElementType.Transformer) as DistributionTransformer;
+                DistributionTransformer xfmr = (this.Manager.System.SelectedObjects[0] as Node).ContainsElmt((int)ElementType.DistributionTransformer) as DistributionTransformer;
                 if (xfmr != null)
                 {
                     DessObjectCollection allDownSecNodes = xfmr.DownstreamSecondaryTrace();

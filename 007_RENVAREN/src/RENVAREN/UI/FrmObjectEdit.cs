@@ -104,7 +104,7 @@ namespace RENVAREN.UI
 			string compareValue = ( mMatchProp.ComparisonValues.Count == 0 ) ? "" : mMatchProp.ComparisonValues[0] as string;
 			switch (mPropDesc.InternalType)
 			{
-				case DescPropType.dpTBool:
+				case DescPropType.Boolean:
 					// equal to
 					items.Add( new RadListDataItem( "Equal To", CompareType.ctEqual ) );
 					this.rbTrue.Visible = true;
@@ -114,7 +114,7 @@ namespace RENVAREN.UI
                     if (compareValue.Length == 0 || !bool.Parse(compareValue)) this.rbFalse.IsChecked = true;
 					else this.rbTrue.IsChecked = true;
 					break;
-				case DescPropType.dpTEnum:
+				case DescPropType.Enum:
 					// equal to, not equal to
 					items.Add( new RadListDataItem( "Equal To", CompareType.ctEqual ) );
 					items.Add( new RadListDataItem( "Not Equal To", CompareType.ctNotEqual ) );
@@ -133,7 +133,7 @@ namespace RENVAREN.UI
 							if ((int)lstValue.Items[i].Value == val) lstValue.SelectedIndex = i;
 					}
 					break;
-				case DescPropType.dpTFloat:
+				case DescPropType.Double:
 					// all tests
 					items.Add( new RadListDataItem( "Equal To", CompareType.ctEqual ) );
 					items.Add( new RadListDataItem( "Not Equal To", CompareType.ctNotEqual ) );
@@ -158,7 +158,7 @@ namespace RENVAREN.UI
 					}
 					else this.txtValue.Text = compareValue;
 					break;
-				case DescPropType.dpTString:
+				case DescPropType.String:
 					// text tests
 					items.Add( new RadListDataItem( "Equal To", CompareType.ctEqual ) );
 					items.Add( new RadListDataItem( "Contains Text (Case Sensitive)", CompareType.ctContainsString ) );
@@ -187,21 +187,21 @@ namespace RENVAREN.UI
 			mMatchProp.Comparison = (CompareType)cmbCompare.SelectedItem.Value;
 			switch (mPropDesc.InternalType)
 			{
-				case DescPropType.dpTBool:
+				case DescPropType.Boolean:
 					mMatchProp.ComparisonValues.Add( this.rbTrue.IsChecked.ToString() );
 					break;
-				case DescPropType.dpTEnum:
+				case DescPropType.Enum:
 					// If no item is selected, the criterion ends up with no values.
 					foreach (RadListDataItem item in lstValue.SelectedItems)
 						mMatchProp.ComparisonValues.Add( item.Value.ToString() );
 					break;
-				case DescPropType.dpTFloat:
+				case DescPropType.Double:
 					if (this.ucValue.Visible) 
 						mMatchProp.ComparisonValues.Add( Convert.ToString( ucValue.Value ) );
 					else
 						mMatchProp.ComparisonValues.Add( this.txtValue.Text );
 					break;
-				case DescPropType.dpTString:
+				case DescPropType.String:
 					mMatchProp.ComparisonValues.Add( this.txtValue.Text );
 					break;
 			}

@@ -350,7 +350,7 @@ namespace RENVAREN.UI
                 newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.C), PhaseType.C));
 			}
             newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.AB), PhaseType.AB));
-            newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.AC), PhaseType.AC));
+            newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.CA), PhaseType.CA));
             newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.BC), PhaseType.BC));
             newPhasingCombo.Items.Add(new Telerik.WinControls.UI.RadListDataItem(mSystem.PhaseName((Phasing)PhaseType.ABC), PhaseType.ABC));
 			// Index 0 is always present, so OK always has an item selected.
@@ -455,7 +455,7 @@ namespace RENVAREN.UI
 								Switch sw = ek as Switch;
 								// Only a switch that already has open phases is given the new
 								// phasing as open. A switch with no open phases stays closed.
-								if ((PhaseType)sw.PhOpen != PhaseType.Empty)
+								if ((PhaseType)sw.PhOpen != PhaseType.None)
 									sw.PhOpen = newPhase;
 								sw.PhElement = newPhase;
 								break;

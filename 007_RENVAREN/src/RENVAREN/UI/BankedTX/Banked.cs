@@ -33,7 +33,7 @@ namespace RENVAREN.UI.BankedTX
 			// Radial connectivity must be set before CommonUpNode is used to find the shared
 			// upstream node.
 			manager.System.SetRadialConnectivity();
-			foreach (DistributionTransformer dt in manager.System.Elements.Values((int)RENVAREN.User.ElementType.DISTRIBUTION_TRANSFORMER))
+			foreach (DistributionTransformer dt in manager.System.Elements.Values((int)RENVAREN.ElementType.DistributionTransformer))
 			{
 				// A transformer already placed in a bank is never used to start another bank.
 				if (ht.ContainsKey(dt)) continue;
@@ -57,9 +57,9 @@ namespace RENVAREN.UI.BankedTX
 					continue;
 				// Walk up to the node common to the first two members, then to the third unless
 				// the third already is that node.
-				RENVAREN.User.DessNode n = manager.System.CommonUpNode(rgBank[0].ParentNode, rgBank[1].ParentNode, PhaseType.all) as RENVAREN.User.DessNode;
+				RENVAREN.User.DessNode n = manager.System.CommonUpNode(rgBank[0].ParentNode, rgBank[1].ParentNode, PhaseType.ABC) as RENVAREN.User.DessNode;
 				if (n != null && n != rgBank[2].ParentNode)
-					n = manager.System.CommonUpNode(n, rgBank[2].ParentNode, PhaseType.all) as RENVAREN.User.DessNode;
+					n = manager.System.CommonUpNode(n, rgBank[2].ParentNode, PhaseType.ABC) as RENVAREN.User.DessNode;
 				if (n == null)
 					continue;
 				bool fContinue = true;
@@ -105,7 +105,7 @@ namespace RENVAREN.UI.BankedTX
 			foreach (RENVAREN.Display.MapObject obj in objs)
 			{
 				RENVAREN.User.DessNode node = obj.Tag as RENVAREN.User.DessNode;
-				DistributionTransformer dst = node.ContainsElmt(RENVAREN.User.ElementType.DISTRIBUTION_TRANSFORMER) as DistributionTransformer;
+				DistributionTransformer dst = node.ContainsElmt(RENVAREN.ElementType.DistributionTransformer) as DistributionTransformer;
 				double dist = manager.Map.CoordinateTransform.Distance(pt, node.MapPoint.Point);
 				if (dst == null) continue;
 				if (areSameType)
@@ -184,7 +184,7 @@ namespace RENVAREN.UI.BankedTX
 			foreach (object obj in ht.Keys)
 			{
 				if (obj is Element)
-					manager.System.Elements.Remove((int)RENVAREN.User.ElementType.LOAD, (obj as Element).ID);
+					manager.System.Elements.Remove((int)RENVAREN.ElementType.Load, (obj as Element).ID);
 				else
 				{
 					DetailedLoad load = ht[obj] as DetailedLoad;
@@ -249,8 +249,8 @@ namespace RENVAREN.UI.BankedTX
 				// Removes any remaining zero-load elements on the empty nodes before new loads are
 				// added.
 				for (int i=1; i<3; i++)
-					while (bankNodes[i].ContainsElmt(RENVAREN.User.ElementType.LOAD) as DetailedLoad != null)
-						manager.System.Elements.Remove((int)RENVAREN.User.ElementType.LOAD, (bankNodes[i].ContainsElmt(RENVAREN.User.ElementType.LOAD) as DetailedLoad).ID);
+					while (bankNodes[i].ContainsElmt(RENVAREN.ElementType.Load) as DetailedLoad != null)
+						manager.System.Elements.Remove((int)RENVAREN.ElementType.Load, (bankNodes[i].ContainsElmt(RENVAREN.ElementType.Load) as DetailedLoad).ID);
 				foreach (Element e in bankNodes[0].Elements)
 					if (e is Load)
 					{
@@ -267,9 +267,9 @@ namespace RENVAREN.UI.BankedTX
 					foreach (Element e in bankNodes[0].Elements)
 						if (e is Load)
 						{
-							DetailedLoad load = manager.System.NewElement(RENVAREN.User.ElementType.LOAD) as DetailedLoad;
+							DetailedLoad load = manager.System.NewElement(RENVAREN.ElementType.Load) as DetailedLoad;
 							load.ParentNode = bankNodes[i];
-							load.PhElement = bankNodes[i].ContainsElmt(RENVAREN.User.ElementType.DISTRIBUTION_TRANSFORMER).PhElement;
+							load.PhElement = bankNodes[i].ContainsElmt(RENVAREN.ElementType.DistributionTransformer).PhElement;
 							load.IsPhaseToPhase = (e as DetailedLoad).IsPhaseToPhase;
 							load.Category = (e as DetailedLoad).Category;
 							foreach (LoadSet loadSet in (e as DetailedLoad).Loads)

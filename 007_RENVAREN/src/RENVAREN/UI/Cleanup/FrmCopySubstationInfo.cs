@@ -59,7 +59,7 @@ namespace RENVAREN.UI.Cleanup
 			sourceSystem.Progress -= new ProgressEventHandler(sourceSystem_LoadProgress);
 			mManager.EndProgress();
 			// Only severities above Warning stop the copy; warnings alone let it continue.
-			if (errors.MaxSeverity > Severity.Warning)
+			if (errors.MaxSeverity > ErrorType.Warning)
 			{
 				string[] errTexts = new string[errors.Count];
 				for (int i = 0; i < errors.Count; i++)
@@ -242,7 +242,7 @@ namespace RENVAREN.UI.Cleanup
 			//Add lines to the node.
             foreach (DessLine fromLine in patternNode.Lines)
             {
-                if (fromLine.Type != RENVAREN.User.LineType.Normal)
+                if (fromLine.Type != RENVAREN.LineType.Normal)
                 { } //Skip other than normal lines.
                 else
                 {

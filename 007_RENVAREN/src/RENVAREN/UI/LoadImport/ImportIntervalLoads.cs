@@ -275,7 +275,7 @@ namespace RENVAREN.UI.LoadImport
 			if (fullYear)
 			{
 				// Get the 12 month season
-				foreach (Season season in ((PowerSystem) mSystem).References.Values(ElementType.Season))
+				foreach (Season season in ((PowerSystem) mSystem).References.Values(ReferenceType.Season))
 					if (season.NumMonths() == 12)
 					{
 						seasons.Add(season);
@@ -286,7 +286,7 @@ namespace RENVAREN.UI.LoadImport
 			{
 				foreach (XmlElement seasonElmt in XmlFunc.GetChildElements(periodsElmt, "Season"))
 				{
-					foreach (Season season in ((PowerSystem) mSystem).References.Values(ElementType.Season))
+					foreach (Season season in ((PowerSystem) mSystem).References.Values(ReferenceType.Season))
 						if (((Reference) season).Description == seasonElmt.InnerText) seasons.Add(season);
 				}
 			}
@@ -294,7 +294,7 @@ namespace RENVAREN.UI.LoadImport
 			ArrayList weeks = new ArrayList();
 			foreach (XmlElement weekElmt in XmlFunc.GetChildElements(periodsElmt, "Week"))
 			{
-				foreach (Week week in ((PowerSystem) mSystem).References.Values(ElementType.Week))
+				foreach (Week week in ((PowerSystem) mSystem).References.Values(ReferenceType.Week))
 					if (((Reference) week).Description == weekElmt.InnerText) weeks.Add(week);
 			}
 
@@ -374,7 +374,7 @@ namespace RENVAREN.UI.LoadImport
 
 		private LoadCategory CreateCategory(LoadInfo currInfo)
 		{
-			LoadCategory cat = (LoadCategory) ((PowerSystem) mSystem).NewReference(ElementType.LoadCategory);
+			LoadCategory cat = (LoadCategory) ((PowerSystem) mSystem).NewReference(ReferenceType.LoadCategory);
 			cat.Description = currInfo.Name;
 
 			// Create curves in category
@@ -426,9 +426,9 @@ namespace RENVAREN.UI.LoadImport
 
 			CharacteristicsInfoSet cinfo = new CharacteristicsInfoSet();
 			// The characteristics use the last 12 month season and the last 7 day week found.
-			foreach (Season season in ((PowerSystem) mSystem).References.Values(ElementType.Season))
+			foreach (Season season in ((PowerSystem) mSystem).References.Values(ReferenceType.Season))
 				if (season.NumMonths() == 12) cinfo.Season = season;
-			foreach (Week week in ((PowerSystem) mSystem).References.Values(ElementType.Week))
+			foreach (Week week in ((PowerSystem) mSystem).References.Values(ReferenceType.Week))
 				if (week.NumDays() == 7) cinfo.Week = week;
 
 			cinfo.PowerFactor = divisor;
@@ -438,13 +438,13 @@ namespace RENVAREN.UI.LoadImport
 			cat.Characteristics.Add(cinfo);
 
 			// This is to make sure we don't duplicate a load category name
-			foreach (LoadCategory currCat in ((PowerSystem) mSystem).References.Values(ElementType.LoadCategory))
+			foreach (LoadCategory currCat in ((PowerSystem) mSystem).References.Values(ReferenceType.LoadCategory))
 				if (currCat.Description.ToLower() == cat.Description.ToLower())
 					cat.ID = currCat.ID;
 
 			// If it was a duplicate remove the existing load category
 			if (cat.ID != 0)
-				((PowerSystem) mSystem).References.Remove(ElementType.LoadCategory, cat.ID);
+				((PowerSystem) mSystem).References.Remove(ReferenceType.LoadCategory, cat.ID);
 
 			((PowerSystem) mSystem).References.Add(cat);
 
@@ -492,7 +492,7 @@ namespace RENVAREN.UI.LoadImport
 
 					LoadSet loadSet = new LoadSet();
 					loadSet.Season = (list[0] as PeriodData).Season;
-					loadSet.LoadUnit = LoadUnit.kW;
+					loadSet.LoadUnit = LoadUnit.PeakKW;
 
 					// The season peak is shared by the node's fraction and then split evenly
 					// across the phases present. For example 90 kW, fraction 0.5, three phases
@@ -562,7 +562,7 @@ namespace RENVAREN.UI.LoadImport
 			foreach (int id in NodeIDs)
 			{
 				Node node = system.Nodes[id];
-				DistributionTransformer trans = node.ContainsElmt(ElementType.Transformer) as DistributionTransformer;
+				DistributionTransformer trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 
 				// If no transformer we ignore for now...
 				if (trans == null)
@@ -614,7 +614,7 @@ namespace RENVAREN.UI.LoadImport
 			foreach (int id in NodeIDs)
 			{
 				Node node = system.Nodes[id];
-				DistributionTransformer trans = node.ContainsElmt(ElementType.Transformer) as DistributionTransformer;
+				DistributionTransformer trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 
 				// If no transformer we ignore for now...
 				if (trans == null)
@@ -691,11 +691,11 @@ namespace RENVAREN.UI.LoadImport
 		public Period(XmlElement periodElmt, DetailedSystem sys)
 		{
 			string weekstr = XmlFunc.GetChildElement(periodElmt, "Week").InnerText;
-			foreach (Week week in ((PowerSystem) sys).References.Values(ElementType.Week))
+			foreach (Week week in ((PowerSystem) sys).References.Values(ReferenceType.Week))
 				if (week.Description == weekstr) Week = week;
 
 			string seasonstr = XmlFunc.GetChildElement(periodElmt, "Season").InnerText;
-			foreach (Season season in ((PowerSystem) sys).References.Values(ElementType.Season))
+			foreach (Season season in ((PowerSystem) sys).References.Values(ReferenceType.Season))
 				if (season.Description == seasonstr) Season = season;
 
 			// Unmatched names throw after both lookups, naming the value from the settings.

@@ -454,7 +454,7 @@ namespace RENVAREN.UI.ReferenceManager
 			float scalingF;
 			foreach (TransData d in tranDatSorted)
 			{
-				transItem = mSys.NewReference(ObjectType.TransformerRef) as UserTransformerRef;
+				transItem = mSys.NewReference(ReferenceType.Transformer) as UserTransformerRef;
 				// The ToString result of the enum is used for every winding except Single.
 				windingStr = d.Winding == WindingType.Single ? "1ph" : d.Winding.ToString();
 				// For 208, 416 and 600 the label shows the secondary pair for three-phase windings
@@ -583,7 +583,7 @@ namespace RENVAREN.UI.ReferenceManager
 			SimpleCondInfo cd, nd;
 			LineProperties seqProp = new LineProperties();
 			Calculations calc = new Calculations();
-			UserConductor impCable = mSys.NewReference(ObjectType.ConductorRef) as UserConductor;
+			UserConductor impCable = mSys.NewReference(ReferenceType.Conductor) as UserConductor;
 			CondData itemConducot;
 			CondData itemConductorN;
 			foreach (ListViewItem i in lvCables.Items)
@@ -595,7 +595,7 @@ namespace RENVAREN.UI.ReferenceManager
 				cd = new SimpleCondInfo();
 				nd = new SimpleCondInfo();
 
-				impCable = mSys.NewReference(ObjectType.ConductorRef) as UserConductor;
+				impCable = mSys.NewReference(ReferenceType.Conductor) as UserConductor;
 
 				// Combo text is the same ToString key used to fill mDescToConductor, so these
 				// lookups match the entries stored at load.
