@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using HealthCheckServer;
+using VellaNia.Exposer.VellaniaServRef;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+    public class ServiceClientTests
+    {
+        static HealthCheckDomainClient Open(HealthCheckService service, out ServiceHost host)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var address = new Uri("http://127.0.0.1:" + port + "/HealthCheckDomain.svc");
+            host = HealthCheckService.Start(service, address);
+            return new HealthCheckDomainClient(new BasicHttpBinding(), new EndpointAddress(address));
+        }
+
+        [Fact]
+        public void SyncLoginAcceptsTheAccountAndRefusesWrongOrLocked()
+        {
+            var service = new HealthCheckService();
+            service.AddAccount("ops", "pw");
+            var client = Open(service, out ServiceHost host);
+            User usr = client.DoLogin("ops", "pw");
+            Assert.NotNull(usr);
+            Assert.Null(client.DoLogin("ops", "wrong"));
+            client.SetUserLock("ops", true, usr);
+            Assert.Null(client.DoLogin("ops", "pw"));
+            Assert.Throws<FaultException>(() => client.SetUserLock("nobody", true, usr));
+            host.Close();
+        }
+
+        [Fact]
+        public void AsyncCallRaisesItsCompletedEventWithWhatWasSaved()
+        {
+            var client = Open(new HealthCheckService(), out ServiceHost host);
+            client.SaveReferenceBindings(new List<ReferenceBinding> { new ReferenceBinding(), new ReferenceBinding() }, new User());
+            client.DeleteReferenceBindings(new List<ReferenceBinding> { new ReferenceBinding() }, new User());
+            var done = new ManualResetEvent(false);
+            GetReferenceBindingsCompletedEventArgs args = null;
+            client.GetReferenceBindingsCompleted += (s, e) => { args = e; done.Set(); };
+            client.GetReferenceBindingsAsync(new User());
+            Assert.True(done.WaitOne(30000));
+            Assert.Null(args.Error);
+            Assert.Single(args.Result);
+            host.Close();
+        }
+    }
+}
