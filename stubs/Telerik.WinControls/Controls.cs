@@ -73,10 +73,15 @@ namespace Telerik.WinControls.UI
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
         public bool TextWrap { get; set; }
         public event StateChangedEventHandler ToggleStateChanged;
-        protected override void OnCheckStateChanged(EventArgs e)
+        private ToggleState raised;
+        // Mono raises only CheckedChanged when Checked is set, .NET both: raise once per change.
+        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); RaiseToggleStateChanged(); }
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); RaiseToggleStateChanged(); }
+        private void RaiseToggleStateChanged()
         {
-            base.OnCheckStateChanged(e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            if (raised == ToggleState) return;
+            raised = ToggleState;
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(raised));
         }
         public void BeginInit() { }
         public void EndInit() { }

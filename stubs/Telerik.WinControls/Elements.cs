@@ -6,8 +6,9 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public enum ElementVisibility { Visible, Hidden, Collapsed }
-    public enum ImageScaling { None, SizeToFit }
+    public enum ElementVisibility { Visible, Collapsed }
+    public enum RadDropDownStyle { DropDown, DropDownList }
+    public enum RadEasingType { Linear, InOutQuad }
 
     /// <summary>A node of a control's element tree.</summary>
     public class RadElement
@@ -32,7 +33,11 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.Enumerations
 {
+    /// <summary>Same numbering as CheckState.</summary>
     public enum ToggleState { Off, On, Indeterminate }
+    public enum ImageScaling { None, SizeToFit }
+    public enum TickStyles { None, NoTicks }
+    public enum SortStyle { None, Ascending }
 }
 
 namespace Telerik.WinControls.UI
@@ -85,3 +90,9 @@ namespace Telerik.WinControls.UI.Data
     }
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
 }
+
+// Namespaces the callers import without using any of their types.
+namespace Telerik.WinControls.Data { internal static class NamespaceMarker { } }
+namespace Telerik.WinControls.Primitives { internal static class NamespaceMarker { } }
+namespace Telerik.WinControls.UI.Docking { internal static class NamespaceMarker { } }
+namespace Telerik.WinControls.UI.Localization { internal static class NamespaceMarker { } }

@@ -8,14 +8,12 @@ using Telerik.WinControls.UI.Data;
 
 namespace Telerik.WinControls.UI
 {
-    public enum RadDropDownStyle { DropDown, DropDownList }
-    public enum SizingMode { None, RightBottom, UpDown, UpDownAndRightBottom }
+    public enum SizingMode { None, UpDown }
 
     /// <summary>A list entry: shows Text, carries Value (and the bound object when filled from a DataSource).</summary>
     public class RadListDataItem
     {
         public RadListDataItem() { }
-        public RadListDataItem(string text) { Text = text; }
         public RadListDataItem(string text, object value) { Text = text; Value = value; }
         public string Text { get; set; }
         public object Value { get; set; }
@@ -32,7 +30,7 @@ namespace Telerik.WinControls.UI
         public int Count { get { return list.Count; } }
         public RadListDataItem this[int index] { get { return (RadListDataItem)list[index]; } }
         public void Add(RadListDataItem item) { list.Add(item); }
-        public void Add(string text) { list.Add(new RadListDataItem(text)); }
+        public void Add(string text) { list.Add(new RadListDataItem { Text = text }); }
         public void AddRange(IEnumerable<RadListDataItem> items) { foreach (RadListDataItem i in items) list.Add(i); }
         public void Clear() { list.Clear(); }
         public void Remove(RadListDataItem item) { list.Remove(item); }
@@ -79,8 +77,6 @@ namespace Telerik.WinControls.UI
         private readonly RadListControl owner;
         public RadListElement(RadListControl owner) { this.owner = owner; }
         public object SelectedValue { get { return owner.SelectedValue; } set { owner.SelectedValue = value; } }
-        public RadListDataItem SelectedItem { get { return owner.SelectedItem; } }
-        public int SelectedIndex { get { return owner.SelectedIndex; } }
     }
 
     public class RadListControl : ListBox, ISupportInitialize
@@ -96,7 +92,7 @@ namespace Telerik.WinControls.UI
             IntegralHeight = false;
         }
         public RootRadElement RootElement { get { return root ?? (root = new RootRadElement(this)); } }
-        public RadListElement ListElement { get; }
+        internal RadListElement ListElement { get; }
         public new RadListDataItemCollection Items { get; }
         public new RadListDataItem SelectedItem { get { return base.SelectedItem as RadListDataItem; } set { base.SelectedItem = value; } }
         /// <summary>The selected item's Value; setting selects the first item with that value.</summary>
