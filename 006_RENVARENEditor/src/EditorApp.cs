@@ -74,6 +74,9 @@ namespace RENVAREN.Editor
                 MessageBox.Show(CopyMinder.ErrorText(ret), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
+			// The Manager's constructor expects the hourly protection check to be running.
+			RENVAREN.UI.Manager.StartProtectionTimer();
+
 			// For unhandled exception catching
 			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
