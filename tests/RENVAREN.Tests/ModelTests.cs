@@ -1,0 +1,197 @@
+using System;
+using RENVAREN;
+using RENVAREN.Detailed;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+	/// <summary>The network model of part 001: building, connectivity, traces, copy, removal, loading.</summary>
+	public class ModelTests
+	{
+		// n1 (source) - n2 (switch) - n3 - n4 (power transformer to n5, load on n5)
+		private DetailedSystem mSys = new DetailedSystem();
+		private Node n1, n2, n3, n4, n5;
+		private Switch mSwitch;
+		private PowerTransformer mTrans;
+		private DetailedLoad mLoad;
+
+		public ModelTests()
+		{
+			Layer primary = (Layer)mSys.NewReference(ReferenceType.Layer);
+			primary.Voltage = 12470;
+			mSys.References.Add(primary);
+			Layer secondary = (Layer)mSys.NewReference(ReferenceType.Layer);
+			secondary.Voltage = 480;
+			mSys.References.Add(secondary);
+			n1 = AddNode(primary); n2 = AddNode(primary); n3 = AddNode(primary); n4 = AddNode(primary); n5 = AddNode(secondary);
+			AddLine(n1, n2); AddLine(n2, n3); AddLine(n3, n4);
+			AddElement(ElementType.Source, n1);
+			mSwitch = (Switch)AddElement(ElementType.Switch, n2);
+			mTrans = (PowerTransformer)mSys.NewElement(ElementType.PowerTransformer);
+			mTrans.ParentNode = n4;
+			mTrans.SecondaryNode = n5;
+			mSys.Elements.Add(mTrans);
+			mLoad = (DetailedLoad)AddElement(ElementType.Load, n5);
+		}
+
+		private Node AddNode(Layer layer)
+		{
+			Node n = mSys.NewNode();
+			n.LayerRef = layer;
+			mSys.Nodes.Add(n);
+			return n;
+		}
+
+		private Line AddLine(Node a, Node b)
+		{
+			Line l = mSys.NewLine();
+			l.Node1 = a;
+			l.Node2 = b;
+			mSys.Lines.Add(l);
+			return l;
+		}
+
+		private Element AddElement(ElementType type, Node node)
+		{
+			Element e = mSys.NewElement(type);
+			e.ParentNode = node;
+			mSys.Elements.Add(e);
+			return e;
+		}
+
+		[Fact]
+		public void ConnectivityOrientsFromSourceAndTracesFollowIt()
+		{
+			mSys.SetRadialConnectivity();
+
+			Line branch = mTrans.GetBranch(n5);
+			Assert.Equal(LineType.PowerTrans, branch.Type);
+			Assert.Equal(PhaseType.ABC, (PhaseType)n5.PhConnected);
+			Assert.Same(n4, branch.UpNode());
+			DessObjectCollection nodes = new DessObjectCollection(), lines = new DessObjectCollection();
+			mSys.DirectedTrace(n1, null, true, true, PhaseType.ABC, nodes, lines);
+			Assert.Equal(5, nodes.Count);
+			Assert.Equal(4, lines.Count);
+			Assert.True(mSys.IsUpstream(n2, n5, PhaseType.ABC));
+			Assert.False(mSys.IsUpstream(n5, n2, PhaseType.ABC));
+			Assert.Same(n3, mSys.CommonUpNode(n3, n5, PhaseType.ABC));
+
+			// Same-layer trace stops at the transformer; an end node stops the trace.
+			nodes.Clear();
+			mSys.DirectedTrace(n1, null, true, false, PhaseType.ABC, nodes);
+			Assert.Equal(4, nodes.Count);
+			nodes.Clear();
+			mSys.DirectedTrace(n1, new Node[] { n3 }, true, true, PhaseType.ABC, nodes);
+			Assert.Equal(3, nodes.Count);
+		}
+
+		[Fact]
+		public void OpenSwitchPhaseStopsAtTheSwitch()
+		{
+			mSwitch.PhOpen = PhaseType.A;
+			mSys.SetRadialConnectivity();
+
+			Assert.Equal(PhaseType.ABC, (PhaseType)n2.PhConnected);
+			Assert.Equal(PhaseType.BC, (PhaseType)n3.PhConnected);
+			Assert.Empty(mSys.DisconnectedItems(true, true));
+			Assert.Equal(3, mSys.DisconnectedItems(true, false).Count);
+		}
+
+		[Fact]
+		public void ClosingALoopShowsLoopNodeAndItems()
+		{
+			AddLine(n1, n4);
+			mSys.SetRadialConnectivity();
+
+			DessObjectCollection loops = mSys.LoopNodes();
+			Assert.Single(loops);
+			Node loopNode = (Node)loops[0];
+			Assert.Equal(PhaseType.ABC, (PhaseType)loopNode.LoopPhasing());
+			DessObjectCollection loopNodes = mSys.LoopedItems(true, loopNode);
+			Assert.Equal(4, loopNodes.Count);
+			Assert.Equal(4, mSys.LoopedItems(false, loopNode).Count);
+		}
+
+		[Fact]
+		public void CopyRebindsLinksInTheDestination()
+		{
+			PowerSystem copy = new PowerSystem();
+			mSys.CopyTo(copy);
+
+			Assert.Equal(5, copy.Nodes.Count);
+			Assert.Equal(4, copy.Lines.Count);
+			PowerTransformer pt = (PowerTransformer)copy.Elements[ElementType.PowerTransformer, mTrans.ID];
+			Assert.Same(copy.Nodes[n5.ID], pt.SecondaryNode);
+			Assert.Same(copy.References[ReferenceType.Layer, n5.LayerRef.ID], pt.SecondaryNode.LayerRef);
+			Assert.NotNull(pt.GetBranch(pt.SecondaryNode));
+			// A plain system makes a plain load of the detailed one.
+			Assert.IsType<Load>(copy.Elements[ElementType.Load, mLoad.ID]);
+		}
+
+		[Fact]
+		public void RemovingANodeRemovesItsLinesAndElements()
+		{
+			int removed = 0;
+			mSys.ObjectRemoved += (s, e) => removed++;
+			mSys.Nodes.Remove(n4.ID);
+
+			Assert.Equal(2, mSys.Lines.Count);
+			Assert.Single(n3.Lines);
+			Assert.Equal(0, mSys.Elements.Count(ElementType.PowerTransformer));
+			Assert.Empty(n5.Lines);
+			Assert.Equal(4, removed); // line n3-n4, winding line, transformer, node
+		}
+
+		[Fact]
+		public void AddRulesAndSuppressedEvents()
+		{
+			int added = 0;
+			mSys.ObjectAdded += (s, e) => added++;
+			Assert.Throws<ArgumentException>(() => AddElement(ElementType.Switch, n2));
+			Node extra = mSys.NewNode();
+			extra.ID = n1.ID;
+			Assert.Throws<ArgumentException>(() => mSys.Nodes.Add(extra));
+			mSys.SuppressChangeEvents = true;
+			extra.ID = 0;
+			mSys.Nodes.Add(extra);
+			Assert.Equal(6, extra.ID);
+			Assert.Equal(0, added);
+		}
+
+		[Fact]
+		public void SetLoadingFollowsLoadSetCategoryCurveAndPowerFactor()
+		{
+			Season summer = (Season)mSys.NewReference(ReferenceType.Season);
+			summer.Months = MonthType.June | MonthType.July;
+			mSys.References.Add(summer);
+			Week week = (Week)mSys.NewReference(ReferenceType.Week);
+			week.Days = DayType.Foreach;
+			mSys.References.Add(week);
+			LoadCategory cat = (LoadCategory)mSys.NewReference(ReferenceType.LoadCategory);
+			CurveInfoSet curve = new CurveInfoSet();
+			curve.Season = summer;
+			for (int h = 0; h < 24; h++)
+				curve.RealCurve[h] = h == 18 ? 2 : 1;
+			cat.Curves.Add(curve);
+			CharacteristicsInfoSet ch = new CharacteristicsInfoSet();
+			ch.PowerFactor = 0.8f;
+			ch.PV = 1;
+			ch.QV = 2;
+			cat.Characteristics.Add(ch);
+			mSys.References.Add(cat);
+			mLoad.Category = cat;
+			LoadSet set = new LoadSet();
+			set.Season = summer;
+			set.LoadUnit = LoadUnit.PeakKW;
+			set.LoadingA = 100;
+			mLoad.Loads.Add(set);
+
+			mSys.SetLoading(12, week.ID, summer.ID, 20, 1);
+
+			Assert.Equal(50, mLoad.Loading[0].Re, 3);
+			Assert.Equal(37.5, mLoad.Loading[0].Im, 3);
+			Assert.Equal(new Complex(1, 2), mLoad.PvQv[0]);
+			Assert.Equal(Complex.Zero, mLoad.Loading[1]);
+		}
+	}
+}
