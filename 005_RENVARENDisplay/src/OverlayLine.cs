@@ -23,5 +23,13 @@ namespace RENVAREN.Display
          set { linePen = value; }
       }
 
+      public string Name
+      {
+         get { return name; }
+         set { name = value; }
+      }
+
+      private string name = "";
+
    }
 }

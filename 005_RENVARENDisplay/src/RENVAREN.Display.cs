@@ -1101,7 +1101,22 @@ namespace RENVAREN.Display
 		Miles,
 		LatLong,
 		Centimeters,
-		Millimeters
+		Millimeters,
+		Unknown,
+		UTM,
+		SPC_NAD27,
+		SPC_NAD27m,
+		SPC_NAD83m,
+		Decimal,
+		Model,
+		Millers,
+		None,
+		Pixels,
+		LatitudeLongitude = LatLong,
+		LongitudeLatitude = LatLong,
+		Lat_Lon = LatLong,
+		METRE = Meters,
+		SI = Meters
 	}
 
 	/// <summary>
@@ -1113,7 +1128,11 @@ namespace RENVAREN.Display
 		Point,
 		Line,
 		Polygon,
-		Text
+		Text,
+		All,
+		Node = Point,
+		MapPoint = Point,
+		TYPE_MAP_POINT = Point
 	}
 
 	/// <summary>
@@ -1135,7 +1154,8 @@ namespace RENVAREN.Display
 	{
 		Left,
 		Center,
-		Right
+		Right,
+		Middle = Center
 	}
 
 	/// <summary>
@@ -1145,7 +1165,8 @@ namespace RENVAREN.Display
 	{
 		Top,
 		Center,
-		Bottom
+		Bottom,
+		Above = Top
 	}
 
 	/// <summary>
@@ -1155,7 +1176,11 @@ namespace RENVAREN.Display
 	{
 		On,
 		Off,
-		Zoom
+		Zoom,
+		Anywhere = On,
+		Full = On,
+		Hidden = Off,
+		ZoomOnly = Zoom
 	}
 
 	/// <summary>
@@ -1177,7 +1202,13 @@ namespace RENVAREN.Display
 		Point,
 		Rectangle,
 		Line,
-		Poly
+		Poly,
+		Toggle = Point,
+		Placement = Point,
+		Once = Rectangle,
+		RectangleSelect = Rectangle,
+		LeftDrag = Poly,
+		PolygonSelect = Poly
 	}
 
 	#endregion

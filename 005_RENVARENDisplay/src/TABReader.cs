@@ -10,9 +10,6 @@ using WW.Cad;
 using WW.Cad.Model;
 using RENVAREN;
 using RENVAREN.Display;
-using RENVAREN.ServerCom;
-using RENVAREN.Diagram;
-using RENVAREN.Connection;
 
 namespace RENVAREN.Display
 {
