@@ -193,5 +193,59 @@ namespace RENVAREN.Tests
 			Assert.Equal(new Complex(1, 2), mLoad.PvQv[0]);
 			Assert.Equal(Complex.Zero, mLoad.Loading[1]);
 		}
+
+		[Fact]
+		public void SaveAndLoadKeepObjectsAndLinks()
+		{
+			Conductor cond = (Conductor)mSys.NewReference(ReferenceType.Conductor);
+			cond.PositiveImp = new Complex(0.25, 0.5);
+			mSys.References.Add(cond);
+			Line line = (Line)n2.Lines[1];
+			line.ConductorRef = cond;
+			line.Length = 125.5f;
+			mSwitch.PhOpen = PhaseType.B;
+			Season summer = (Season)mSys.NewReference(ReferenceType.Season);
+			mSys.References.Add(summer);
+			LoadSet set = new LoadSet();
+			set.Season = summer;
+			set.LoadingC = 42;
+			mLoad.Loads.Add(set);
+			string path = System.IO.Path.GetTempFileName();
+			try
+			{
+				Assert.Empty(mSys.Save(path));
+				DetailedSystem loaded = new DetailedSystem();
+				ErrorCollection errors = loaded.Load(path);
+
+				Assert.True(errors.MaxSeverity < ErrorType.Error);
+				Assert.Equal(mSys.Nodes.Count, loaded.Nodes.Count);
+				Assert.Equal(mSys.Lines.Count, loaded.Lines.Count);
+				Line l2 = loaded.Lines[line.ID];
+				Assert.Equal(125.5f, l2.Length);
+				Assert.Equal(0.5, l2.ConductorRef.PositiveImp.Im, 6);
+				Assert.Same(loaded.Nodes[n2.ID], l2.Node1);
+				Assert.Equal(PhaseType.B, ((Switch)loaded.Elements[ElementType.Switch, mSwitch.ID]).PhOpenValue);
+				PowerTransformer pt = (PowerTransformer)loaded.Elements[ElementType.PowerTransformer, mTrans.ID];
+				Assert.Same(loaded.Nodes[n5.ID], pt.SecondaryNode);
+				LoadSet set2 = ((DetailedLoad)loaded.Elements[ElementType.Load, mLoad.ID]).Loads[0];
+				Assert.Equal(42, set2.LoadingC);
+				Assert.Same(loaded.References[ReferenceType.Season, summer.ID], set2.Season);
+
+				DetailedSystem fromBytes = new DetailedSystem();
+				fromBytes.Load(mSys.ToCompressedByteArray(new ErrorCollection()), "memory");
+				Assert.Equal(mSys.Elements.Count(ElementType.Load), fromBytes.Elements.Count(ElementType.Load));
+			}
+			finally
+			{
+				System.IO.File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void LoadingAnUnreadableFileIsFatal()
+		{
+			ErrorCollection errors = new DetailedSystem().Load(System.Text.Encoding.UTF8.GetBytes("not xml"), "memory");
+			Assert.Equal(ErrorType.FatalError, errors.MaxSeverity);
+		}
 	}
 }

@@ -39,6 +39,18 @@ namespace RENVAREN
 				if (obj != null)
 					mReferences[t] = GetDescriptor(obj);
 			}
+			// Every model type reachable through properties gets a name (e.g. "LoadSet").
+			foreach (ObjectDescriptor d in new List<ObjectDescriptor>(mByType.Values))
+				Walk(d, new HashSet<ObjectDescriptor>());
+		}
+
+		private void Walk(ObjectDescriptor d, HashSet<ObjectDescriptor> seen)
+		{
+			if (d == null || !seen.Add(d))
+				return;
+			Walk(d.CollectionObjectType, seen);
+			foreach (PropertyDescriptor p in d.GetProperties())
+				Walk(p.ObjectDescriptor, seen);
 		}
 
 		/// <summary>Free named values kept with the system (e.g. phase names).</summary>
@@ -163,7 +175,7 @@ namespace RENVAREN
 			if (typeof(IEnumerable).IsAssignableFrom(mType) && mType != typeof(string))
 			{
 				indexer = mType.GetProperty("Item", BindingFlags.Instance | BindingFlags.Public, null, null, new Type[] { typeof(int) }, null);
-				if (indexer != null && indexer.PropertyType != typeof(object) && mType.GetMethod("Add") != null)
+				if (indexer != null && indexer.PropertyType != typeof(object) && mType.GetMethod("Add", new Type[] { indexer.PropertyType }) != null)
 					mCollectionType = mSystem.GetDescriptor(indexer.PropertyType);
 				return;
 			}
@@ -172,6 +184,14 @@ namespace RENVAREN
 			foreach (PropertyInfo pi in mType.GetProperties(BindingFlags.Instance | BindingFlags.Public))
 				if (Described(pi))
 					mProperties.Add(new PropertyDescriptor(this, pi, mSystem));
+			// The ID comes first (files name an object before its data).
+			int id = mProperties.FindIndex(p => p.Name == "ID");
+			if (id > 0)
+			{
+				PropertyDescriptor p = mProperties[id];
+				mProperties.RemoveAt(id);
+				mProperties.Insert(0, p);
+			}
 		}
 
 		/// <summary>
