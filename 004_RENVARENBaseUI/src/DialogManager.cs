@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using RENVAREN.Util;
 
 namespace RENVAREN.BaseUI
 {
@@ -39,6 +40,7 @@ namespace RENVAREN.BaseUI
             mUnitPrefs[ConversionType.Distance] = ConversionUnit.m;
             mUnitPrefs[ConversionType.Impedance] = ConversionUnit.pu;
             mUnitPrefs[ConversionType.Power] = ConversionUnit.MVA;
+            mUnitPrefs[ConversionType.None] = ConversionUnit.None;
 
             mPhaseNames = new string[3];
             mPhaseNames[0] = "a";

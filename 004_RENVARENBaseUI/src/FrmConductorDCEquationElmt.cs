@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RENVAREN.BaseUI.Default.Detailed;
 using RENVAREN.Detailed;
 using RENVAREN.Util;
 

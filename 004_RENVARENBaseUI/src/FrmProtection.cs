@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using nu = RENVAREN.Util.Extract;
+using RENVAREN.Util;
 
 namespace RENVAREN.BaseUI
 {

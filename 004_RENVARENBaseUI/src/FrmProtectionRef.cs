@@ -2,10 +2,10 @@ using Telerik.WinControls.UI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using RENVAREN.Util;
 using System.Drawing;
 using RENVAREN.Detailed;
 
-using Settings = RENVAREN.Util.Settings;
 
 namespace RENVAREN.BaseUI
 {

@@ -3,6 +3,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System;
 using System.Windows.Forms;
+using RENVAREN.Util;
 
 namespace RENVAREN.BaseUI
 {
