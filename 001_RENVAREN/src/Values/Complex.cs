@@ -84,6 +84,11 @@ namespace RENVAREN
             return new Complex(a.mRe - b.mRe, a.mIm - b.mIm);
         }
 
+        public static Complex operator -(Complex a)
+        {
+            return new Complex(-a.mRe, -a.mIm);
+        }
+
         public static Complex operator *(Complex a, Complex b)
         {
             return new Complex(a.mRe * b.mRe - a.mIm * b.mIm, a.mRe * b.mIm + a.mIm * b.mRe);
@@ -279,6 +284,24 @@ namespace RENVAREN
             mA = a;
             mB = b;
             mC = c;
+        }
+
+        public float A
+        {
+            get { return mA; }
+            set { mA = value; }
+        }
+
+        public float B
+        {
+            get { return mB; }
+            set { mB = value; }
+        }
+
+        public float C
+        {
+            get { return mC; }
+            set { mC = value; }
         }
 
         public float this[int index]

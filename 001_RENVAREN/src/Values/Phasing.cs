@@ -46,10 +46,16 @@ namespace RENVAREN
         /// <summary>The phasing of a new load when nothing else is given: all three phases.</summary>
         public static readonly Phasing Default = ABC;
 
-        /// <summary>True when phase index (0 = A, 1 = B, 2 = C) is in the set.</summary>
+        /// <summary>True when phase index (0 = A, 1 = B, 2 = C) is in the set; setting adds or removes it.</summary>
         public bool this[int phase]
         {
             get { return phase >= 0 && phase < 3 && ((int)mPhases & (1 << phase)) != 0; }
+            set
+            {
+                if (phase < 0 || phase > 2)
+                    throw new IndexOutOfRangeException();
+                mPhases = value ? mPhases | (PhaseType)(1 << phase) : mPhases & ~(PhaseType)(1 << phase);
+            }
         }
 
         public int NumPhases()
