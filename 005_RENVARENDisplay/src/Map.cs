@@ -91,7 +91,11 @@ namespace RENVAREN.Display
 		/// </summary>
 		public Transform CoordinateTransform
 		{
-			get { return mMapType.CoordinateTransform; }
+			get
+			{
+				SyncLatLongTransform();
+				return mMapType.CoordinateTransform;
+			}
 		}
 
 		/// <summary>
@@ -320,8 +324,8 @@ namespace RENVAREN.Display
 		}
 
 		/// <summary>
-		/// In the lat/long mode, fits the transform to the tile view so that the tools working
-		/// through it see the same coordinates
+		/// In the lat/long mode, fits the transform to the present tile view so that the tools
+		/// working through it see the same coordinates
 		/// </summary>
 		private void SyncLatLongTransform()
 		{
@@ -329,8 +333,9 @@ namespace RENVAREN.Display
 				return;
 			DRectangle r = mTileHelper.GetRect();
 			DPoint c = mTileHelper.Center;
-			CoordinateTransform.SetDevice(0, 0, Width, Height);
-			CoordinateTransform.SetMapView(c, CoordinateTransform.Distance(new DPoint(r.Left, c.Y), new DPoint(r.Right, c.Y)), mWidthCoordinate);
+			Transform t = mMapType.CoordinateTransform;
+			t.SetDevice(0, 0, Width, Height);
+			t.SetMapView(c, t.Distance(new DPoint(r.Left, c.Y), new DPoint(r.Right, c.Y)), mWidthCoordinate);
 		}
 
 		#endregion
@@ -730,7 +735,6 @@ namespace RENVAREN.Display
 
 		internal void OnRendered()
 		{
-			SyncLatLongTransform();
 			if (Rendered != null)
 				Rendered(this, EventArgs.Empty);
 		}

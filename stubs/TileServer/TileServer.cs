@@ -37,26 +37,38 @@ namespace TileServer
 				{
 					return;
 				}
-				Match m = TilePath.Match(ctx.Request.Url.AbsolutePath);
-				int z = 0, x = 0, y = 0;
-				if (m.Success)
+				try
 				{
-					z = int.Parse(m.Groups[1].Value);
-					x = int.Parse(m.Groups[2].Value);
-					y = int.Parse(m.Groups[3].Value);
+					Answer(ctx);
 				}
-				if (!m.Success || z > 25 || x >= (1L << z) || y >= (1L << z))
+				catch (Exception)
 				{
-					ctx.Response.StatusCode = 404;
-					ctx.Response.Close();
-					continue;
+					// The asker went away, or the server is closing
 				}
-				byte[] png = Tile(z, x, y);
-				ctx.Response.ContentType = "image/png";
-				ctx.Response.ContentLength64 = png.Length;
-				ctx.Response.OutputStream.Write(png, 0, png.Length);
-				ctx.Response.Close();
 			}
+		}
+
+		private static void Answer(HttpListenerContext ctx)
+		{
+			Match m = TilePath.Match(ctx.Request.Url.AbsolutePath);
+			int z = 0, x = 0, y = 0;
+			if (m.Success)
+			{
+				z = int.Parse(m.Groups[1].Value);
+				x = int.Parse(m.Groups[2].Value);
+				y = int.Parse(m.Groups[3].Value);
+			}
+			if (!m.Success || z > 25 || x >= (1L << z) || y >= (1L << z))
+			{
+				ctx.Response.StatusCode = 404;
+				ctx.Response.Close();
+				return;
+			}
+			byte[] png = Tile(z, x, y);
+			ctx.Response.ContentType = "image/png";
+			ctx.Response.ContentLength64 = png.Length;
+			ctx.Response.OutputStream.Write(png, 0, png.Length);
+			ctx.Response.Close();
 		}
 
 		public static byte[] Tile(int z, int x, int y)
