@@ -149,27 +149,58 @@ namespace DevComponents.DotNetBar
         public bool Cancel { get; set; }
     }
 
-    /// <summary>An edge of a form or user control that stacks its visible bars and takes their size.</summary>
+    /// <summary>
+    /// An edge of a form or user control that stacks its visible bars and takes their size. With a dock container
+    /// bar it keeps a band on its inner edge; dragging the band resizes that bar.
+    /// </summary>
     public class DockSite : Control
     {
+        private const int Band = 4;
         internal DotNetBarManager manager;
+        private Bar pane;
+        private int dragFrom, dragExtent;
 
         public DocumentDockContainer DocumentDockContainer { get; set; }
 
+        private bool Across { get { return Dock == DockStyle.Left || Dock == DockStyle.Right; } }
+        private bool BandFirst { get { return Dock == DockStyle.Right || Dock == DockStyle.Bottom; } }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            bool across = Dock == DockStyle.Left || Dock == DockStyle.Right;
-            int pos = 0;
+            pane = Controls.OfType<Bar>().FirstOrDefault(b => b.Shown && b.LayoutType == eLayoutType.DockContainer);
+            int band = pane == null ? 0 : Band;
+            int pos = BandFirst ? band : 0;
             foreach (Bar bar in Controls.OfType<Bar>())
             {
                 if (!bar.Shown) continue;
-                int extent = bar.Extent(across);
-                if (across) bar.SetBounds(pos, 0, extent, Height);
+                int extent = bar.Extent(Across);
+                if (Across) bar.SetBounds(pos, 0, extent, Height);
                 else bar.SetBounds(0, pos, Width, extent);
                 pos += extent;
             }
-            if (across) Width = pos;
+            pos += BandFirst ? 0 : band;
+            if (Across) Width = pos;
             else Height = pos;
+            Cursor = pane == null ? Cursors.Default : Across ? Cursors.VSplit : Cursors.HSplit;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (pane == null) return;
+            dragFrom = Across ? MousePosition.X : MousePosition.Y;
+            dragExtent = Across ? pane.Width : pane.Height;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (pane == null || e.Button != MouseButtons.Left) return;
+            int delta = (Across ? MousePosition.X : MousePosition.Y) - dragFrom;
+            int extent = Math.Max(2 * Band, dragExtent + (BandFirst ? -delta : delta));
+            if (Across) pane.Width = extent;
+            else pane.Height = extent;
+            PerformLayout();
         }
     }
 
