@@ -115,6 +115,7 @@ namespace RENVAREN.Tests
 		[Fact]
 		public void CopyRebindsLinksInTheDestination()
 		{
+			mSys.References.Add(mSys.NewReference(ReferenceType.ProtectionRef));
 			PowerSystem copy = new PowerSystem();
 			mSys.CopyTo(copy);
 
@@ -126,6 +127,8 @@ namespace RENVAREN.Tests
 			Assert.NotNull(pt.GetBranch(pt.SecondaryNode));
 			// A plain system makes a plain load of the detailed one.
 			Assert.IsType<Load>(copy.Elements[ElementType.Load, mLoad.ID]);
+			// A reference type the plain system does not make is left out.
+			Assert.Equal(0, copy.References.Count(ReferenceType.ProtectionRef));
 		}
 
 		[Fact]

@@ -210,9 +210,12 @@ namespace RENVAREN
 			destSystem.SuppressChangeEvents = true;
 			try
 			{
-				for (int t = 1; t <= Math.Min(mReferences.NumTypes, destSystem.References.NumTypes); t++)
-					foreach (Reference r in mReferences.Values(t))
-						AddCopy(destSystem, r);
+				// Dependents first (protection curves, seasons, weeks, components); a type the
+				// destination's factory does not make is left out.
+				foreach (int t in ReferenceOrder(Math.Min(mReferences.NumTypes, destSystem.References.NumTypes)))
+					if (destSystem.NewReference(t) != null)
+						foreach (Reference r in mReferences.Values(t))
+							AddCopy(destSystem, r);
 				foreach (Node n in mNodes.Values)
 					AddCopy(destSystem, n);
 				foreach (Line l in mLines.Values)
@@ -226,6 +229,19 @@ namespace RENVAREN
 			{
 				destSystem.SuppressChangeEvents = suppress;
 			}
+		}
+
+		/// <summary>Reference types 1..numTypes, those that others link to first.</summary>
+		internal static int[] ReferenceOrder(int numTypes)
+		{
+			List<int> order = new List<int>();
+			foreach (int t in new int[] { ReferenceType.ProtectionRef, ReferenceType.Season, ReferenceType.Week, ReferenceType.Component })
+				if (t <= numTypes)
+					order.Add(t);
+			for (int t = 1; t <= numTypes; t++)
+				if (!order.Contains(t))
+					order.Add(t);
+			return order.ToArray();
 		}
 
 		private static void AddCopy(PowerSystem dest, DessObject obj)

@@ -168,6 +168,12 @@ namespace RENVAREN.Detailed
 		public float Scaling { get { return mScaling; } set { mScaling = value; } }
 	}
 
+	public class ScaledComponentCollection : CollectionBase
+	{
+		public ScaledComponent this[int index] { get { return (ScaledComponent)List[index]; } set { List[index] = value; } }
+		public int Add(ScaledComponent component) { return List.Add(component); }
+	}
+
 	/// <summary>Real (and reactive) daily curves of a category for a season and week.</summary>
 	public class CurveInfoSet : ICloneable
 	{
@@ -202,7 +208,7 @@ namespace RENVAREN.Detailed
 	{
 		private Season mSeason;
 		private Week mWeek;
-		private ArrayList mInfo = new ArrayList();
+		private ScaledComponentCollection mInfo = new ScaledComponentCollection();
 
 		public ComponentInfoSet()
 		{
@@ -210,13 +216,14 @@ namespace RENVAREN.Detailed
 
 		public Season Season { get { return mSeason; } set { mSeason = value; } }
 		public Week Week { get { return mWeek; } set { mWeek = value; } }
-		/// <summary>ScaledComponent items.</summary>
-		public ArrayList ComponentInfo { get { return mInfo; } }
+		public ScaledComponentCollection ComponentInfo { get { return mInfo; } }
 
 		public object Clone()
 		{
 			ComponentInfoSet c = (ComponentInfoSet)MemberwiseClone();
-			c.mInfo = new ArrayList(mInfo);
+			c.mInfo = new ScaledComponentCollection();
+			foreach (ScaledComponent sc in mInfo)
+				c.mInfo.Add(sc);
 			return c;
 		}
 	}

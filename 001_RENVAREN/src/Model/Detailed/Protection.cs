@@ -134,7 +134,8 @@ namespace RENVAREN.Detailed
 		private PointFCollection mPoints = new PointFCollection();
 		private float mTimeDial;
 		private string mEquation = "";
-		private Complex mImpedance;
+		private double mImpedance;
+		private bool mDamage;
 
 		public TCCurve()
 		{
@@ -143,7 +144,10 @@ namespace RENVAREN.Detailed
 		public PointFCollection Points { get { return mPoints; } }
 		public float TimeDial { get { return mTimeDial; } set { mTimeDial = value; } }
 		public string Equation { get { return mEquation; } set { mEquation = value; } }
-		public Complex Impedance { get { return mImpedance; } set { mImpedance = value; } }
+		/// <summary>Impedance of a transformer damage curve's transformer.</summary>
+		public double Impedance { get { return mImpedance; } set { mImpedance = value; } }
+		/// <summary>The curve is a damage curve (of a conductor or transformer).</summary>
+		public bool IsDamageCurve { get { return mDamage; } set { mDamage = value; } }
 
 		public object Clone()
 		{

@@ -55,14 +55,9 @@ namespace RENVAREN.Detailed
 				return ReadXml(s, streamName);
 		}
 
-		/// <summary>Reference types in file order: those others link to come first.</summary>
 		private int[] ReferenceOrder()
 		{
-			List<int> order = new List<int> { ReferenceType.ProtectionRef, ReferenceType.Season, ReferenceType.Week, ReferenceType.Component };
-			for (int t = 1; t <= References.NumTypes; t++)
-				if (!order.Contains(t))
-					order.Add(t);
-			return order.ToArray();
+			return ReferenceOrder(References.NumTypes);
 		}
 
 		#region Writing
