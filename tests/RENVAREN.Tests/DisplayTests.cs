@@ -45,7 +45,12 @@ namespace RENVAREN.Tests
 		{
 			Map map = NewMap();
 			MapLayer layer = new MapLayer();
-			layer.Add(new MapPoint(new DPoint(40, 40), new PointStyle(FontFamily.GenericSansSerif.Name, 20, (short)'#', Color.Red)));
+			MapPoint point = new MapPoint(new DPoint(40, 40), new PointStyle(FontFamily.GenericSansSerif.Name, 20, (short)'#', Color.Red));
+			LabelStyle labelStyle = new LabelStyle();
+			labelStyle.MaximumZoom = 1000;
+			labelStyle.BackColor = Color.Yellow;
+			point.Label = new MapLabel("Node 1", labelStyle);
+			layer.Add(point);
 			layer.Add(new MapLine(new DPointCollection(new DPoint(-80, -50), new DPoint(80, -50)), new LineStyle(3, null, Color.Blue)));
 			map.Layers.Add(layer);
 
@@ -59,6 +64,9 @@ namespace RENVAREN.Tests
 			Assert.Equal(new Point(140, 60), pt);
 			Assert.True(HasColor(bmp, pt, 4, c => c.R > 150 && c.G < 100 && c.B < 100));
 			Assert.True(HasColor(bmp, onLine, 1, c => c.B > 150 && c.R < 100));
+			// The label sits up and right of its point
+			Assert.True(HasColor(bmp, new Point(pt.X + 30, pt.Y - 30), 25, c => c.R > 200 && c.G > 200 && c.B < 50));
+			Assert.False(HasColor(bmp, new Point(pt.X - 30, pt.Y + 30), 25, c => c.R > 200 && c.G > 200 && c.B < 50));
 			Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(60, 100).ToArgb());
 		}
 
