@@ -195,7 +195,7 @@ namespace RENVAREN
 		}
 
 		/// <summary>
-		/// Public properties that are settable, or read-only model objects filled in place; not
+		/// Public properties that are settable, or read-only collections and parts filled in place; not
 		/// ComVisible(false) ones (their scalar twins are described), not indexers, not the
 		/// system's own collections, links lists or bookkeeping.
 		/// </summary>
@@ -216,7 +216,10 @@ namespace RENVAREN
 				return false;
 			if (pi.GetSetMethod() != null)
 				return true;
-			return !simple && !typeof(DessObject).IsAssignableFrom(t);
+			// Read-only: collections, and the model's own parts (curves); not back links such
+			// as a map object's layer.
+			return !simple && !typeof(DessObject).IsAssignableFrom(t)
+				&& (typeof(IEnumerable).IsAssignableFrom(t) || t.Assembly == typeof(DessObject).Assembly);
 		}
 
 		public Type Type { get { return mType; } }

@@ -62,8 +62,12 @@ namespace RENVAREN.Detailed
 
 		#region Writing
 
+		/// <summary>The nested objects being written, outermost first.</summary>
+		private List<object> mWritePath = new List<object>();
+
 		private void WriteXml(Stream stream, ErrorCollection errors)
 		{
+			mWritePath.Clear();
 			XmlTextWriter w = new XmlTextWriter(stream, new UTF8Encoding(false));
 			w.Formatting = Formatting.Indented;
 			w.WriteStartDocument();
@@ -156,8 +160,13 @@ namespace RENVAREN.Detailed
 						w.WriteString(((DessObject)value).ID.ToString(CultureInfo.InvariantCulture));
 					else if (value is DailyCurve)
 						w.WriteString(CurveText((DailyCurve)value));
-					else
+					else if (!mWritePath.Exists(o => ReferenceEquals(o, value)))
+					{
+						// An object met again on its own path (a back link) is not written twice.
+						mWritePath.Add(value);
 						WriteProperties(w, value, d, errors, depth + 1);
+						mWritePath.RemoveAt(mWritePath.Count - 1);
+					}
 					break;
 			}
 		}
