@@ -117,6 +117,8 @@ namespace Telerik.WinControls.UI
         private string displayMember, valueMember;
 
         public RadDropDownList() { Items = new RadListDataItemCollection(base.Items); }
+        /// <summary>A combo box can't be transparent: a transparent colour keeps the one it has.</summary>
+        public override System.Drawing.Color BackColor { get { return base.BackColor; } set { if (value.A == 255) base.BackColor = value; } }
         public RootRadElement RootElement { get { return root ?? (root = new RootRadElement(this)); } }
         public new RadListDataItemCollection Items { get; }
         public new RadDropDownStyle DropDownStyle
