@@ -36,7 +36,7 @@ namespace RENVAREN.User
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
-		RenvarenObjectCollection mSelectedNodes;
+		DessObjectCollection mSelectedNodes;
 		ArrayList mNodesByID;
 		ArrayList mNodesByName;
 		UserSystem mSystem;
@@ -80,7 +80,7 @@ namespace RENVAREN.User
 			//
 			InitializeComponent();
 
-			mSelectedNodes = new RenvarenObjectCollection();
+			mSelectedNodes = new DessObjectCollection();
 			mNodesByID = new ArrayList();
 			mNodesByName = new ArrayList();
 
@@ -92,7 +92,7 @@ namespace RENVAREN.User
 
 		#region Public Interface
 
-		public RenvarenObjectCollection SelectedNodes
+		public DessObjectCollection SelectedNodes
 		{
 			get
 			{
@@ -100,7 +100,7 @@ namespace RENVAREN.User
 			}
 		}
 
-		public RenvarenObjectCollection FindNode(UserSystem system, bool showMap)
+		public DessObjectCollection FindNode(UserSystem system, bool showMap)
 		{
 			mSystem = system;
 
@@ -842,7 +842,7 @@ namespace RENVAREN.User
 
 				// Otherwise, create a list out of the selected items
 				foreach(ListViewItem item in lvIDNodes.SelectedItems)
-					mSelectedNodes.Add(item.Tag as RenvarenNode);
+					mSelectedNodes.Add(item.Tag as DessNode);
 			}
 			else if ( result == 1 )
 			{
@@ -857,20 +857,20 @@ namespace RENVAREN.User
 
 				// Otherwise, create a list out of the selected items
 				foreach(ListViewItem item in lvTextNodes.SelectedItems)
-					mSelectedNodes.Add(item.Tag as RenvarenNode);
+					mSelectedNodes.Add(item.Tag as DessNode);
 			}
 			else if ( result == 2 )
 			{
 				// Here the only selection is from the list view
 				foreach(ListViewItem item in lvAllNodes.SelectedItems)
-					mSelectedNodes.Add(item.Tag as RenvarenNode);
+					mSelectedNodes.Add(item.Tag as DessNode);
 			}
 			else if ( result == 3 )
 			{
-				// Only map objects whose Tag is a RenvarenNode are returned.
+				// Only map objects whose Tag is a DessNode are returned.
 				foreach(MapObject obj in mMap.SelectedObjects)
-					if ( obj.Tag is RenvarenNode )
-						mSelectedNodes.Add((RenvarenNode)obj.Tag);
+					if ( obj.Tag is DessNode )
+						mSelectedNodes.Add((DessNode)obj.Tag);
 			}
 
 			// Dialog is finished, all results stored and returned to the caller
@@ -924,7 +924,7 @@ namespace RENVAREN.User
 		private void lvIDNodes_ItemActivate(object sender, System.EventArgs e)
 		{
 			foreach(ListViewItem item in lvIDNodes.SelectedItems)
-				mSelectedNodes.Add(item.Tag as RenvarenNode);
+				mSelectedNodes.Add(item.Tag as DessNode);
 
 			// If have active system then find new node in case changed
 			if ( mSystem != null && mSystem.SystemMap != null && mSystem.SystemMap.IsLatLongVersion )
@@ -933,7 +933,7 @@ namespace RENVAREN.User
 
 				// The map is centred only when exactly one row is activated.
 				if ( lvIDNodes.SelectedItems.Count == 1 )
-					map.Center = new DPoint((mSelectedNodes[0] as RenvarenNode).MapPoint.Point.X, (mSelectedNodes[0] as RenvarenNode).MapPoint.Point.Y);
+					map.Center = new DPoint((mSelectedNodes[0] as DessNode).MapPoint.Point.X, (mSelectedNodes[0] as DessNode).MapPoint.Point.Y);
 			}
 
 			this.DialogResult = DialogResult.OK;
@@ -942,7 +942,7 @@ namespace RENVAREN.User
 		private void lvTextNodes_ItemActivate(object sender, System.EventArgs e)
 		{
 			foreach(ListViewItem item in lvTextNodes.SelectedItems)
-				mSelectedNodes.Add(item.Tag as RenvarenNode);
+				mSelectedNodes.Add(item.Tag as DessNode);
 
 			// If have active system then find new node in case changed
 			if ( mSystem != null && mSystem.SystemMap != null && mSystem.SystemMap.IsLatLongVersion )
@@ -950,7 +950,7 @@ namespace RENVAREN.User
 				Map map = mSystem.SystemMap;
 
 				if ( lvTextNodes.SelectedItems.Count == 1 )
-					map.Center = new DPoint((mSelectedNodes[0] as RenvarenNode).MapPoint.Point.X, (mSelectedNodes[0] as RenvarenNode).MapPoint.Point.Y);
+					map.Center = new DPoint((mSelectedNodes[0] as DessNode).MapPoint.Point.X, (mSelectedNodes[0] as DessNode).MapPoint.Point.Y);
 			}
 
 			this.DialogResult = DialogResult.OK;
@@ -959,7 +959,7 @@ namespace RENVAREN.User
 		private void lvAllNodes_ItemActivate(object sender, System.EventArgs e)
 		{
 			foreach(ListViewItem item in lvAllNodes.SelectedItems)
-				mSelectedNodes.Add(item.Tag as RenvarenNode);
+				mSelectedNodes.Add(item.Tag as DessNode);
 
 			// If have active system then find new node in case changed
 			if ( mSystem != null && mSystem.SystemMap != null && mSystem.SystemMap.IsLatLongVersion )
@@ -967,7 +967,7 @@ namespace RENVAREN.User
 				Map map = mSystem.SystemMap;
 
 				if ( lvAllNodes.SelectedItems.Count == 1 )
-					map.Center = new DPoint((mSelectedNodes[0] as RenvarenNode).MapPoint.Point.X, (mSelectedNodes[0] as RenvarenNode).MapPoint.Point.Y);
+					map.Center = new DPoint((mSelectedNodes[0] as DessNode).MapPoint.Point.X, (mSelectedNodes[0] as DessNode).MapPoint.Point.Y);
 			}
 
 			this.DialogResult = DialogResult.OK;
@@ -1024,7 +1024,7 @@ namespace RENVAREN.User
 
 		private void SearchNodes(int qID1, int qID2)
 		{
-			foreach(RenvarenNode item in mSystem.Nodes.Values)
+			foreach(DessNode item in mSystem.Nodes.Values)
 			{
 				// Both bounds are inclusive, so 5 to 8 finds 5, 6, 7 and 8. If the lower bound is
 				// above the upper bound, nothing is found.
@@ -1041,7 +1041,7 @@ namespace RENVAREN.User
 			Regex expNameFind = new Regex(name, RegexOptions.IgnoreCase);
 			Regex expDescFind = new Regex(descr, RegexOptions.IgnoreCase);
 
-			foreach(RenvarenNode item in mSystem.Nodes.Values)
+			foreach(DessNode item in mSystem.Nodes.Values)
 			{		 
 				if(expNameFind.Match(item.Name).Success && expDescFind.Match(item.Description).Success)
 					mNodesByName.Add(item);
@@ -1068,7 +1068,7 @@ namespace RENVAREN.User
 				ListViewItem[] items = new ListViewItem[nodes.Count];
 				int count = 0;
 
-				foreach(RenvarenNode node in nodes)
+				foreach(DessNode node in nodes)
 				{
 					nodeInfo = new	string[] {node.ID.ToString(), node.Name,  node.Description};
 					anItem = new ListViewItem(nodeInfo);

@@ -16,5 +16,11 @@ namespace RENVAREN.User
         Line  = 2,  // Line colors
         NodeLabel = 4, // Node label colors
         LineLabel = 8, // Colors for labels on lines
+        NodeFill = Node,  // the node colour slot, as the map's theme manager names it
+        LineFill = Line,
+        Nodes = Node,     // a theme colouring nodes
+        Lines = Line,     // a theme colouring lines
+        Both = Node | Line,
+        Edit = Node | Line | NodeLabel | LineLabel, // the edit theme: the system's own styles and labels
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
-using DESS.Common;
 using RENVAREN.Util;
 using RENVAREN.Detailed;
 using RENVAREN.Display;
@@ -434,7 +433,7 @@ namespace RENVAREN.User
 		}
 		
 		#region Instance Factory Methods
-		public override RENVAREN.Common.Node NewNode()
+		public override Node NewNode()
 		{
 			return new DessNode(); 
 		}
@@ -513,7 +512,7 @@ namespace RENVAREN.User
 			foreach (BackgroundLayer backMap in mBackMaps)
 			{
 				// Only background maps already marked Loaded and having a path are reloaded.
-				if (backMap.Status == BackLayerStatus.Loaded
+				if (backMap.Status == BackgroundLayerStatus.Loaded
 					&& backMap.Path.Length > 0)
 				{
 					backMap.Load(StartProgress());
@@ -579,7 +578,7 @@ namespace RENVAREN.User
 			// Re-load background maps
 			foreach (BackgroundLayer backMap in mBackMaps)
 			{
-				if (backMap.Status == BackLayerStatus.Loaded
+				if (backMap.Status == BackgroundLayerStatus.Loaded
 					&& backMap.Path.Length > 0)
 				{
 					backMap.Load(StartProgress());
