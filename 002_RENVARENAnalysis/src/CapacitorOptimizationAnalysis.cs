@@ -160,11 +160,11 @@ namespace RENVAREN.Analysis
 						ErrorType.FatalError));
 					throw e;
 				}
+				Complex lossesResult = Complex.Zero;
 				try 
 				{
 					mNodeData = new Hashtable();
 
-					Complex lossesResult = Complex.Zero;
 
 					if (FullYear) 
 					{
@@ -243,7 +243,7 @@ namespace RENVAREN.Analysis
 
 				Capacitor cap = mSystem.NewElement(ElementType.Capacitor) as Capacitor;
 				cap.ParentNode = maxNode;
-				cap.ControlType = CapacitorControlType.VarControl;
+				cap.ControlType = CapacitorControlType.Vars;
 				cap.OnLimit = 5000000;
 				cap.OffLimit = 5000000;
 				cap.Size = new FloatSet(mSizePerPhase,mSizePerPhase,mSizePerPhase);

@@ -380,7 +380,7 @@ namespace RENVAREN.Analysis
             this.CheckForErrors();
             
             // No results if there are severe errors
-            if ((int)Errors.MaxSeverity >= (int)ErrorSeverity.Severe)
+            if ((int)Errors.MaxSeverity >= (int)ErrorType.Severe)
                 return null;        // No results
 
             progress.SetProgress("Preparing results", 92);
@@ -661,7 +661,7 @@ namespace RENVAREN.Analysis
 			{
 				switch (line.Type)
 				{
-				case LineType.Conductor:
+				case LineType.Normal:
 
 					voltage = line.Node1.NomVoltage;
 					
@@ -868,7 +868,7 @@ namespace RENVAREN.Analysis
 				foreach(LoadFlowLine line in node.Lines)
 				{
 					// For each line of type conductor
-					if (line.Type == LineType.Conductor)
+					if (line.Type == LineType.Normal)
 					{
 						// Calc LineCap capactive admittance
 						cap = new Complex(0.0, -line.ConductorRef.ChargingCap*line.Length/2000.0);
@@ -1010,7 +1010,7 @@ namespace RENVAREN.Analysis
         private void SetMotorGenInjections()
         {
             // For each motor generator
-            foreach (MotorGenerator mg in this.System.Elements.Values((byte)ElementType.MotorGen))
+            foreach (MotorGenerator mg in this.System.Elements.Values((byte)ElementType.MotorGenerator))
             {
                 if (mg.ParentNode.PhConnected == Phasing.None) continue;
                 

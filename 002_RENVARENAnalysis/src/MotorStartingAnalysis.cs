@@ -14,6 +14,7 @@ namespace RENVAREN.Analysis
     [ComVisible(true), Guid("15F2C1B5-06A0-441c-B339-60FA92175C82")]
     public class MotorStartingAnalysis : LoadFlowAnalysis
     {
+        private int[] mMotorIDs;
 
         /// <summary>
         /// Construct an instance of the MotorStartingAnalysis class.

@@ -315,7 +315,7 @@ namespace RENVAREN.Analysis
 					return null;
 
 				// get the new open switch
-				oinfo = OpenPointInfo[info.OrigOpenNode] as OpenInfo;
+				oinfo = (OpenInfo)OpenPointInfo[info.OrigOpenNode];
 
 				// join the open switch, save phasing used, move
 				// it to the new loop open point, and re-phase
@@ -352,7 +352,7 @@ namespace RENVAREN.Analysis
 				else
 				{
 					// re-apply everything
-					oinfo = OpenPointInfo[info.NewOpenNode] as OpenInfo;
+					oinfo = (OpenInfo)OpenPointInfo[info.NewOpenNode];
 					JoinOpenSwitch(info.NewOpenNode);
 					nswitch = info.OrigOpenNode.ContainsElmt(ElementType.Switch) as Switch;
 					nswitch.PhOpen |= oinfo.PhOpen;
@@ -527,7 +527,7 @@ namespace RENVAREN.Analysis
 			{
 				// Picks again until neither end is fixed open; if every open point is fixed, this
 				// loop never ends.
-				oinfo = open[ran.Next(0, OpenPointInfo.Count)] as OpenInfo;
+				oinfo = (OpenInfo)open[ran.Next(0, OpenPointInfo.Count)];
 				origNode = oinfo.Node1;
 			} while (mFixedOpenNodes.ContainsKey(origNode.ID) || mFixedOpenNodes.ContainsKey(oinfo.Node2.ID));
 				
@@ -647,7 +647,7 @@ namespace RENVAREN.Analysis
 				DessObjectCollection upwards = new DessObjectCollection();
 				// Collects upstream lines of each open switch; only normal lines with no switch at
 				// either end get a new switch.
-				mSystem.DirectedTrace(sw.ParentNode, null, false, true, PhaseType.ThreePhase, null, upwards);
+				mSystem.DirectedTrace(sw.ParentNode, null, false, true, PhaseType.ABC, null, upwards);
 				foreach (Line line in upwards)
 					if (line.Type == LineType.Normal && 
 						line.Node1.ContainsElmt(ElementType.Switch) == null &&

@@ -738,7 +738,7 @@ namespace RENVAREN.Analysis
 				up = line.UpPhases(node);
 				// If two lines share an upstream phase, the node is not treated as an off-phase
 				// loop.
-				if (up & previous)
+				if ((up & previous) != 0)
 					return false;
 				else if (up != PhaseType.None && up != node.PhConnected)
 					different = true;

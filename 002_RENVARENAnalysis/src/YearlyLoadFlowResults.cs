@@ -379,7 +379,7 @@ namespace RENVAREN.Analysis
             {
                 // Only elements of type LINE get a row. Elements of any other type in LineData are
                 // not written to the Line table.
-                if (line_data.Line.Type != DistributionLine.LINE_TYPE.LINE)
+                if (line_data.Line.Type != LineType.Normal)
                     continue;
                 row = table.NewRow();
                 // These positional indexes depend on the Line column order in CreateTables. Index

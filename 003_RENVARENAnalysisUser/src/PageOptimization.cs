@@ -311,7 +311,7 @@ namespace RENVAREN.Analysis.User
 				((OptimizationAnalysis)mAnalysis).Algorithm.ToString());
 			// The stored name must parse as an OptimizationAlgorithm; any other text makes
 			// Enum.Parse throw.
-			if ((OptimizationAlgorithm)Enum.Parse(typeof(OptimizationAlgorithm), algorithm) == OptimizationAlgorithm.SimulatedAnealing)
+			if ((OptimizationAlgorithm)Enum.Parse(typeof(OptimizationAlgorithm), algorithm) == OptimizationAlgorithm.SimulatedAnnealing)
 				radSimAnneal.IsChecked = true;
 			else
 				radHillClimb.IsChecked = true;
@@ -346,7 +346,7 @@ namespace RENVAREN.Analysis.User
 			// Algorithm
 			OptimizationAlgorithm algo = radHillClimb.IsChecked ?
 				OptimizationAlgorithm.HillClimbing :
-				OptimizationAlgorithm.SimulatedAnealing;
+				OptimizationAlgorithm.SimulatedAnnealing;
 			((OptimizationAnalysis)mAnalysis).Algorithm = algo;
 			// Each setting is applied and saved as soon as it is read, so a failed overload check
 			// still leaves the earlier settings changed. The file is written to disk only by the

@@ -276,7 +276,7 @@ namespace RENVAREN.Analysis.User
 			// A set is kept only when its node exists and its first phase reading is valid.
 			// Example: 10 elements and 7 kept gives a report of 3 not loaded.
 			foreach (MeasureSet measureSet in measureSets)
-				if (((PowerSystem)mUserSystem).Nodes[measureSet.NodeID] != null && measureSet[0].Status == MeasureStatus.Valid)
+				if (((PowerSystem)mUserSystem).Nodes[measureSet.NodeID] != null && measureSet[0].Status == MeasureStatus.OK)
 					scadaLoadFlow.MeasureSets.Add(measureSet);
 
 			UpdateUI();

@@ -1,0 +1,208 @@
+using System;
+using System.Data;
+using RENVAREN;
+using RENVAREN.Analysis;
+using RENVAREN.Detailed;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+	/// <summary>The engines of part 002 on small feeders built through the model's factories.</summary>
+	public class AnalysisTests
+	{
+		// 11 kV feeder: n1 (source) - 1 km - n2 - 1 km - n3, conductor Z1 = Z0 = 0.3 + j0.4 ohm/km.
+		private const int Volts = 11000;
+		private static readonly double PhaseVolts = Volts / Math.Sqrt(3);
+		private DetailedSystem mSys = new DetailedSystem();
+		private Layer mLayer;
+		private Conductor mCond;
+		private Week mWeek;
+		private Season mSeason;
+		private Node n1, n2, n3;
+		private Line mLine23;
+
+		public AnalysisTests()
+		{
+			mLayer = (Layer)Add(mSys.NewReference(ReferenceType.Layer));
+			mLayer.Voltage = Volts;
+			mCond = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
+			mCond.PositiveImp = new Complex(0.3, 0.4);
+			mCond.ZeroImp = mCond.PositiveImp;
+			mWeek = (Week)Add(mSys.NewReference(ReferenceType.Week));
+			mSeason = (Season)Add(mSys.NewReference(ReferenceType.Season));
+			n1 = AddNode(); n2 = AddNode(); n3 = AddNode();
+			AddLine(n1, n2);
+			mLine23 = AddLine(n2, n3);
+			((Source)AddElement(ElementType.Source, n1)).Voltage = Volts;
+		}
+
+		private Reference Add(Reference r) { mSys.References.Add(r); return r; }
+
+		private Node AddNode()
+		{
+			Node n = mSys.NewNode();
+			n.LayerRef = mLayer;
+			mSys.Nodes.Add(n);
+			return n;
+		}
+
+		private Line AddLine(Node a, Node b)
+		{
+			Line l = mSys.NewLine();
+			l.Node1 = a;
+			l.Node2 = b;
+			l.Length = 1000;
+			l.ConductorRef = mCond;
+			mSys.Lines.Add(l);
+			return l;
+		}
+
+		private Element AddElement(ElementType type, Node node)
+		{
+			Element e = mSys.NewElement(type);
+			e.ParentNode = node;
+			mSys.Elements.Add(e);
+			return e;
+		}
+
+		/// <summary>A balanced constant-power load of kW + j kVAr on each phase, given directly.</summary>
+		private Load AddLoad(Node node, double kw, double kvar)
+		{
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load, node);
+			load.IsDetailed = false;
+			Complex s = new Complex(kw, kvar);
+			load.Loading = new ComplexSet(s, s, s);
+			return load;
+		}
+
+		private T Setup<T>(T analysis) where T : LoadFlowAnalysis
+		{
+			analysis.System = mSys;
+			analysis.Week = mWeek;
+			analysis.Season = mSeason;
+			return analysis;
+		}
+
+		private static DataRow Row(Results res, string table, int id)
+		{
+			return res.Data.Tables[table].Select("ID = " + id)[0];
+		}
+
+		private static float F(DataRow row, string column) { return (float)row[column]; }
+
+		[Fact]
+		public void LoadFlowGivesTheHandCalculatedDropAndLosses()
+		{
+			AddLoad(n3, 100, 50);
+			LoadFlowAnalysis lf = Setup(new LoadFlowAnalysis());
+			Results res = lf.Run();
+			Assert.NotNull(res);
+
+			// By hand: I = |S| / V = 111.8 kVA / 6350.9 V per phase; over 2 km of 0.3 + j0.4 ohm/km the
+			// drop is (P R + Q X) / V = (100000 * 0.6 + 50000 * 0.8) / 6350.9 and the losses 3 I^2 R.
+			double current = Math.Sqrt(100 * 100 + 50 * 50) * 1000 / PhaseVolts;
+			double drop = (100000 * 0.6 + 50000 * 0.8) / PhaseVolts;
+			DataRow node = Row(res, "Node", n3.ID);
+			Assert.Equal(PhaseVolts - drop, F(node, "VoltA"), 0);
+			Assert.Equal(PhaseVolts - drop, F(node, "VoltC"), 0);
+			double losses = 0;
+			foreach (DataRow line in res.Data.Tables["Line"].Rows)
+				losses += F(line, "LossPA") + F(line, "LossPB") + F(line, "LossPC");
+			Assert.Equal(3 * current * current * 0.6 / 1000, losses, 2);
+			Assert.Equal(current, F(Row(res, "Line", mLine23.ID), "CurrB"), 1);
+			Assert.Equal(typeof(LoadFlowAnalysis), res.AnalysisType);
+		}
+
+		[Fact]
+		public void LoadFlowWithoutWeekReportsTheErrorAndReturnsNull()
+		{
+			LoadFlowAnalysis lf = new LoadFlowAnalysis();
+			lf.System = mSys;
+			Assert.Null(lf.Run());
+			Assert.Equal(ErrorType.Internal, lf.Errors.MaxSeverity);
+		}
+
+		[Fact]
+		public void ShortCircuitGivesTheFaultCurrentAtTheEndOfTheLine()
+		{
+			mCond.ZeroImp = new Complex(0.9, 1.2);
+			ShortCircuitAnalysis sc = new ShortCircuitAnalysis();
+			sc.System = mSys;
+			Results res = sc.Run();
+			DataRow end = Row(res, "Node", n3.ID);
+
+			// Infinite source, Z0 = 3 Z1: I3 = V / (sqrt3 |2 Z1|) and I1 = 3 V / (sqrt3 |2 (Z0 + 2 Z1)|).
+			Assert.Equal(PhaseVolts / 1.0, F(end, "MaxThreePhaseCurr"), 0);
+			Assert.Equal(3 * PhaseVolts / 5.0, F(end, "MaxPhaseGroundCurr"), 0);
+			Assert.Equal(PhaseVolts * Math.Sqrt(3) / 2, F(end, "MaxPhasePhaseCurr"), 0);
+			Assert.Equal(PhaseVolts / 0.5, F(Row(res, "Node", n2.ID), "MaxThreePhaseCurr"), 0);
+		}
+
+		[Fact]
+		public void OpenSwitchSplitsTheFeeder()
+		{
+			AddLoad(n3, 100, 0);
+			((Switch)AddElement(ElementType.Switch, n2)).PhOpen = Phasing.All;
+			Results res = Setup(new LoadFlowAnalysis()).Run();
+
+			// Nothing flows past the open switch, so the source line carries no current.
+			foreach (DataRow line in res.Data.Tables["Line"].Rows)
+				Assert.Equal(0, F(line, "CurrA"), 3);
+		}
+
+		[Fact]
+		public void LoopIsOpenedAndFedFromBothSides()
+		{
+			// A second, equal path n1 - n3: the load current splits evenly over the two paths.
+			Line tie = AddLine(n1, n3);
+			tie.Length = 2000;
+			AddLoad(n3, 100, 0);
+			LoadFlowAnalysis lf = Setup(new LoadFlowAnalysis());
+			// The loop current builds up over the iterations, so they are not cut short.
+			lf.MaxIterations = 100;
+			lf.MinIterations = 50;
+			Results res = lf.Run();
+
+			double half = 100000 / PhaseVolts / 2;
+			Assert.Equal(half, F(Row(res, "Line", tie.ID), "CurrA"), 0);
+		}
+
+		[Fact]
+		public void ScadaLoadFlowScalesLoadsToTheMeasurement()
+		{
+			AddLoad(n3, 100, 50);
+			ScadaLoadFlowAnalysis scada = Setup(new ScadaLoadFlowAnalysis());
+			MeasureSet set = new MeasureSet();
+			set.NodeID = n1.ID;
+			set.Unit = MeasureUnit.kW_kVAr;
+			for (int i = 0; i < 3; i++)
+				set[i].SetMeasuredPower(200, 60);
+			scada.MeasureSets.Add(set);
+			Results res = scada.Run();
+
+			// The flow out of the source node matches 200 kW + j60 kVAr once line losses are added.
+			DataRow source = res.Data.Tables["Line"].Select("Node1 = " + n1.ID)[0];
+			Assert.Equal(200, F(source, "FlowPA"), 0);
+			Assert.Equal(60, F(source, "FlowQA"), 0);
+			DataRow scaling = res.Data.Tables["Scaling"].Rows[0];
+			Assert.True(F(scaling, "ScalingPA") > 1.9 && F(scaling, "ScalingPA") < 2.0);
+		}
+
+		[Fact]
+		public void MeasurementsLoadFromXmlByNameOrNumber()
+		{
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml("<Measurements><Measurement Node='Feeder' Unit='kW_PF' A='100;0.9' B='100;0.9' C='100;1.5'/>" +
+				"<Measurement Node='7' Unit='Amps' A='10' B='10' C='x'/></Measurements>");
+			System.Collections.Hashtable ids = new System.Collections.Hashtable();
+			ids["Feeder"] = 3;
+			MeasureSetCollection sets = MeasureSetCollection.LoadMeasurements(doc.DocumentElement, ids);
+
+			Assert.Equal(3, sets[0].NodeID);
+			Assert.Equal(MeasureStatus.OK, sets[0][0].Status);
+			Assert.Equal(MeasureStatus.BadInputValue, sets[0][2].Status);
+			Assert.Equal(7, sets[1].NodeID);
+			Assert.Equal(MeasureStatus.BadInputValue, sets[1][0].Status);
+		}
+	}
+}
