@@ -250,5 +250,23 @@ namespace RENVAREN.Tests
 			ErrorCollection errors = new DetailedSystem().Load(System.Text.Encoding.UTF8.GetBytes("not xml"), "memory");
 			Assert.Equal(ErrorType.FatalError, errors.MaxSeverity);
 		}
+
+		[Fact]
+		public void DescriptorsNameModelTypesAndLeaveOutHiddenProperties()
+		{
+			SystemDescriptor d = mSys.Descriptor;
+
+			ObjectDescriptor load = d.GetDescriptor((int)ElementType.Load, true);
+			Assert.Equal("DetailedLoad", load.Name);
+			Assert.Equal(DescObjType.Element, load.InternalType);
+			Assert.Equal("LoadSet", load.GetProperty("Loads").ObjectDescriptor.CollectionObjectType.Name);
+			Assert.NotNull(d.GetDescriptor("LoadSet"));
+			ObjectDescriptor line = d.GetDescriptor(n1.Lines[0]);
+			Assert.Same(d.GetDescriptor("Line"), line);
+			Assert.NotNull(line.GetProperty("PhLineValue"));
+			Assert.Null(line.GetProperty("PhLine"));      // ComVisible(false): written through its twin
+			Assert.Null(line.GetProperty("NomVoltage"));  // computed
+			Assert.Equal(DescPropType.DessObject, line.GetProperty("Node1").InternalType);
+		}
 	}
 }

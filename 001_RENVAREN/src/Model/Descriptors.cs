@@ -361,10 +361,14 @@ namespace RENVAREN
 		}
 
 		public List<Enum> Values { get { return mValues; } }
-		public List<string> ValueNames { get { return mNames; } }
 
+		public List<string> ValueNames { get { return mValues.ConvertAll(v => ValueDisplay(v)); } }
+
+		/// <summary>The value's words; phases with the labels set by Element.SetPhaseLabels.</summary>
 		public string ValueDisplay(Enum value)
 		{
+			if (value is PhaseType && (PhaseType)value != PhaseType.None)
+				return Element.PhaseLabel((PhaseType)value);
 			int i = mValues.IndexOf(value);
 			return i >= 0 ? mNames[i] : value.ToString();
 		}

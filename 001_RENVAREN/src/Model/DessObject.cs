@@ -36,7 +36,7 @@ namespace RENVAREN
 		}
 
 		/// <summary>The system this object was added to, or null.</summary>
-		internal PowerSystem System
+		internal PowerSystem OwnerSystem
 		{
 			get { return mSystem; }
 		}

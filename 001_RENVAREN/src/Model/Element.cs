@@ -53,7 +53,7 @@ namespace RENVAREN
 				if (value == mParent)
 					return;
 				// In a system the parent nodes' element lists follow, and owned lines are rebuilt.
-				if (System != null)
+				if (OwnerSystem != null)
 				{
 					Detach();
 					if (mParent != null)
@@ -437,7 +437,7 @@ namespace RENVAREN
 		public DessObjectCollection DownstreamSecondaryTrace()
 		{
 			DessObjectCollection items = new DessObjectCollection();
-			PowerSystem system = System;
+			PowerSystem system = OwnerSystem;
 			if (system == null || ParentNode == null)
 				return items;
 			DessObjectCollection nodes = new DessObjectCollection(), lines = new DessObjectCollection();
@@ -489,7 +489,7 @@ namespace RENVAREN
 		{
 			get
 			{
-				PowerSystem system = System;
+				PowerSystem system = OwnerSystem;
 				if (system == null || ParentNode == null)
 					return null;
 				DessObjectCollection nodes = new DessObjectCollection();

@@ -41,7 +41,7 @@ namespace RENVAREN
 		/// <summary>Keeps the nodes' line lists in step when a line of a system changes an end.</summary>
 		private Node MoveEnd(Node oldNode, Node newNode, Node otherEnd)
 		{
-			if (System != null && oldNode != newNode)
+			if (OwnerSystem != null && oldNode != newNode)
 			{
 				if (oldNode != null && oldNode != otherEnd)
 					oldNode.Lines.Remove(this);

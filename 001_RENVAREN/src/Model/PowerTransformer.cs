@@ -67,7 +67,7 @@ namespace RENVAREN
 
 		internal override void Attach()
 		{
-			PowerSystem system = System;
+			PowerSystem system = OwnerSystem;
 			if (system == null || ParentNode == null)
 				return;
 			mSecBranch = AddBranch(system, mSecondary);
@@ -90,7 +90,7 @@ namespace RENVAREN
 
 		internal override void Detach()
 		{
-			PowerSystem system = System;
+			PowerSystem system = OwnerSystem;
 			foreach (Line line in new Line[] { mSecBranch, mTerBranch })
 				if (system != null && line != null && system.Lines[line.ID] == line)
 					system.Lines.Remove(line.ID);
