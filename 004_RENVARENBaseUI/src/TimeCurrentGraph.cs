@@ -106,7 +106,7 @@ namespace RENVAREN.Detailed
 				int top = Padding.Top + TitleFont.Height + 6;
 				int left = Padding.Left + AxisTitleFont.Height + 40;
 				int bottom = Padding.Bottom + AxisTitleFont.Height + AxisLabelFont.Height + 8;
-				return new Rectangle(left, top, Math.Max(1, Width - left - Padding.Right - 10), Math.Max(1, Height - top - bottom));
+				return new Rectangle(left, top, Math.Max(1, Width - left - Padding.Right - 24), Math.Max(1, Height - top - bottom));
 			}
 		}
 

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using RENVAREN;
+using RENVAREN.BaseUI;
+using RENVAREN.Detailed;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+	/// <summary>Edit dialogs of part 004, opened through DialogManager.EditObject as the program does.</summary>
+	public class BaseUITests
+	{
+		private DetailedSystem mSys = new DetailedSystem();
+		private DialogManager mDlg;
+		private Node mNode;
+
+		public BaseUITests()
+		{
+			Layer layer = (Layer)mSys.NewReference(ReferenceType.Layer);
+			layer.Voltage = 11000;
+			mSys.References.Add(layer);
+			mNode = mSys.NewNode();
+			mNode.LayerRef = layer;
+			mSys.Nodes.Add(mNode);
+			mDlg = new DialogManager(null, false);
+			mDlg.System = mSys;
+		}
+
+		private Element AddElement(ElementType type)
+		{
+			Element e = mSys.NewElement(type);
+			e.ParentNode = mNode;
+			mSys.Elements.Add(e);
+			return e;
+		}
+
+		/// <summary>
+		/// Opens the object's dialog; once shown, 'fill' reads and edits its controls (by name) and
+		/// OK is pressed. A message box it raises is closed and counted, and the dialog cancelled.
+		/// </summary>
+		private bool Edit(object obj, Action<Func<string, Control>> fill, out int messages)
+		{
+			int step = 0, boxes = 0;
+			Form dialog = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+				dialog = dialog ?? open.OfType<FrmBaseEdit>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				Func<string, Control> find = name => dialog.Controls.Find(name, true)[0];
+				Form box = open.FirstOrDefault(f => f != dialog);
+				if (step == 0)
+				{
+					step = 1;
+					fill(find);
+					dialog.BeginInvoke((Action)(() => ((Button)find("okButton")).PerformClick()));
+				}
+				else if (box != null)
+				{
+					boxes++;
+					box.Close();
+				}
+				else if (dialog.Visible)
+					((Button)find("cancelButton")).PerformClick();
+			};
+			timer.Start();
+			try { return mDlg.EditObject(obj, null, false); }
+			finally { timer.Dispose(); messages = boxes; }
+		}
+
+		[Fact]
+		public void SourceDialogShowsAndWritesBackValues()
+		{
+			Source src = (Source)AddElement(ElementType.Source);
+			src.Name = "Main";
+			src.Voltage = 11000;
+			string shownName = null, shownVoltage = null;
+			int messages;
+			bool ok = Edit(src, find =>
+			{
+				shownName = find("txtName").Text;
+				shownVoltage = find("txtVoltage").Text;
+				find("txtName").Text = "North";
+				find("txtVoltage").Text = "12470";
+			}, out messages);
+
+			Assert.True(ok);
+			Assert.Equal("Main", shownName);
+			Assert.Equal("11000", shownVoltage);
+			Assert.Equal("North", src.Name);
+			Assert.Equal(12470, src.Voltage);
+			Assert.Equal(0, messages);
+		}
+
+		[Fact]
+		public void SourceDialogRefusesOutOfRangeVoltage()
+		{
+			Source src = (Source)AddElement(ElementType.Source);
+			src.Voltage = 11000;
+			int messages;
+			bool ok = Edit(src, find => find("txtVoltage").Text = "0", out messages);
+
+			Assert.False(ok);
+			Assert.Equal(1, messages);
+			Assert.Equal(11000, src.Voltage);
+		}
+	}
+}
