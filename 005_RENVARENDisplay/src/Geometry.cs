@@ -268,6 +268,12 @@ namespace RENVAREN.Display
 			mPoints.AddRange(pts);
 		}
 
+		/// <summary>Appends the points of another collection (the clean-up joins lines with it)</summary>
+		public void Add(DPointCollection pts)
+		{
+			mPoints.AddRange(pts);
+		}
+
 		/// <summary>
 		/// Removes the point at the given index
 		/// </summary>

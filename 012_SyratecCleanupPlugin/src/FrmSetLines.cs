@@ -9,7 +9,7 @@ using RENVAREN.Util;
 using RENVAREN.User;
 using System.Collections.Generic;
 using RENVAREN.UI;
-namespace Syratec.Cleanup.Plugin
+namespace RENVAREN.UI.Cleanup
 {
     /// <summary>
     /// Dialog that copies phasing and/or conductor type onto short lines of the chosen conductor

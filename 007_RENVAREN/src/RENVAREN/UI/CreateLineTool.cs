@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using RENVAREN.Display;
 using RENVAREN.User;
-using DESS.Database;
 
 namespace RENVAREN.UI
 {

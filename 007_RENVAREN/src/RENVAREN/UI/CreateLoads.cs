@@ -9,7 +9,6 @@ using System.Collections;
 
 using RENVAREN.Util;
 using RENVAREN.User;
-using DESS.Performance;
 using RENVAREN.Detailed;
 using RENVAREN.Display;
 

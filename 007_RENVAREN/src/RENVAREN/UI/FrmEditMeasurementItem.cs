@@ -24,10 +24,10 @@ namespace RENVAREN.UI
             // A NodeID of zero or less leaves the node box empty.
             if (mSet.NodeID > 0)
                 txtNode.Text = (mManager.System.Nodes[mSet.NodeID] as DessNode).Label;
-            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Amps", MeasureUnit.Current));
-            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kW, kVAr", MeasureUnit.KiloWattKVoltAmpere));
-            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kW, pf", MeasureUnit.KiloWattPowerFactor));
-            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kVA", MeasureUnit.KiloVoltAmpere));
+            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Amps", MeasureUnit.Amps));
+            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kW, kVAr", MeasureUnit.kW_kVAr));
+            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kW, pf", MeasureUnit.kW_PF));
+            cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kVA", MeasureUnit.kVA));
             cmbUnit.Items.Add(new Telerik.WinControls.UI.RadListDataItem("kW", MeasureUnit.kW));
             // Selects the item whose unit matches the stored set. Changing the selection runs
             // UpdateControls through cmbUnit_SelectedIndexChanged, which sets the unit labels and
@@ -52,7 +52,7 @@ namespace RENVAREN.UI
         private void UpdateControls()
         {
             MeasureUnit unit = (MeasureUnit)cmbUnit.SelectedItem.Value;
-            bool second = unit == MeasureUnit.KiloWattKVoltAmpere || unit == MeasureUnit.KiloWattPowerFactor;
+            bool second = unit == MeasureUnit.kW_kVAr || unit == MeasureUnit.kW_PF;
             // Both arrays are indexed by cmbUnit.SelectedIndex, so their order must match the
             // order items are added in the constructor. Reordering or adding a unit there without
             // updating these arrays shows the wrong labels or indexes past the end.
@@ -89,7 +89,7 @@ namespace RENVAREN.UI
                 
             // These three units take one value per phase. The other two take a second value,
             // matching the units for which UpdateControls shows the second column.
-            if (ms.Unit == MeasureUnit.Current || ms.Unit == MeasureUnit.KiloVoltAmpere || ms.Unit == MeasureUnit.kW)
+            if (ms.Unit == MeasureUnit.Amps || ms.Unit == MeasureUnit.kVA || ms.Unit == MeasureUnit.kW)
             {
                 ms[0].SetMeasuredPower(Extract.FloatValue(txtA1.Text));
                 ms[1].SetMeasuredPower(Extract.FloatValue(txtB1.Text));
@@ -102,9 +102,9 @@ namespace RENVAREN.UI
                 ms[2].SetMeasuredPower(Extract.FloatValue(txtC1.Text), Extract.FloatValue(txtC2.Text));
             }
 
-            if (ms[0].Status == MeasureStatus.Invalid
-                || ms[1].Status == MeasureStatus.Invalid
-                || ms[2].Status == MeasureStatus.Invalid)
+            if (ms[0].Status == MeasureStatus.BadInputValue
+                || ms[1].Status == MeasureStatus.BadInputValue
+                || ms[2].Status == MeasureStatus.BadInputValue)
             {
                 MessageBox.Show(this, "One or more values are out of range", "Data Error");
                 return;
@@ -112,7 +112,7 @@ namespace RENVAREN.UI
 
             mSet.NodeID = ms.NodeID;
             mSet.Unit = ms.Unit;
-            if (ms.Unit == MeasureUnit.Current || ms.Unit == MeasureUnit.KiloVoltAmpere || ms.Unit == MeasureUnit.kW)
+            if (ms.Unit == MeasureUnit.Amps || ms.Unit == MeasureUnit.kVA || ms.Unit == MeasureUnit.kW)
             {
                 mSet[0].SetMeasuredPower(ms[0].InputValue1);
                 mSet[1].SetMeasuredPower(ms[1].InputValue1);

@@ -8,6 +8,8 @@ using RENVAREN.Util;
 using RENVAREN.Detailed;
 using RENVAREN.Analysis.User;
 using System.Data;
+using RefType = RENVAREN.ReferenceType;
+using SubType = RENVAREN.ElementType;
 
 namespace RENVAREN.UI
 {

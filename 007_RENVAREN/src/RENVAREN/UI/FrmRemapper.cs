@@ -52,19 +52,19 @@ namespace RENVAREN.UI
 			// One mapping table per reference type, keyed by the enum value as int; every type the
 			// dialog lists must have an entry here or the handlers would get null.
 			mChanges = new Hashtable();
-			mChanges.Add((int)Reference.ReferenceType.Transformer,		new Hashtable());
-			mChanges.Add((int)Reference.ReferenceType.Conductor,		new Hashtable());
-			mChanges.Add((int)Reference.ReferenceType.Season,			new Hashtable());
-			mChanges.Add((int)Reference.ReferenceType.LoadCategory,		new Hashtable());
-			mChanges.Add((int)Reference.ReferenceType.ProtectionRef,	new Hashtable());
+			mChanges.Add((int)ReferenceType.Transformer,		new Hashtable());
+			mChanges.Add((int)ReferenceType.Conductor,		new Hashtable());
+			mChanges.Add((int)ReferenceType.Season,			new Hashtable());
+			mChanges.Add((int)ReferenceType.LoadCategory,		new Hashtable());
+			mChanges.Add((int)ReferenceType.ProtectionRef,	new Hashtable());
 			
 			mFoundItems = new Hashtable();
 
-			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Transformer", (int)Reference.ReferenceType.Transformer) );
-			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Conductor", (int)Reference.ReferenceType.Conductor) );
-			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Load Season", (int)Reference.ReferenceType.Season) );
-			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Load Category", (int)Reference.ReferenceType.LoadCategory) );
-			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Protection", (int)Reference.ReferenceType.ProtectionRef) );
+			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Transformer", (int)ReferenceType.Transformer) );
+			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Conductor", (int)ReferenceType.Conductor) );
+			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Load Season", (int)ReferenceType.Season) );
+			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Load Category", (int)ReferenceType.LoadCategory) );
+			lstType.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Protection", (int)ReferenceType.ProtectionRef) );
 
 			// Rows are ordered by the first column, the old reference text with its count.
 			lvReplacement.ListViewItemSorter = new ListViewItemComparer(0, true);
@@ -308,7 +308,7 @@ namespace RENVAREN.UI
 
 				switch( mCurrType )
 				{
-					case (int)Reference.ReferenceType.Transformer:
+					case (int)ReferenceType.Transformer:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -320,7 +320,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.Conductor:
+					case (int)ReferenceType.Conductor:
 						foreach( DessObject obj in objects )
 						{
 							// Only go down to the line level
@@ -329,7 +329,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.Season:
+					case (int)ReferenceType.Season:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -344,7 +344,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.LoadCategory:
+					case (int)ReferenceType.LoadCategory:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -356,7 +356,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.ProtectionRef:
+					case (int)ReferenceType.ProtectionRef:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -462,7 +462,7 @@ namespace RENVAREN.UI
 
 				switch( type )
 				{
-					case (int)Reference.ReferenceType.Transformer:
+					case (int)ReferenceType.Transformer:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -481,7 +481,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.Conductor:
+					case (int)ReferenceType.Conductor:
 						foreach( DessObject obj in objects )
 						{
 							// Only to the line level
@@ -494,7 +494,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.Season:
+					case (int)ReferenceType.Season:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -510,7 +510,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.LoadCategory:
+					case (int)ReferenceType.LoadCategory:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )
@@ -526,7 +526,7 @@ namespace RENVAREN.UI
 						}
 						break;
 
-					case (int)Reference.ReferenceType.ProtectionRef:
+					case (int)ReferenceType.ProtectionRef:
 						foreach( DessObject obj in objects )
 						{
 							if( obj is Node )

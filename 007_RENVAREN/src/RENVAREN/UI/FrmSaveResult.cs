@@ -34,10 +34,10 @@ namespace RENVAREN.UI {
 			//
 			InitializeComponent();
 
-			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "XML data", TextFormat.Xml ) );
-			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "Comma Separated Text", TextFormat.Csv ) );
-			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "Tab Separated Text", TextFormat.Tab ) );
-			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "HTML Web Page", TextFormat.Html ) );
+			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "XML data", TextFormat.XML ) );
+			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "Comma Separated Text", TextFormat.CSV ) );
+			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "Tab Separated Text", TextFormat.TSV ) );
+			listBoxFormat.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "HTML Web Page", TextFormat.HTML ) );
 
 			// The table list depends on the chosen format, so it stays disabled until a format is
 			// picked.
@@ -281,7 +281,7 @@ namespace RENVAREN.UI {
 			// Get the result data table
 			DataSet set = mManager.Results.BaseResults.Data;
 			// XML gets all the result data at once
-			if ( CurrentFormat() == TextFormat.Xml ) listBoxTable.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "All result data", set ) );
+			if ( CurrentFormat() == TextFormat.XML ) listBoxTable.Items.Add( new Telerik.WinControls.UI.RadListDataItem( "All result data", set ) );
 			// Load the list box
 			foreach ( DataTable table in set.Tables ) listBoxTable.Items.Add( new Telerik.WinControls.UI.RadListDataItem( table.TableName + " data", table ) );
 		}
@@ -315,9 +315,9 @@ namespace RENVAREN.UI {
 
 		// Return the selected export format
 		private TextFormat CurrentFormat() {
-			// TextFormat.None is returned when no format is selected. In that case no case in the
+			// TextFormat.Unknown is returned when no format is selected. In that case no case in the
 			// filter switch applies.
-			if ( listBoxFormat.SelectedItem == null ) return TextFormat.None;
+			if ( listBoxFormat.SelectedItem == null ) return TextFormat.Unknown;
 			return (TextFormat)listBoxFormat.SelectedItem.Value;
 		}
 
@@ -352,16 +352,16 @@ namespace RENVAREN.UI {
 			if ( radioFile.IsChecked ) {
 				// Save to the selected file type
 				switch ( CurrentFormat() ) {
-				case TextFormat.Xml:
+				case TextFormat.XML:
 					saveFileDlg.Filter = "XML files|*.xml";
 					saveFileDlg.DefaultExt = ".xml";
 					break;
-				case TextFormat.Csv:
-				case TextFormat.Tab:
+				case TextFormat.CSV:
+				case TextFormat.TSV:
 					saveFileDlg.Filter = "Text files|*.csv;*.txt;*.asc";
 					saveFileDlg.DefaultExt = ".csv";
 					break;
-				case TextFormat.Html:
+				case TextFormat.HTML:
 					saveFileDlg.Filter = "HTML files|*.html;*.htm";
 					saveFileDlg.DefaultExt = ".html";
 					break;
@@ -377,7 +377,7 @@ namespace RENVAREN.UI {
 				sw.Close();
 			} else {
 				// Copying to the clipboard
-				if ( CurrentFormat() == TextFormat.Csv || CurrentFormat() == TextFormat.Tab ) {
+				if ( CurrentFormat() == TextFormat.CSV || CurrentFormat() == TextFormat.TSV ) {
 					// Comma separated value format can be stored in the clipboard
 					DataObject clipboard2 = new DataObject( DataFormats.CommaSeparatedValue, output );
 					Clipboard.SetDataObject( clipboard2 );

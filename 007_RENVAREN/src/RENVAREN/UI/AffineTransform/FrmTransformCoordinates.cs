@@ -381,7 +381,7 @@ namespace RENVAREN.UI.AffineTransform
 					// narrowed to float.
 					item.Coord = new System.Drawing.PointF((float)tPt.X, (float)tPt.Y);
 				}
-				foreach (RENVAREN.UI.AffineTransform.TranslateMap.OverlayLine lin in trnsMap.Viewer.OverlayLines)
+				foreach (RENVAREN.Display.OverlayLine lin in trnsMap.Viewer.OverlayLines)
 				{
 					for (int i = 0; i < lin.PointList.Count; i++)
 					{

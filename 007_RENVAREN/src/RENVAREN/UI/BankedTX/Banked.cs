@@ -7,7 +7,6 @@ using RENVAREN.User;
 using RENVAREN.Display;
 using RENVAREN.Detailed;
 using RENVAREN.UI;
-using RENVAREN.UI.ImportExport;
 
 namespace RENVAREN.UI.BankedTX
 {

@@ -59,7 +59,7 @@ namespace RENVAREN.UI.Cleanup
 					Line line = node.Lines[0] as Line;
 					// The spur end must hold a transformer and the feeder end must hold no
 					// elements.
-					if (node.ContainsElmt(eElementType.eTransformer) != null && line.OtherNode(node).Elements.Count == 0)
+					if (node.ContainsElmt(ElementType.DistributionTransformer) != null && line.OtherNode(node).Elements.Count == 0)
 						al.Add(node);
 				}
 			foreach (DessNode temp in al)
@@ -224,12 +224,12 @@ namespace RENVAREN.UI.Cleanup
 				// Connectivity is recalculated first so PhConnected and UpPhases below reflect the
 				// current network.
 				manager.System.SetRadialConnectivity();
-				foreach (Switch swt in manager.System.Elements.Values(eElementType.eSwitch))
+				foreach (Switch swt in manager.System.Elements.Values(ElementType.Switch))
 				{
 					// The switch is taken only when it is closed on all phases, sits on a node
 					// with more than two lines, and that node's first line is connected.
-					if (swt.ParentNode.Lines.Count > 2 && swt.PhOpen == ePhaseType.None &&
-						(swt.ParentNode.Lines[0] as Line).PhConnected != (int) ePhaseType.None)
+					if (swt.ParentNode.Lines.Count > 2 && swt.PhOpen == Phasing.None &&
+						(swt.ParentNode.Lines[0] as Line).PhConnected != Phasing.None)
 						switchQueue.Enqueue(swt);
 				}
 				if (switchQueue.Count == 0)
@@ -328,7 +328,7 @@ namespace RENVAREN.UI.Cleanup
 					// are ignored.
 					foreach (Line line in node.Lines)
 					{
-						if ((eUpPhases)line.UpPhases(node) == eUpPhases.None)
+						if (line.UpPhases(node) == Phasing.None)
 							continue;
 						if (node1 == null)
 						{
@@ -349,7 +349,7 @@ namespace RENVAREN.UI.Cleanup
 					if (node1 == node2)
 						comNode = node1;
 					else
-						comNode = manager.System.CommonUpNode(node1, node2, eUpPhases.All) as DessNode;
+						comNode = manager.System.CommonUpNode(node1, node2, Phasing.All) as DessNode;
 
 					if (node1 == null || node2 == null)
 						continue;

@@ -7,8 +7,6 @@ using RENVAREN.Display;
 using RENVAREN.User;
 using RENVAREN.Util;
 using RENVAREN.Detailed;
-using RENVAREN.UI.Displays.Map;
-using DESS.Transform;
 using System.Data;
 
 namespace RENVAREN.UI.ESRI_Import

@@ -619,7 +619,7 @@ namespace RENVAREN.UI.ESRI_Import
             RadListElement list = (RadListElement)sender;
             if (list.SelectedValue != null)
             {
-                if (list.SelectedValue is Detailed.DetailedConductor)
+                if (list.SelectedValue is RENVAREN.Conductor)
                     ListBoxChanged(lstConductors, lvConductors);
                 else if (list.SelectedValue is User.UserTransformerRef)
                     ListBoxChanged(lstTransformers, lvTransformers);
