@@ -268,5 +268,19 @@ namespace RENVAREN.Tests
 			Assert.Null(line.GetProperty("NomVoltage"));  // computed
 			Assert.Equal(DescPropType.DessObject, line.GetProperty("Node1").InternalType);
 		}
+
+		[Fact]
+		public void SecondaryTraceAndMeterFindTheirTransformer()
+		{
+			DistributionTransformer dt = (DistributionTransformer)AddElement(ElementType.DistributionTransformer, n3);
+			Node service = AddNode(n5.LayerRef);
+			Line drop = AddLine(n3, service);
+			Meter meter = (Meter)AddElement(ElementType.Meter, service);
+
+			DessObjectCollection secondary = dt.DownstreamSecondaryTrace();
+			Assert.Equal(2, secondary.Count);
+			Assert.True(secondary.Contains(service) && secondary.Contains(drop));
+			Assert.Same(dt, meter.Transformer);
+		}
 	}
 }

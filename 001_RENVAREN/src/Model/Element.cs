@@ -34,7 +34,7 @@ namespace RENVAREN
 		}
 
 		/// <summary>Phase letters with the current labels, e.g. "ABC".</summary>
-		public static string PhaseLabel(Phasing ph)
+		internal static string PhaseLabel(Phasing ph)
 		{
 			string s = "";
 			for (int i = 0; i < 3; i++)
@@ -433,21 +433,38 @@ namespace RENVAREN
 			get { return mTransRef == null ? 0 : mTransRef.Size * PhElement.NumPhases(); }
 		}
 
-		/// <summary>Lines and nodes fed from this transformer's node, on the secondary side.</summary>
+		/// <summary>
+		/// The secondary network on this transformer: nodes and lines reached from its node over
+		/// nodes of a lower voltage than the node's own.
+		/// </summary>
 		public DessObjectCollection DownstreamSecondaryTrace()
 		{
 			DessObjectCollection items = new DessObjectCollection();
-			PowerSystem system = OwnerSystem;
-			if (system == null || ParentNode == null)
+			if (ParentNode == null)
 				return items;
-			DessObjectCollection nodes = new DessObjectCollection(), lines = new DessObjectCollection();
-			system.DirectedTrace(ParentNode, null, true, true, PhElement, nodes, lines);
-			foreach (Node n in nodes)
-				if (n != ParentNode && (ParentNode.LayerRef == null || n.NomVoltage < ParentNode.NomVoltage))
-					items.Add(n);
-			foreach (Line l in lines)
-				if (l.Node1 != ParentNode && l.Node2 != ParentNode || l.NomVoltage < ParentNode.NomVoltage)
-					items.Add(l);
+			int primary = ParentNode.NomVoltage;
+			Hashtable seen = new Hashtable();
+			Queue queue = new Queue();
+			seen[ParentNode] = true;
+			queue.Enqueue(ParentNode);
+			while (queue.Count > 0)
+			{
+				Node u = (Node)queue.Dequeue();
+				foreach (Line line in u.Lines)
+				{
+					Node v = line.OtherNode(u);
+					if (v.NomVoltage >= primary || seen.ContainsKey(line))
+						continue;
+					seen[line] = true;
+					items.Add(line);
+					if (!seen.ContainsKey(v))
+					{
+						seen[v] = true;
+						items.Add(v);
+						queue.Enqueue(v);
+					}
+				}
+			}
 			return items;
 		}
 
@@ -484,21 +501,36 @@ namespace RENVAREN
 		public string Customer { get { return mCustomer; } set { mCustomer = value; OnPropertyChanged(); } }
 		public string MeterNumber { get { return mNumber; } set { mNumber = value; OnPropertyChanged(); } }
 
-		/// <summary>The distribution transformer that feeds this meter's node, or null.</summary>
+		/// <summary>
+		/// The distribution transformer that feeds this meter: the nearest one found over the
+		/// meter's secondary network (nodes of the meter node's voltage or lower), or null.
+		/// </summary>
 		public DistributionTransformer Transformer
 		{
 			get
 			{
-				PowerSystem system = OwnerSystem;
-				if (system == null || ParentNode == null)
+				if (ParentNode == null)
 					return null;
-				DessObjectCollection nodes = new DessObjectCollection();
-				system.DirectedTrace(ParentNode, null, false, true, PhElement, nodes, null);
-				foreach (Node n in nodes)
+				int voltage = ParentNode.NomVoltage;
+				Hashtable seen = new Hashtable();
+				Queue queue = new Queue();
+				seen[ParentNode] = true;
+				queue.Enqueue(ParentNode);
+				while (queue.Count > 0)
 				{
-					DistributionTransformer dt = n.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
+					Node u = (Node)queue.Dequeue();
+					DistributionTransformer dt = u.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 					if (dt != null)
 						return dt;
+					foreach (Line line in u.Lines)
+					{
+						Node v = line.OtherNode(u);
+						if (!seen.ContainsKey(v) && (v.NomVoltage <= voltage || v.ContainsElmt(ElementType.DistributionTransformer) != null))
+						{
+							seen[v] = true;
+							queue.Enqueue(v);
+						}
+					}
 				}
 				return null;
 			}
