@@ -15,7 +15,7 @@ namespace RENVAREN.Analysis.User {
             : base(results.UserSystem) {
 
             // Every node gets this same size-1 black style, so nodes draw almost invisibly.
-            mStyle = new PointStyle("Arial", 1, 32, System.Drawing.Color.Black);
+            mStyle = new PointStyle("Arial", 1, 32, global::System.Drawing.Color.Black);
         }
 
         public override ThemeType ThemeType {

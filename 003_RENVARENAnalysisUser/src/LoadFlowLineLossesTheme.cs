@@ -69,12 +69,12 @@ namespace RENVAREN.Analysis.User
                 // Ranges are checked in order with a strict "less than", so each upper bound must
                 // be larger than the one before it. The last bound, 10E49, catches every remaining
                 // value.
-                info.SetRangeItem(0, "None", new LineStyle(1, null, System.Drawing.Color.Gray), .010);
-                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, System.Drawing.Color.Blue), .300);
-                info.SetRangeItem(2, "Low", new LineStyle(2, null, System.Drawing.Color.LimeGreen), .600);
-                info.SetRangeItem(3, "Medium", new LineStyle(2, null, System.Drawing.Color.Yellow), .900);
-                info.SetRangeItem(4, "High", new LineStyle(3, null, System.Drawing.Color.Orange), 1.500);
-                info.SetRangeItem(5, "Very High", new LineStyle(4, null, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "None", new LineStyle(1, null, global::System.Drawing.Color.Gray), .010);
+                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, global::System.Drawing.Color.Blue), .300);
+                info.SetRangeItem(2, "Low", new LineStyle(2, null, global::System.Drawing.Color.LimeGreen), .600);
+                info.SetRangeItem(3, "Medium", new LineStyle(2, null, global::System.Drawing.Color.Yellow), .900);
+                info.SetRangeItem(4, "High", new LineStyle(3, null, global::System.Drawing.Color.Orange), 1.500);
+                info.SetRangeItem(5, "Very High", new LineStyle(4, null, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }

@@ -67,12 +67,12 @@ namespace RENVAREN.Analysis.User
                 // Bounds are percentages compared with a strict "less than", in index order. For
                 // example, 45% loading is not below 40 but is below 60, so it shows as "Medium".
                 // The 10E49 bound catches everything else.
-                info.SetRangeItem(0, "None", new LineStyle(1, null, System.Drawing.Color.Gray), 0.1);
-                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, System.Drawing.Color.Blue), 20);
-                info.SetRangeItem(2, "Low", new LineStyle(1, null, System.Drawing.Color.Green), 40);
-                info.SetRangeItem(3, "Medium", new LineStyle(2, null, System.Drawing.Color.Yellow), 60);
-                info.SetRangeItem(4, "High", new LineStyle(2, null, System.Drawing.Color.Orange), 100);
-                info.SetRangeItem(5, "Overloaded", new LineStyle(3, null, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "None", new LineStyle(1, null, global::System.Drawing.Color.Gray), 0.1);
+                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, global::System.Drawing.Color.Blue), 20);
+                info.SetRangeItem(2, "Low", new LineStyle(1, null, global::System.Drawing.Color.Green), 40);
+                info.SetRangeItem(3, "Medium", new LineStyle(2, null, global::System.Drawing.Color.Yellow), 60);
+                info.SetRangeItem(4, "High", new LineStyle(2, null, global::System.Drawing.Color.Orange), 100);
+                info.SetRangeItem(5, "Overloaded", new LineStyle(3, null, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }

@@ -51,12 +51,12 @@ namespace RENVAREN.Analysis.User
                 info.StyleType = typeof(PointStyle);
                 // The -0.001 bound can never hold for a computed spread. Nodes with fewer than two
                 // phases get this style directly instead.
-                info.SetRangeItem(0, "None", new PointStyle("DessSym", 6, 33, System.Drawing.Color.LightGray), -.001);
-                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 9, 33, System.Drawing.Color.Blue), .01);
-                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Green), 1);
-                info.SetRangeItem(3, "Medium", new PointStyle("DessSym", 11, 33, System.Drawing.Color.Yellow), 5);
-                info.SetRangeItem(4, "High", new PointStyle("DessSym", 12, 33, System.Drawing.Color.Orange), 10);
-                info.SetRangeItem(5, "Extremely High", new PointStyle("DessSym", 13, 33, System.Drawing.Color.Red), 100);
+                info.SetRangeItem(0, "None", new PointStyle("DessSym", 6, 33, global::System.Drawing.Color.LightGray), -.001);
+                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 9, 33, global::System.Drawing.Color.Blue), .01);
+                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Green), 1);
+                info.SetRangeItem(3, "Medium", new PointStyle("DessSym", 11, 33, global::System.Drawing.Color.Yellow), 5);
+                info.SetRangeItem(4, "High", new PointStyle("DessSym", 12, 33, global::System.Drawing.Color.Orange), 10);
+                info.SetRangeItem(5, "Extremely High", new PointStyle("DessSym", 13, 33, global::System.Drawing.Color.Red), 100);
                 return info;
             }
         }

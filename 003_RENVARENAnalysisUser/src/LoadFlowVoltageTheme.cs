@@ -66,12 +66,12 @@ namespace RENVAREN.Analysis.User
                 info.StyleType = typeof(PointStyle);
                 // The value is per unit. Anything below 0.01 is treated as deenergized, and 1 is
                 // the upper edge of "Good".
-                info.SetRangeItem(0, "Deenergized", new PointStyle("DessSym", 6, 35, System.Drawing.Color.LightGray), .01);
-                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 12, 35, System.Drawing.Color.Blue), .875);
-                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 12, 35, System.Drawing.Color.Green), .925);
-                info.SetRangeItem(3, "Acceptable", new PointStyle("DessSym", 11, 35, System.Drawing.Color.Yellow), .95);
-                info.SetRangeItem(4, "Good", new PointStyle("DessSym", 11, 35, System.Drawing.Color.Orange), 1);
-                info.SetRangeItem(5, "High", new PointStyle("DessSym", 10, 35, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "Deenergized", new PointStyle("DessSym", 6, 35, global::System.Drawing.Color.LightGray), .01);
+                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 12, 35, global::System.Drawing.Color.Blue), .875);
+                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 12, 35, global::System.Drawing.Color.Green), .925);
+                info.SetRangeItem(3, "Acceptable", new PointStyle("DessSym", 11, 35, global::System.Drawing.Color.Yellow), .95);
+                info.SetRangeItem(4, "Good", new PointStyle("DessSym", 11, 35, global::System.Drawing.Color.Orange), 1);
+                info.SetRangeItem(5, "High", new PointStyle("DessSym", 10, 35, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }
@@ -105,7 +105,7 @@ namespace RENVAREN.Analysis.User
             DataRow[] rows = mNodeTable.Select(string.Format("ID = '{0}'", node.ID));
             DataRow row = (rows.Length > 0) ? rows[0] : null;
             if (row == null)
-                return new PointStyle("DessSym", 6, 35, System.Drawing.Color.LightGray);
+                return new PointStyle("DessSym", 6, 35, global::System.Drawing.Color.LightGray);
 
             // Secondary layer nodes use phase-to-ground voltages. Other layers use line-to-line
             // voltages.

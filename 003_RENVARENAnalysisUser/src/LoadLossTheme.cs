@@ -81,12 +81,12 @@ namespace RENVAREN.Analysis.User
             {
                 ThemeRangeInfo info = new ThemeRangeInfo(6);
                 info.StyleType = typeof(LineStyle);
-                info.SetRangeItem(0, "None", new LineStyle(1, null, System.Drawing.Color.Gray), 0.1);
-                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, System.Drawing.Color.Blue), 0.4);
-                info.SetRangeItem(2, "Low", new LineStyle(1, null, System.Drawing.Color.Green), 0.8);
-                info.SetRangeItem(3, "Medium", new LineStyle(2, null, System.Drawing.Color.Yellow), 2.0);
-                info.SetRangeItem(4, "High", new LineStyle(2, null, System.Drawing.Color.Orange), 5.0);
-                info.SetRangeItem(5, "Very High", new LineStyle(3, null, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "None", new LineStyle(1, null, global::System.Drawing.Color.Gray), 0.1);
+                info.SetRangeItem(1, "Very Low", new LineStyle(1, null, global::System.Drawing.Color.Blue), 0.4);
+                info.SetRangeItem(2, "Low", new LineStyle(1, null, global::System.Drawing.Color.Green), 0.8);
+                info.SetRangeItem(3, "Medium", new LineStyle(2, null, global::System.Drawing.Color.Yellow), 2.0);
+                info.SetRangeItem(4, "High", new LineStyle(2, null, global::System.Drawing.Color.Orange), 5.0);
+                info.SetRangeItem(5, "Very High", new LineStyle(3, null, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }

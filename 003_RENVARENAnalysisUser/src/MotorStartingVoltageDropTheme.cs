@@ -65,11 +65,11 @@ namespace RENVAREN.Analysis.User
                 // "Low".
                 ThemeRangeInfo info = new ThemeRangeInfo(5);
                 info.StyleType = typeof(PointStyle);
-                info.SetRangeItem(0, "Low", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Blue), 2);
-                info.SetRangeItem(1, "Acceptable", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Green), 4);
-                info.SetRangeItem(2, "High", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Yellow), 6);
-                info.SetRangeItem(3, "Very High", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Orange), 8);
-                info.SetRangeItem(4, "Extreme", new PointStyle("DessSym", 10, 33, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "Low", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Blue), 2);
+                info.SetRangeItem(1, "Acceptable", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Green), 4);
+                info.SetRangeItem(2, "High", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Yellow), 6);
+                info.SetRangeItem(3, "Very High", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Orange), 8);
+                info.SetRangeItem(4, "Extreme", new PointStyle("DessSym", 10, 33, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }

@@ -204,8 +204,8 @@ namespace RENVAREN.Analysis.User
             this.ucTemperature.Name = "ucTemperature";
             this.ucTemperature.Size = new System.Drawing.Size(106, 20);
             this.ucTemperature.TabIndex = 8;
-            this.ucTemperature.Type = RENVAREN.ConversionType.Temperature;
-            this.ucTemperature.Unit = RENVAREN.ConversionUnit.Celsius;
+            this.ucTemperature.Type = ConversionType.Temperature;
+            this.ucTemperature.Unit = ConversionUnit.Celsius;
             this.ucTemperature.Value = 0F;
             // 
             // label5

@@ -128,9 +128,9 @@ namespace RENVAREN.Analysis.User
 			// get motor ids from selected nodes
 			foreach (RenvarenObject dObj in mUserSystem.SelectedObjects)	
 			{
-				if (dObj is RENVAREN.User.RenvarenNode)
+				if (dObj is RENVAREN.User.DessNode)
 				{	// a node may hold several motor generators; only the first one found is used
-					Element e = ((dObj as RENVAREN.User.RenvarenNode).ContainsElmt(ElementType.MotorGenerator));
+					Element e = ((dObj as RENVAREN.User.DessNode).ContainsElmt(ElementType.MotorGenerator));
 					if (e!=null)
 						htIDs[e.ID] = null;
 				}
@@ -141,8 +141,8 @@ namespace RENVAREN.Analysis.User
 			// gone is dropped silently.
 			foreach (MotorGenerator motor in mAnalysis.System.Elements.Values(ElementType.MotorGenerator) )
 			{
-				RENVAREN.User.RenvarenNode n = 
-					mUserSystem.Nodes[motor.ParentNode.ID] as RENVAREN.User.RenvarenNode;
+				RENVAREN.User.DessNode n = 
+					mUserSystem.Nodes[motor.ParentNode.ID] as RENVAREN.User.DessNode;
 				ListViewItem li = new ListViewItem(new string[]{n.Label, motor.Description});
 				li.Tag = motor;
 				if (htIDs.ContainsKey((motor as RenvarenObject).ID))

@@ -119,7 +119,7 @@ namespace RENVAREN.Analysis.User
 						
 			int id = 0;
 			XmlIni ini = new XmlIni();
-			RENVAREN.RenvarenObjectCollection collection = mUserSystem.SelectedObjects;
+			RENVAREN.DessObjectCollection collection = mUserSystem.SelectedObjects;
 			// Several selected objects, or one that is not a node, leave id at 0.
 			if( collection.Count == 1 && collection[0].ObjectType == DessObjectType.Node )
 				if( ((Node)collection[0]).LayerRef != null && !((Node)collection[0]).LayerRef.IsMeterLayer )

@@ -4,6 +4,7 @@ using System.Linq;
 using RENVAREN.User;
 using RENVAREN.Analysis;
 using RENVAREN.Util;
+using RENVAREN.BaseUI;
 using System.Windows.Forms;
 using System.Data;
 
@@ -180,7 +181,7 @@ namespace RENVAREN.Analysis.User
                                     string.Format("{0:#,##0.###} A", row["CurrB"]),
                                     string.Format("{0:#,##0.###} A", row["CurrC"]),
                                     string.Format("{0:#0.##} %", row["Unbalance"]),
-                                string.Format("{0:#0.##} kW{1}", UnitConverter.ConvertValue((float)row["LossDiff"]), UnitConverter.UnitDescription));
+                                string.Format("{0:#0.##} kW{1}", UnitConverter.ConvertValue((float)row["LossDiff"], true), UnitConverter.UnitDescription));
 
                 ShadeRow = !ShadeRow;
             }
@@ -237,7 +238,7 @@ namespace RENVAREN.Analysis.User
 
                     row["LossDiff"] = (float)((currMax * currMax - currMin * currMin) * line.ConductorRef.PositiveImp.Re / 1000.0);
 
-                    ret.Add(new CurrUnbalanceTableData(row, line, (float)UnitConverter.ConvertValue((float)row["LossDiff"]),UnitConverter.UnitDescription));
+                    ret.Add(new CurrUnbalanceTableData(row, line, (float)UnitConverter.ConvertValue((float)row["LossDiff"], true),UnitConverter.UnitDescription));
             }
 
             return ret;

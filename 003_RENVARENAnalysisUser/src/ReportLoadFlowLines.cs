@@ -4,6 +4,7 @@ using System.Linq;
 using RENVAREN.User;
 using RENVAREN.Analysis;
 using RENVAREN.Util;
+using RENVAREN.BaseUI;
 using System.Windows.Forms;
 using System.Data;
 
@@ -121,7 +122,7 @@ namespace RENVAREN.Analysis.User
 
             // This is the same shared converter instance, so switching it to Distance affects any
             // later user until it is reset.
-            UnitConverter converter = this.UnitConverter;
+            UnitConversion converter = this.UnitConverter;
             converter.Type = ConversionType.Distance;
             converter.Unit = Manager.UnitPreferences[ConversionType.Distance];
 
@@ -131,7 +132,7 @@ namespace RENVAREN.Analysis.User
 
             doc.BeginTable();
             doc.TableRow("Lines in report:", " ", rowCount.ToString());
-            doc.TableRow("Total Length:", " ", string.Format("{0:N1} {1}", converter.ConvertValue((float)totalLength), this.UnitConverter.UnitDescription));
+            doc.TableRow("Total Length:", " ", string.Format("{0:N1} {1}", converter.ConvertValue((float)totalLength, true), this.UnitConverter.UnitDescription));
             doc.TableRow("Total Line Losses:", " ", ComplexKvaString(totalLossP, totalLossQ));
             doc.EndTable();
             
@@ -181,7 +182,7 @@ namespace RENVAREN.Analysis.User
             UnitConverter.Unit = Manager.UnitPreferences[ConversionType.Distance];
             properties.Add(new AnalysisProperty(lines.ToString(), "Lines in Report"));
             properties.Add(new AnalysisProperty(string.Format("{0:N1} {1}",
-                                                UnitConverter.ConvertValue((float)totalLength), UnitConverter.UnitDescription),
+                                                UnitConverter.ConvertValue((float)totalLength, true), UnitConverter.UnitDescription),
                                                  "Total Length"));
             properties.Add(new AnalysisProperty(ComplexKvaString(totalLossP, totalLossQ), "Total Line Losses"));
             return properties;
@@ -226,7 +227,7 @@ namespace RENVAREN.Analysis.User
                 }
                 var tableNew = ReorderTable(table, temp);
 
-                return DataToText.TableToText(tableNew, TextFormat.Csv, Phases);
+                return DataToText.TableToText(tableNew, TextFormat.CSV, Phases);
             }
 
             /// <summary>

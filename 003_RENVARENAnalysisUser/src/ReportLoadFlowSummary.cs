@@ -1,7 +1,6 @@
 using RENVAREN.Util;
 using System;
 using RENVAREN.User;
-using RENVAREN.BaseUI.Charts;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;

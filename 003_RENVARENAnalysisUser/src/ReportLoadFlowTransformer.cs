@@ -5,6 +5,7 @@ using System.Data;
 
 using RENVAREN;
 using RENVAREN.Util;
+using RENVAREN.BaseUI;
 using RENVAREN.User;
 
 namespace RENVAREN.Analysis.User
@@ -67,7 +68,7 @@ namespace RENVAREN.Analysis.User
 
 				// The transformer is looked up on the primary node, so that node is expected to
 				// hold a power transformer.
-				PowerTransformer trans = primNode.ContainsElmt(Type.PowerTransformer) as PowerTransformer;
+				PowerTransformer trans = primNode.ContainsElmt(ElementType.PowerTransformer) as PowerTransformer;
 
 				doc.BeginTable();
 
@@ -208,7 +209,7 @@ namespace RENVAREN.Analysis.User
 
 				ToolTip = "HV Node: " + ID + 
 					"\nSecondary Node: " + (system.Nodes[(int)row["SecNode"]] as RenvarenNode).Label + 
-					"\nSize: " + ((primNode.ContainsElmt(Type.PowerTransformer) as PowerTransformer).Size) + 
+					"\nSize: " + ((primNode.ContainsElmt(ElementType.PowerTransformer) as PowerTransformer).Size) + 
 					" kVA\nTap Position: " + tapPos + "\nPower: " + power + "\nHV Current: " +
 					String.Format("{0:#,###.##} A", (float)row["CurrA"] + (float)row["CurrB"] + (float)row["CurrC"]) +
 					"\nLoading: " + String.Format("{0:#,###.##}%", (float)row["LoadingA"] + (float)row["LoadingB"] + (float)row["LoadingC"]) +

@@ -85,7 +85,7 @@ namespace RENVAREN.Analysis.User
 
 				// Nodes without a distribution transformer are left out of both the table and the
 				// totals.
-				trans = node.ContainsElmt(Type.DistributionTransformer) as DistributionTransformer;
+				trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 				if (trans == null)
 					continue;
 
@@ -178,7 +178,7 @@ namespace RENVAREN.Analysis.User
 				if (showSelected && !node.MapPoint.Selected) 
 					continue;
 
-				DistributionTransformer trans = node.ContainsElmt(Type.DistributionTransformer) as DistributionTransformer;
+				DistributionTransformer trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 				if (trans == null)
 					continue;
 
@@ -223,7 +223,7 @@ namespace RENVAREN.Analysis.User
 				if (showSelected && !node.MapPoint.Selected)
 					continue;
 
-				DistributionTransformer trans = node.ContainsElmt(Type.DistributionTransformer) as DistributionTransformer;
+				DistributionTransformer trans = node.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 				if (trans == null)
 					continue;
 

@@ -343,7 +343,7 @@ namespace RENVAREN.Analysis.User
 			/// </summary>
 			protected override string ToCSV()
 			{
-				return DataToText.TableToText(table, TextFormat.Html, Phases);
+				return DataToText.TableToText(table, TextFormat.HTML, Phases);
 			}
 		}
 

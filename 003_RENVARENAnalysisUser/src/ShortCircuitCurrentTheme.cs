@@ -96,12 +96,12 @@ namespace RENVAREN.Analysis.User
                 info.StyleType = typeof(PointStyle);
                 // Bounds are in amperes with a strict "less than". For example, 3000 A is "Medium"
                 // and anything under 10 A is "None". The 10E49 bound takes everything else.
-                info.SetRangeItem(0, "None", new PointStyle("DessSym", 6, 35, System.Drawing.Color.LightGray), 10);
-                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 12, 35, System.Drawing.Color.Blue), 1000);
-                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 12, 35, System.Drawing.Color.Green), 2500);
-                info.SetRangeItem(3, "Medium", new PointStyle("DessSym", 11, 35, System.Drawing.Color.Yellow), 5000);
-                info.SetRangeItem(4, "High", new PointStyle("DessSym", 11, 35, System.Drawing.Color.Orange), 10000);
-                info.SetRangeItem(5, "Very High", new PointStyle("DessSym", 10, 35, System.Drawing.Color.Red), 10E49);
+                info.SetRangeItem(0, "None", new PointStyle("DessSym", 6, 35, global::System.Drawing.Color.LightGray), 10);
+                info.SetRangeItem(1, "Very Low", new PointStyle("DessSym", 12, 35, global::System.Drawing.Color.Blue), 1000);
+                info.SetRangeItem(2, "Low", new PointStyle("DessSym", 12, 35, global::System.Drawing.Color.Green), 2500);
+                info.SetRangeItem(3, "Medium", new PointStyle("DessSym", 11, 35, global::System.Drawing.Color.Yellow), 5000);
+                info.SetRangeItem(4, "High", new PointStyle("DessSym", 11, 35, global::System.Drawing.Color.Orange), 10000);
+                info.SetRangeItem(5, "Very High", new PointStyle("DessSym", 10, 35, global::System.Drawing.Color.Red), 10E49);
                 return info;
             }
         }

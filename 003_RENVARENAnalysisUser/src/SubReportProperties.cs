@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using RENVAREN.User;
 using RENVAREN.Util;
+using RENVAREN.BaseUI;
 
 namespace RENVAREN.Analysis.User
 {

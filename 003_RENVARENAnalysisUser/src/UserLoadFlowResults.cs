@@ -4,7 +4,6 @@ using System.Data;
 using RENVAREN;
 using RENVAREN.Analysis;
 using RENVAREN.User;
-using RENVAREN.Convert;
 using RENVAREN.Display;
 
 namespace RENVAREN.Analysis.User

@@ -16,7 +16,7 @@ using Telerik.WinControls.UI;
 
 namespace RENVAREN.Analysis.User.ArcFlash {
   public partial class FrmArcFlash : RadForm {
-    public Object MainForm;
+    public dynamic MainForm; // the main form (FrmMain of the UI part, above this one): IsUserControl, OpenFindAssetWindow
     public BaseReport Report { get; set; }
     internal UserSystem mSystem { get; set; }
     private List<DessNodeArcData> NodeData { get; set; }

@@ -6,10 +6,7 @@ using RENVAREN;
 using RENVAREN.User;
 using RENVAREN.BaseUI;
 using RENVAREN.Analysis;
-using RENVAREN.Analysis.Solver;
-using RENVAREN.Analysis.ProtDev;
 using RENVAREN.Util;
-using RENVAREN.Util.DataConnection;
 
 namespace RENVAREN.Analysis.User.ArcFlash
 {
