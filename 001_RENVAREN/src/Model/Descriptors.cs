@@ -209,7 +209,8 @@ namespace RENVAREN
 				if (!a.Value)
 					return false;
 			Type t = pi.PropertyType;
-			if (typeof(DessObjectCollection).IsAssignableFrom(t) || typeof(Delegate).IsAssignableFrom(t))
+			// Controls (a system's map) are views, not data.
+			if (typeof(DessObjectCollection).IsAssignableFrom(t) || typeof(Delegate).IsAssignableFrom(t) || typeof(Component).IsAssignableFrom(t))
 				return false;
 			bool simple = t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal);
 			if (!simple && !SystemDescriptor.IsModelType(t))

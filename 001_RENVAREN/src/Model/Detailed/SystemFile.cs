@@ -106,12 +106,14 @@ namespace RENVAREN.Detailed
 			w.WriteEndElement();
 		}
 
-		private void WriteProperties(XmlWriter w, object obj, ObjectDescriptor d, ErrorCollection errors, int depth)
+		private void WriteProperties(XmlWriter w, object obj, ObjectDescriptor d, ErrorCollection errors, int depth, string skip = null)
 		{
 			if (d == null || depth > 8)
 				return;
 			foreach (PropertyDescriptor p in d.GetProperties())
 			{
+				if (p.Name == skip)
+					continue;
 				object value;
 				try { value = p.GetValue(obj); }
 				catch (Exception e)
@@ -133,6 +135,8 @@ namespace RENVAREN.Detailed
 						w.WriteString(((DessObject)item).ID.ToString(CultureInfo.InvariantCulture));
 					else if (item is System.Drawing.PointF)
 						w.WriteString(PointText((System.Drawing.PointF)item));
+					else if (item != null && IsPointStruct(item.GetType()))
+						w.WriteString(PointText(item));
 					else
 						WriteProperties(w, item, Descriptor.GetDescriptor(item), errors, depth + 1);
 					w.WriteEndElement();
@@ -160,6 +164,10 @@ namespace RENVAREN.Detailed
 						w.WriteString(((DessObject)value).ID.ToString(CultureInfo.InvariantCulture));
 					else if (value is DailyCurve)
 						w.WriteString(CurveText((DailyCurve)value));
+					else if (IsPointStruct(value.GetType()))
+						w.WriteString(PointText(value));
+					else if (GeometryProperty(value.GetType()) != null)
+						WriteGeometry(w, value, d, errors, depth);
 					else if (!mWritePath.Exists(o => ReferenceEquals(o, value)))
 					{
 						// An object met again on its own path (a back link) is not written twice.
@@ -175,6 +183,103 @@ namespace RENVAREN.Detailed
 		{
 			Phasing p = ph;
 			return (p[0] ? "a" : "") + (p[1] ? "b" : "") + (p[2] ? "c" : "");
+		}
+
+		/// <summary>A map point value: a struct with double fields X and Y.</summary>
+		private static bool IsPointStruct(Type t)
+		{
+			System.Reflection.FieldInfo x = t.GetField("X"), y = t.GetField("Y");
+			return t.IsValueType && x != null && y != null && x.FieldType == typeof(double) && y.FieldType == typeof(double);
+		}
+
+		private static string PointText(object point)
+		{
+			Type t = point.GetType();
+			return ((double)t.GetField("X").GetValue(point)).ToString("R", CultureInfo.InvariantCulture) + ","
+				+ ((double)t.GetField("Y").GetValue(point)).ToString("R", CultureInfo.InvariantCulture);
+		}
+
+		private static object ParsePoint(Type t, string text)
+		{
+			string[] xy = text.Split(',');
+			object point = Activator.CreateInstance(t);
+			t.GetField("X").SetValue(point, double.Parse(xy[0], CultureInfo.InvariantCulture));
+			t.GetField("Y").SetValue(point, double.Parse(xy[1], CultureInfo.InvariantCulture));
+			return point;
+		}
+
+		/// <summary>
+		/// The geometry of a map object: a settable Point (a map point) or Points (a collection of
+		/// points, a map line); null for other types.
+		/// </summary>
+		private static System.Reflection.PropertyInfo GeometryProperty(Type t)
+		{
+			System.Reflection.PropertyInfo p = t.GetProperty("Point");
+			if (p != null && p.CanWrite && IsPointStruct(p.PropertyType))
+				return p;
+			p = t.GetProperty("Points");
+			if (p != null && p.CanWrite && PointItemType(p.PropertyType) != null)
+				return p;
+			return null;
+		}
+
+		private static Type PointItemType(Type collection)
+		{
+			foreach (System.Reflection.MethodInfo m in collection.GetMethods())
+				if (m.Name == "Add" && m.GetParameters().Length == 1 && IsPointStruct(m.GetParameters()[0].ParameterType))
+					return m.GetParameters()[0].ParameterType;
+			return null;
+		}
+
+		/// <summary>
+		/// A map object as &lt;TypeName&gt;&lt;coordinate&gt;x,y&lt;/coordinate&gt; (a point) or
+		/// &lt;coordinates&gt;x,y x,y ...&lt;/coordinates&gt; (a line), then its other properties.
+		/// </summary>
+		private void WriteGeometry(XmlWriter w, object value, ObjectDescriptor d, ErrorCollection errors, int depth)
+		{
+			System.Reflection.PropertyInfo geometry = GeometryProperty(value.GetType());
+			object g = geometry.GetValue(value, null);
+			w.WriteStartElement(value.GetType().Name);
+			if (geometry.Name == "Point")
+				w.WriteElementString("coordinate", PointText(g));
+			else
+			{
+				List<string> points = new List<string>();
+				if (g != null)
+					foreach (object pt in (IEnumerable)g)
+						points.Add(PointText(pt));
+				w.WriteElementString("coordinates", string.Join(" ", points.ToArray()));
+			}
+			mWritePath.Add(value);
+			WriteProperties(w, value, Descriptor.GetDescriptor(value), errors, depth + 1, geometry.Name);
+			mWritePath.RemoveAt(mWritePath.Count - 1);
+			w.WriteEndElement();
+		}
+
+		/// <summary>Reads a map object written by WriteGeometry.</summary>
+		private object ReadGeometry(XmlElement ce, Type type, List<PendingLink> links, ErrorCollection errors)
+		{
+			XmlElement inner = ce.FirstChild as XmlElement;
+			if (inner == null)
+				return null;
+			object value = Activator.CreateInstance(type, true);
+			System.Reflection.PropertyInfo geometry = GeometryProperty(type);
+			foreach (XmlNode n in inner.ChildNodes)
+			{
+				if (n.Name == "coordinate" && n.InnerText.Trim() != "")
+					geometry.SetValue(value, ParsePoint(geometry.PropertyType, n.InnerText.Trim()), null);
+				else if (n.Name == "coordinates")
+				{
+					object points = Activator.CreateInstance(geometry.PropertyType);
+					Type item = PointItemType(geometry.PropertyType);
+					System.Reflection.MethodInfo add = geometry.PropertyType.GetMethod("Add", new Type[] { item });
+					foreach (string pt in n.InnerText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+						add.Invoke(points, new object[] { ParsePoint(item, pt) });
+					geometry.SetValue(value, points, null);
+				}
+			}
+			ReadProperties(inner, value, Descriptor.GetDescriptor(type), links, errors);
+			return value;
 		}
 
 		private static string PointText(System.Drawing.PointF p)
@@ -305,6 +410,8 @@ namespace RENVAREN.Detailed
 					}
 					else if (typeof(DessObject).IsAssignableFrom(itemDesc.Type))
 						continue;
+					else if (IsPointStruct(itemDesc.Type))
+						item = ParsePoint(itemDesc.Type, ce.InnerText.Trim());
 					else
 					{
 						item = Activator.CreateInstance(itemDesc.Type, true);
@@ -348,6 +455,19 @@ namespace RENVAREN.Detailed
 				string[] v = s.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 				for (int h = 0; h < 24 && h < v.Length; h++)
 					((DailyCurve)value)[h] = float.Parse(v[h], CultureInfo.InvariantCulture);
+				return;
+			}
+			if (IsPointStruct(p.Type))
+			{
+				if (s.Trim() != "")
+					p.SetValue(obj, ParsePoint(p.Type, s.Trim()));
+				return;
+			}
+			if (GeometryProperty(p.Type) != null && p.PropertyInfo.GetSetMethod() != null)
+			{
+				object geometry = ReadGeometry(ce, p.Type, links, errors);
+				if (geometry != null)
+					p.SetValue(obj, geometry);
 				return;
 			}
 			bool inPlace = value != null && (!p.PropertyInfo.CanWrite || p.PropertyInfo.GetSetMethod() == null);
