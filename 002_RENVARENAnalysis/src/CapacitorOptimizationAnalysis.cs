@@ -243,7 +243,7 @@ namespace RENVAREN.Analysis
 
 				Capacitor cap = mSystem.NewElement(ElementType.Capacitor) as Capacitor;
 				cap.ParentNode = maxNode;
-				cap.ControlType = CapacitorControlType.Vars;
+				cap.ControlType = CapacitorControlType.Power;
 				cap.OnLimit = 5000000;
 				cap.OffLimit = 5000000;
 				cap.Size = new FloatSet(mSizePerPhase,mSizePerPhase,mSizePerPhase);

@@ -662,6 +662,7 @@ namespace RENVAREN.Analysis
 				switch (line.Type)
 				{
 				case LineType.Normal:
+				case LineType.LineSwitch:
 
 					voltage = line.Node1.NomVoltage;
 					
@@ -734,6 +735,8 @@ namespace RENVAREN.Analysis
 					break;
 
 				case LineType.Transition:
+				case LineType.Bypass:
+				case LineType.CenterTapped:
 
 					// Transition branches get only the tiny placeholder impedance, with no mutual
 					// coupling.

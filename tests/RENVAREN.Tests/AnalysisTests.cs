@@ -30,6 +30,8 @@ namespace RENVAREN.Tests
 			mCond.ZeroImp = mCond.PositiveImp;
 			mWeek = (Week)Add(mSys.NewReference(ReferenceType.Week));
 			mSeason = (Season)Add(mSys.NewReference(ReferenceType.Season));
+			mWeek.Days = DayType.Foreach;
+			mSeason.Months = MonthType.All;
 			n1 = AddNode(); n2 = AddNode(); n3 = AddNode();
 			AddLine(n1, n2);
 			mLine23 = AddLine(n2, n3);
@@ -203,6 +205,100 @@ namespace RENVAREN.Tests
 			Assert.Equal(MeasureStatus.BadInputValue, sets[0][2].Status);
 			Assert.Equal(7, sets[1].NodeID);
 			Assert.Equal(MeasureStatus.BadInputValue, sets[1][0].Status);
+		}
+
+		[Fact]
+		public void SingleFaultGivesTheLineCurrentsOfTheFault()
+		{
+			mCond.ZeroImp = new Complex(0.9, 1.2);
+			SingleFaultAnalysis sf = new SingleFaultAnalysis();
+			sf.System = mSys;
+			sf.ResultNodeID = n3.ID;
+			sf.FaultType = FaultType.PhaseGround;
+			sf.FaultPhasing = Phasing.A;
+			Results res = sf.Run();
+
+			// Phase A to ground at the end: 3 V / |Z0 + Z1 + Z2| over both lines, nothing on B and C.
+			DataRow line = Row(res, "Line", mLine23.ID);
+			Assert.Equal(3 * PhaseVolts / 5.0, F(line, "MaxCurrent_A"), 0);
+			Assert.Equal(0, F(line, "MaxCurrent_B"), 1);
+		}
+
+		[Fact]
+		public void CapacitorOptimizationPlacesTheBankAtTheReactiveLoad()
+		{
+			AddLoad(n3, 100, 100);
+			CapacitorOptimizationAnalysis co = Setup(new CapacitorOptimizationAnalysis());
+			co.FullYear = false;
+			co.SizePerPhase = 50;
+			co.MaxBanks = 1;
+			Results res = co.Run();
+
+			DataRow bank = res.Data.Tables["NewCapacitor"].Select("Order = 1")[0];
+			Assert.Equal(n3.ID, (int)bank["NodeID"]);
+			Assert.True(F(bank, "IncrRealSavings") > 0);
+		}
+
+		[Fact]
+		public void YearlyLoadFlowSumsTheLoadOverTheYear()
+		{
+			// A detailed load of 100 kW peak a phase, flat over the day (a category without curves).
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load, n3);
+			load.Category = (LoadCategory)Add(mSys.NewReference(ReferenceType.LoadCategory));
+			LoadSet set = new LoadSet();
+			set.Season = mSeason;
+			set.LoadUnit = LoadUnit.PeakKW;
+			set.Loading = new FloatSet(100, 100, 100);
+			set.Scaling = 1;
+			load.Loads.Add(set);
+			Results res = Setup(new YearlyLoadFlowAnalysis()).Run();
+
+			DataRow node = Row(res, "Node", n3.ID);
+			Assert.Equal(100, F(node, "AvgRealLoadA"), 1);
+			Assert.InRange(F(node, "LoadEnergyA"), 100 * 8760 * 0.999, 100 * 8760 * 1.001);
+			Assert.Equal(F(node, "MaxVoltA"), F(node, "MinVoltA"), 1);
+			Assert.True(F(node, "MinVoltA") < PhaseVolts - 5);
+		}
+
+		[Fact]
+		public void PhaseBalancingMovesASpurOffTheLoadedPhase()
+		{
+			// Two single-phase spurs on phase A with 150 kW each.
+			foreach (int i in new[] { 0, 1 })
+			{
+				Node spur = AddNode();
+				AddLine(n3, spur).PhLine = Phasing.A;
+				Load load = AddLoad(spur, 150, 0);
+				load.PhElement = Phasing.A;
+			}
+			// The spurs are found on the system as the editor keeps it, with its connectivity set.
+			mSys.SetRadialConnectivity();
+			PhaseBalancingAnalysis pb = Setup(new PhaseBalancingAnalysis());
+			pb.MaxChanges = 1;
+			Results res = pb.Run();
+
+			DataRow change = res.Data.Tables["PhasingChange"].Rows[0];
+			Assert.True((bool)change["IsSpur"]);
+			Assert.Equal(n3.ID, (int)change["NodeID"]);
+			Assert.NotEqual("A", (string)change["NewPhaseA"]);
+			Assert.True(Convert.ToDouble(change["IncrRealSavings"]) > 0);
+		}
+
+		[Fact]
+		public void DetailedFaultDrawsTheFaultCurrentThroughTheLines()
+		{
+			DetailedFaultAnalysis df = Setup(new DetailedFaultAnalysis());
+			df.SetProperty("Fault Node", n3.ID.ToString());
+			df.SetProperty("Fault Type", "0");
+			df.SetProperty("Fault Phasing", ((int)PhaseType.A).ToString());
+			Results res = df.Run();
+
+			// A bolted fault on A at the end: the voltage there falls to zero and the line carries
+			// V / |2 Z1| on A only.
+			Assert.Equal(0, F(Row(res, "Node", n3.ID), "VoltA"), 0);
+			DataRow line = Row(res, "Line", mLine23.ID);
+			Assert.Equal(PhaseVolts, F(line, "CurrA"), 0);
+			Assert.Equal(0, F(line, "CurrB"), 1);
 		}
 	}
 }
