@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -22,7 +24,7 @@ public class MultiSpeak {
     private bool connectivityModelFieldSpecified;
 
     public MultiSpeak() {
-        this.documentTypeField = global::documentType.incremental;
+        this.documentTypeField = RENVAREN.UI.Multispeak3.documentType.incremental;
     }
 
     [System.Xml.Serialization.XmlElementAttribute("CDState", typeof(CDState))]
@@ -115,7 +117,7 @@ public class MultiSpeak {
     }
 
     [System.Xml.Serialization.XmlAttributeAttribute()]
-    [System.ComponentModel.DefaultValueAttribute(global::documentType.incremental)]
+    [System.ComponentModel.DefaultValueAttribute(RENVAREN.UI.Multispeak3.documentType.incremental)]
     public documentType documentType {
         get {
             return this.documentTypeField;

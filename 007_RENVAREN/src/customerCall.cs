@@ -1,5 +1,7 @@
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 /// This type contains information about a customer call.
 [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.multispeak.org/Version_3.0", IsNullable = false)]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.multispeak.org/Version_3.0")]

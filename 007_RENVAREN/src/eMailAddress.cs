@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

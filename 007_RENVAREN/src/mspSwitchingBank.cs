@@ -1,6 +1,8 @@
 using System;
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlIncludeAttribute(typeof(switchDeviceBank))]
 [System.Xml.Serialization.XmlIncludeAttribute(typeof(overcurrentDeviceBank))]

@@ -1,5 +1,7 @@
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,6 +1,8 @@
 using System;
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 [System.SerializableAttribute()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -3,6 +3,8 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.IO;
 
+namespace RENVAREN.UI.Multispeak3;
+
 
 [System.SerializableAttribute()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

@@ -1,3 +1,5 @@
+namespace RENVAREN.UI.Multispeak3;
+
 [System.Serializable]
 [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.3038")]
 [System.Diagnostics.DebuggerStepThrough]

@@ -1,6 +1,8 @@
 using System;
 using System.Xml.Serialization;
 
+namespace RENVAREN.UI.Multispeak3;
+
 /// <summary>
 /// Electrical device for protecting electric equipment against high ‘surge’ voltage either due to switching or lightning.
 /// XSD Type: surgeArrestor

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 
-namespace MultiSpeak
+namespace RENVAREN.UI.Multispeak3
 {
     #region mspObjects
     [Serializable, XmlInclude(typeof(comFibreCableSpec))]
@@ -89,15 +89,12 @@ namespace MultiSpeak
     public partial class mspPointObject : spatialObject
     {
         /// <remarks/>
-        [XmlElementAttribute(DataType = "decimal")]
         public string kVLevel;
 
         /// <remarks/>
-        [XmlElementAttribute(DataType = "decimal")]
         public string x;
 
         /// <remarks/>
-        [XmlElementAttribute(DataType = "decimal")]
         public string y;
     }
 

@@ -261,7 +261,7 @@ namespace MultispeakConnectivityModelExport
 			var current = CreateObjects(currentNode.Elements, parent);
 
 			//If it is an open switch, then we are stopping in this direction
-			if (currentNode.Elements.ContainsType(DessIconType.SWITCH))
+			if (currentNode.Elements.ContainsType((ElementType)DessIconType.SWITCH))
 				foreach (Element anElement in currentNode.Elements)
 					if (anElement.SubType == DessIconType.SWITCH)
 						if (anElement.Description == "Open")

@@ -1,4 +1,4 @@
-namespace RENVAREN.MultiSpeak
+namespace RENVAREN.UI.Multispeak3
 {
   using System.Xml.Serialization;
 

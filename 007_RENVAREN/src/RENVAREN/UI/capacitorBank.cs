@@ -1,4 +1,4 @@
-namespace RENVAREN.UI {
+namespace RENVAREN.UI.Multispeak3 {
     using System.Xml.Serialization;
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace Miner.Interop.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
     /// <summary>
     /// A common data structure that can be used for data access services that can represent the status of a Operable device.

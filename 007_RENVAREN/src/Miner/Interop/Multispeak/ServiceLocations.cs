@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-namespace Miner.Interop.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
     /// <summary>
     /// A common data structure that can be used for any services that need to do service locations.

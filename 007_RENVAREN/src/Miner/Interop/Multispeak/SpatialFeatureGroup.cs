@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System;
 
-namespace Miner.Interop.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
     /// <remarks/>
     [Serializable]

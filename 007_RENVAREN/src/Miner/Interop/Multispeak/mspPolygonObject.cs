@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace Miner.Interop.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
 
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace MultiSpeak.Server.Common
+namespace RENVAREN.UI.Multispeak3
 {
 using System.Xml.Schema;
 using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace RENVAREN.DU.MultiSpeak
+namespace RENVAREN.UI.Multispeak3
 {
     using System;
     using System.Diagnostics;

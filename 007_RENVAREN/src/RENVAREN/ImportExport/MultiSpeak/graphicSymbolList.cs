@@ -1,4 +1,4 @@
-namespace RENVAREN.ImportExport.MultiSpeak {
+namespace RENVAREN.UI.Multispeak3 {
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

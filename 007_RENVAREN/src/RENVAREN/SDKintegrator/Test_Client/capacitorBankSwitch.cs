@@ -1,6 +1,6 @@
 using System;
 
-namespace RENVAREN.SDKintegrator.Test_Client {
+namespace RENVAREN.UI.Multispeak3 {
     
     
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace RENVAREN.SDKintegrator.Test_Client {
+namespace RENVAREN.UI.Multispeak3 {
     
     
     /// <remarks/>

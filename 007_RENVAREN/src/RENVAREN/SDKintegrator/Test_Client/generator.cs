@@ -2,7 +2,7 @@ using System.IO;
 using System;
 using System.Xml.Serialization;
 
-namespace RENVAREN.SDKintegrator.Test_Client {
+namespace RENVAREN.UI.Multispeak3 {
     
     
     /// <remarks/>

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace RENVAREN.UI.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
 	/// <remarks/>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace RENVAREN.UI.Multispeak
+namespace RENVAREN.UI.Multispeak3
 {
 	/// <remarks/>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

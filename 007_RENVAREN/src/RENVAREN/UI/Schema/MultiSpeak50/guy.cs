@@ -1,4 +1,4 @@
-namespace RENVAREN.UI.Schema.MultiSpeak50 {
+namespace RENVAREN.UI.Multispeak3 {
     using System.Xml.Serialization;
     
     
