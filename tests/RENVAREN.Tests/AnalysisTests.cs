@@ -285,6 +285,29 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void OptimizationMovesTheOpenPointToCutLosses()
+		{
+			// Ring n1 - n2 - n3 - n4 - n5 - n1 with a tie switch open at n2, so the load on n3 is fed the
+			// long way round (3 km) instead of through n2 (2 km).
+			Node n4 = AddNode(), n5 = AddNode();
+			AddLine(n4, n3);
+			AddLine(n5, n4);
+			AddLine(n1, n5);
+			AddLoad(n3, 1000, 0);
+			((Switch)AddElement(ElementType.Switch, n2)).PhOpen = Phasing.All;
+			mSys.SetRadialConnectivity();
+			OptimizationAnalysis opt = Setup(new OptimizationAnalysis());
+			opt.Algorithm = OptimizationAlgorithm.HillClimbing;
+			opt.ExistingSwitchesOnly = false;
+			Results res = opt.Run();
+
+			// The tie closes and a new switch opens on a line (NodeID 0, LineID set).
+			DataTable changes = res.Data.Tables["SwitchChange"];
+			Assert.Single(changes.Select("Opened = false AND NodeID = " + n2.ID));
+			Assert.Single(changes.Select("Opened = true AND LineID > 0"));
+		}
+
+		[Fact]
 		public void DetailedFaultDrawsTheFaultCurrentThroughTheLines()
 		{
 			DetailedFaultAnalysis df = Setup(new DetailedFaultAnalysis());
