@@ -150,21 +150,21 @@ namespace RENVAREN.UI
             {
                 // Only the first selected object picks the menu; a selection that is neither a
                 // Node nor a Line shows no menu.
-                RENVAREN.Display.DessObject obj = MainForm.Manager.System.SelectedObjects[0];
-                if (obj is RENVAREN.User.Node)
+                RENVAREN.DessObject obj = MainForm.Manager.System.SelectedObjects[0];
+                if (obj is RENVAREN.Node)
                 {
-                    RENVAREN.User.Node n = obj as RENVAREN.User.Node;
+                    RENVAREN.Node n = obj as RENVAREN.Node;
 
                     //These commands should be visible only if the proper connectivity
                     //exists(in this case transformer and switches respectively)
-                    cmdSecondaryTxTrace.Visible = n.Elements.ContainsType(ElementTypes.Transformer);
+                    cmdSecondaryTxTrace.Visible = n.Elements.ContainsType(ElementType.DistributionTransformer);
                     // These items are reused on every popup, so visibility must be set each time
                     // from the clicked node's elements.
-                    cmdEditChangeSwitch.Visible = n.Elements.ContainsType(ElementTypes.Switch);
+                    cmdEditChangeSwitch.Visible = n.Elements.ContainsType(ElementType.Switch);
 
                     nodeMenu.Popup(point);
                 }
-                else if (obj is RENVAREN.Display.Line)
+                else if (obj is RENVAREN.Line)
                 {
                     // Kept until the click arrives, because ContextMenu_ItemClick has no other way
                     // to know which line was right-clicked.

@@ -11,19 +11,11 @@ using RENVAREN.Display;
 using RENVAREN.UI.ReferenceManager;
 using RENVAREN.User;
 using RENVAREN.UI.AffineTransform;
-using RENVAREN.UI.AffineTransform.ReferenceMapping;
-using RENVAREN.UI.AffineTransform.MicroStation;
 using RENVAREN.UI.AffineTransform.TranslateMap;
-using RENVAREN.UI.AffineTransform.TranslateMap.CoreObjects;
 using RENVAREN.Util;
 using RENVAREN.BaseUI;
-using RENVAREN.UI.Util;
-using RENVAREN.UI.Exceptions;
-using RENVAREN.UI.Intersections;
 using RENVAREN.UI.BankedTX;
-using RENVAREN.UI.FeederNames;
 using System.Diagnostics;
-using RENVAREN.UI.CreateLoad;
 using RENVAREN.Analysis.User.ArcFlash;
 
 [assembly: CLSCompliant(false)]
@@ -318,7 +310,7 @@ namespace RENVAREN.UI
                         // If the user declines to close the current system, nothing further
                         // happens.
                         if (CanClose())
-                            Manager.CloseSystemNoPrompt();
+                            Manager.NewSystem();
                         else
                             return;
                         if (EditSystemProperties())

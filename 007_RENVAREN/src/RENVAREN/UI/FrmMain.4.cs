@@ -9,11 +9,7 @@ using System.Windows.Forms;
 using RENVAREN.Analysis;
 using RENVAREN.Analysis.User;
 using RENVAREN.BaseUI;
-using DESS.Data;
 using RENVAREN.Display;
-using RENVAREN.Display.BaseUI;
-using DESS.Filters;
-using DESS.Plugins;
 using RENVAREN.User;
 using RENVAREN.Util;
 

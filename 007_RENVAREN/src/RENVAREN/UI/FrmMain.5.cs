@@ -10,7 +10,6 @@ using DevComponents.DotNetBar;
 using RENVAREN.BaseUI;
 using RENVAREN.Analysis.User;
 using DevComponents.DotNetBar.Layout;
-using RENVAREN.UI.DataChecks;
 
 
 namespace RENVAREN.UI
@@ -293,13 +292,13 @@ namespace RENVAREN.UI
                                 // description.
                                 if (element.SubType == (int)RENVAREN.ElementType.Meter)
                                 {
-                                    RENVAREN.User.Meter meter = (RENVAREN.User.Meter)element;
+                                    RENVAREN.Meter meter = (RENVAREN.Meter)element;
                                     subTypeValue = $"{meter.MeterNumber}, {meter.AccountNumber}, {meter.Voltage} V, {meter.Amps} A, {Manager.System.PhaseName(meter.PhElement)}";
                                 }
 
                                 else if (element.SubType == 2) // switch_
                                 {
-                                    RENVAREN.User.Switch brake = element as RENVAREN.User.Switch;
+                                    RENVAREN.Switch brake = element as RENVAREN.Switch;
                                     // A switch reads as fully open when its open phases equal
                                     // either its own phases or all phases attached to its node.
                                     // With no open phase it reads as closed, and any other case
@@ -320,7 +319,7 @@ namespace RENVAREN.UI
                                         coordString = "Notice: Loads and generation are aggregated in real-time\n\n" + coordString;
                                     }
                                 }
-                                coordString += "\n" + ((RENVAREN.User.PowerSystem)this.mManager.System).Descriptor.GetDescriptor((int)element.SubType, true).DisplayName + ": " + subTypeValue;
+                                coordString += "\n" + ((RENVAREN.PowerSystem)this.mManager.System).Descriptor.GetDescriptor((int)element.SubType, true).DisplayName + ": " + subTypeValue;
                             }
                             // Analysis figures are appended only when results exist, separated by
                             // a blank line.

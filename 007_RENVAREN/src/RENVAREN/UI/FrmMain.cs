@@ -158,7 +158,7 @@ namespace RENVAREN.UI {
         }
         public event EventHandler StatusUpdated;
         public event NodeEventHandler MeterPinged;
-        public event RenvarenErrorsEventHandler ErrorsUpdated;
+        public event DessErrorsEventHandler ErrorsUpdated;
 
         public bool IsUserControl {
             get {
@@ -166,7 +166,7 @@ namespace RENVAREN.UI {
             }
         }
 
-        public RenvarenObjectCollection CopiedElements {
+        public DessObjectCollection CopiedElements {
             get {
                 return mCopiedElements;
             }
@@ -175,7 +175,7 @@ namespace RENVAREN.UI {
         FrmCustomQuery mCustomQuery = null;
         bool _isUserControl = false;
         public StatusBarViewModel StatusBarViewModel = new StatusBarViewModel();
-        RenvarenObjectCollection mCopiedElements = new RenvarenObjectCollection();
+        DessObjectCollection mCopiedElements = new DessObjectCollection();
 
         public FrmMain(bool isUserControl = false) {
             // These fields are reset before InitializeComponent so no designer-raised event sees
@@ -189,6 +189,9 @@ namespace RENVAREN.UI {
             mapTip.IsBalloon = false;
             mapTip.InitialDelay = 0;
             _isUserControl = isUserControl;
+            // The designer hides the status bar, which a host shows through StatusBarViewModel;
+            // the stand-alone window shows its own.
+            barStatus.Visible = !isUserControl;
             // Only the embedded view refreshes the status on map clicks.
             if (_isUserControl) map.Click += map_Click;
 
@@ -222,7 +225,7 @@ namespace RENVAREN.UI {
             }
             // Only the reference layers returned by Values(1) are added, after the background
             // maps, so references draw above the backgrounds in this view.
-            foreach (RenvarenLayer rl in ((PowerSystem)this.Manager.System).References.Values(1)) {
+            foreach (DessLayer rl in ((PowerSystem)this.Manager.System).References.Values(1)) {
                 map.Layers.Add(rl.MapLayer);
             }
 
@@ -251,7 +254,7 @@ namespace RENVAREN.UI {
         /// Delegates to whoever handles LoadFrmFindNode; with no subscriber the call throws. A type
         /// of -1 is the default passed when no type filter is given.
         /// </summary>
-        public RenvarenObjectCollection OpenFindAssetWindow(bool multiSelect, int type = -1) {
+        public DessObjectCollection OpenFindAssetWindow(bool multiSelect, int type = -1) {
             return LoadFrmFindNode(multiSelect, type);
         }
 

@@ -1,3 +1,5 @@
+using RENVAREN.BaseUI;
+
 namespace RENVAREN.UI
 {
     partial class FrmObjectEdit

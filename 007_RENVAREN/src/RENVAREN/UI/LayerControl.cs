@@ -582,9 +582,9 @@ namespace RENVAREN.UI
                     case "cmdAddElectrical":
                     case "cmdElecAddElectrical":
                     case "cmdLayerAddElectrical":
-                        o = mManager.System.NewReference(BusDescriptor.Electrical);
+                        o = mManager.System.NewReference(ReferenceType.Layer);
                         // The first electrical layer added becomes the active layer automatically.
-                        if (mManager.EditNewObject(o, true) && mManager.System.References.Count(BusDescriptor.Electrical) == 1)
+                        if (mManager.EditNewObject(o, true) && mManager.System.References.Count(ReferenceType.Layer) == 1)
                             mManager.System.ActiveLayer = o as DessLayer;
                         break;
 

@@ -139,7 +139,7 @@ namespace RENVAREN.UI
 
                 // The first form is always the main form. MainForm returns mainForms[0], and forms
                 // are only ever appended.
-                mainForms.Add(new FrmMain(true));
+                mainForms.Add(new FrmMain(usercontrol));
 
                 mainForms[0].Map.Name = "main";
                 mMap = MainForm.Map;
@@ -150,7 +150,7 @@ namespace RENVAREN.UI
 
                 MainForm.Manager = this;
                 mDlgManager = new RENVAREN.User.UserDialogManager(MainForm, readOnly);
-                mDlgManager.HelpClicked += new HelpEventHandler(mDlgManager_HelpClicked);
+                mDlgManager.HelpClicked += new RENVAREN.BaseUI.HelpEventHandler(mDlgManager_HelpClicked);
 
                 mCmdManager = new CommandManager();
                 mUserCommands = new UserCommands(MainForm.barManager);
@@ -245,7 +245,7 @@ namespace RENVAREN.UI
             }
             catch (Exception ex)
             {
-                RENVAREN.Util.UnhandledExceptionHandler.UnrecoverableException(ex);
+                UnhandledExceptionHandler.UnrecoverableException(ex);
             }
         }
         private List<FrmMain> mainForms = new List<FrmMain>();
@@ -1458,7 +1458,7 @@ namespace RENVAREN.UI
             }
         }
 
-        private void mDlgManager_HelpClicked(object sender, HelpEventArgs e)
+        private void mDlgManager_HelpClicked(object sender, RENVAREN.BaseUI.HelpEventArgs e)
         {
             this.ShowHelp(e.HelpString);
         }

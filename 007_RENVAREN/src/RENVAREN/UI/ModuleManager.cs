@@ -38,15 +38,25 @@ namespace RENVAREN.UI
         //loads all available modules
         private void LoadModules()
         {
-            string dir = UserDirectoryConstants.ModulesDirectory;
-            if(dir == null)
-                return;
-
             Assembly da;
             IDessPlugIn plugin;
 
             // The plug-in interface type
             Type plugInType = typeof(IDessPlugIn);
+
+            // The plug-ins built into this assembly (ESRI import, interval load import...) are not
+            // in the modules folder, so they are connected first, the same way.
+            foreach(Type t in plugInType.Assembly.GetTypes())
+                if(t.IsClass && plugInType.IsAssignableFrom(t))
+                {
+                    plugin = Activator.CreateInstance(t) as IDessPlugIn;
+                    mModules.Add(plugin.Name, plugin);
+                    plugin.OnConnect(mManager);
+                }
+
+            string dir = UserDirectoryConstants.ModulesDirectory;
+            if(dir == null)
+                return;
 
             // get the set of candidate module assembly files from the modules directory
             string[] aFiles = Directory.GetFiles(dir, "*.dll");

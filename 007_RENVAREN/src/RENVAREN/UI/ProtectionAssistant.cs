@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DESS.SubComponents.iDisplay;
 using RENVAREN;
 using RENVAREN.User;
 using RENVAREN.Analysis.User;

@@ -514,25 +514,25 @@ namespace RENVAREN.UI
 			if (mManager != null && mManager.System != null)
 			{
 				var load = new TreeNode("Conductors");
-				load.Tag = (int)SubType.Conductor;
+				load.Tag = (int)ReferenceType.Conductor;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Transformers");
-				load.Tag = (int)SubType.Transformer;
+				load.Tag = (int)ReferenceType.Transformer;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Protection Types");
-				load.Tag = (int)SubType.ProtectionType;
+				load.Tag = (int)ReferenceType.ProtectionRef;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Week Types");
-				load.Tag = (int)SubType.WeekType;
+				load.Tag = (int)ReferenceType.Week;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Season Types");
-				load.Tag = (int)SubType.SeasonType;
+				load.Tag = (int)ReferenceType.Season;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Load Components");
-				load.Tag = (int)SubType.LoadComponent;
+				load.Tag = (int)ReferenceType.Component;
 				treeRef.Nodes.Add(load);
 				load = new TreeNode("Load Categories");
-				load.Tag = (int)SubType.LoadCategory;
+				load.Tag = (int)ReferenceType.LoadCategory;
 				treeRef.Nodes.Add(load);
 				RefreshTree();
 			}
@@ -650,25 +650,25 @@ namespace RENVAREN.UI
 					if (CurrentSubType > 0) AddReference(CurrentSubType);
 					break;
 				case "cmdConductor":
-					AddReference((int)SubType.Conductor);
+					AddReference((int)ReferenceType.Conductor);
 					break;
 				case "cmdTransformer":
-					AddReference((int)SubType.Transformer);
+					AddReference((int)ReferenceType.Transformer);
 					break;
 				case "cmdWeek":
-					AddReference((int)SubType.WeekType);
+					AddReference((int)ReferenceType.Week);
 					break;
 				case "cmdSeason":
-					AddReference((int)SubType.SeasonType);
+					AddReference((int)ReferenceType.Season);
 					break;
 				case "cmdComponent":
-					AddReference((int)SubType.LoadComponent);
+					AddReference((int)ReferenceType.Component);
 					break;
 				case "cmdCategory":
-					AddReference((int)SubType.LoadCategory);
+					AddReference((int)ReferenceType.LoadCategory);
 					break;
 				case "cmdProtection":
-					AddReference((int)SubType.ProtectionType);
+					AddReference((int)ReferenceType.ProtectionRef);
 					break;
 				case "cmdCopy":
 				case "cmdMenuCopy":

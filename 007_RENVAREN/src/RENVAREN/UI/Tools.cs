@@ -247,7 +247,7 @@ namespace RENVAREN.UI
 				//[2]: Now go through the hash table, creating one new load per category
 				foreach (LoadCategory cat in catsAtNode.Keys) {
 					catLoads = catsAtNode[cat] as ArrayList;
-					combinedLoad = manager.System.NewElement(ElementID.DETL_LOAD) as DetailedLoad;
+					combinedLoad = manager.System.NewElement(ElementType.Load) as DetailedLoad;
 
 					// The new load copies its node, phasing and phase-to-phase setting from the
 					// first load in the category; other loads must match its phasing to join.
@@ -279,7 +279,7 @@ namespace RENVAREN.UI
 					if (seasonLoads.Count > 1) {
 						//Remove our combined loads from the old loads
 						foreach (Load ld in seasonLoads)
-							manager.System.Elements.Remove(ElementID.DETL_LOAD, ld.ID);
+							manager.System.Elements.Remove(ElementType.Load, ld.ID);
 
 						manager.System.Elements.Add(combinedLoad);
 						combinedCount += seasonLoads.Count;
@@ -322,9 +322,9 @@ namespace RENVAREN.UI
 
 				// Each other node must hold a distribution transformer, because its phasing is
 				// read below.
-				transformer = nd.ContainsElmt(ElementID.DIST_XFRMER) as DistributionTransformer;
+				transformer = nd.ContainsElmt(ElementType.DistributionTransformer) as DistributionTransformer;
 
-				newLoad = system.NewElement(ElementID.DETL_LOAD) as DetailedLoad;
+				newLoad = system.NewElement(ElementType.Load) as DetailedLoad;
 				newLoad.Category = load.Category;
 				newLoad.IsPhaseToPhase = load.IsPhaseToPhase;
 				newLoad.ParentNode = nd;

@@ -10,8 +10,6 @@ using RENVAREN.Display;
 using RENVAREN.User;
 using RENVAREN.BaseUI;
 using RENVAREN.Analysis.User;
-using RENVAREN.UI.Query;
-using RENVAREN.UI.Theme;
 using RENVAREN.Util;
 using DevComponents.DotNetBar;
 using Telerik.WinControls.UI.Docking;
