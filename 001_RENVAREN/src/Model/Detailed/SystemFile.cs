@@ -401,25 +401,36 @@ namespace RENVAREN.Detailed
 				}
 				else if (d.CollectionObjectType != null && ce.Name == d.CollectionObjectType.Name)
 				{
-					ObjectDescriptor itemDesc = d.CollectionObjectType;
-					object item;
-					if (itemDesc.Type == typeof(System.Drawing.PointF))
+					try { ReadItem(ce, obj, d, links, errors); }
+					catch (Exception e)
 					{
-						string[] xy = ce.InnerText.Split(',');
-						item = new System.Drawing.PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+						errors.Add(new Error(ErrProperty, string.Format("Cannot read {0} of {1}: {2}", ce.Name, d.DisplayName, Inner(e).Message),
+							ErrorType.Warning, obj));
 					}
-					else if (typeof(DessObject).IsAssignableFrom(itemDesc.Type))
-						continue;
-					else if (IsPointStruct(itemDesc.Type))
-						item = ParsePoint(itemDesc.Type, ce.InnerText.Trim());
-					else
-					{
-						item = Activator.CreateInstance(itemDesc.Type, true);
-						ReadProperties(ce, item, itemDesc, links, errors);
-					}
-					d.Type.GetMethod("Add", new Type[] { itemDesc.Type }).Invoke(obj, new object[] { item });
 				}
 			}
+		}
+
+		/// <summary>Reads one item of a collection and adds it through the collection's Add.</summary>
+		private void ReadItem(XmlElement ce, object collection, ObjectDescriptor d, List<PendingLink> links, ErrorCollection errors)
+		{
+			ObjectDescriptor itemDesc = d.CollectionObjectType;
+			object item;
+			if (itemDesc.Type == typeof(System.Drawing.PointF))
+			{
+				string[] xy = ce.InnerText.Split(',');
+				item = new System.Drawing.PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+			}
+			else if (typeof(DessObject).IsAssignableFrom(itemDesc.Type))
+				return;
+			else if (IsPointStruct(itemDesc.Type))
+				item = ParsePoint(itemDesc.Type, ce.InnerText.Trim());
+			else
+			{
+				item = Activator.CreateInstance(itemDesc.Type, true);
+				ReadProperties(ce, item, itemDesc, links, errors);
+			}
+			d.Type.GetMethod("Add", new Type[] { itemDesc.Type }).Invoke(collection, new object[] { item });
 		}
 
 		private void ReadProperty(XmlElement ce, object obj, PropertyDescriptor p, List<PendingLink> links, ErrorCollection errors)
@@ -498,7 +509,7 @@ namespace RENVAREN.Detailed
 			{
 				DessObject target;
 				if (byKey.TryGetValue(Key(link.Property.Type, link.ID), out target) && link.Property.Type.IsInstanceOfType(target))
-					link.Property.SetValue(link.Target, target);
+					TryAdd(target, () => link.Property.SetValue(link.Target, target), errors);
 				else
 					errors.Add(new Error(ErrProperty, string.Format("{0} {1} is missing", link.Property.DisplayName, link.ID), ErrorType.Warning, link.Target));
 			}
