@@ -752,6 +752,7 @@ namespace MultispeakConnectivityModelExport
 			// A zero open value means no phase is open, so the switch is closed. Any non-zero
 			// value marks the whole device as open.
 			smallSwitch.position = (switchObject.PhOpenValue == 0) ? position.Closed : position.Open;
+			smallSwitch.positionSpecified = true;
 			smallSwitch.operVolt = (float)switchObject.ParentNode.LayerRef.Voltage/1000.0f;
 			smallSwitch.operVoltSpecified = true;
 
