@@ -41,6 +41,8 @@ namespace RENVAREN.BaseUI
             mUnitPrefs[ConversionType.Impedance] = ConversionUnit.pu;
             mUnitPrefs[ConversionType.Power] = ConversionUnit.MVA;
             mUnitPrefs[ConversionType.None] = ConversionUnit.None;
+            mUnitPrefs[ConversionType.Loss] = ConversionUnit.None;
+            mUnitPrefs[ConversionType.ELECTRIC] = ConversionUnit.Tap_pu_pu;
 
             mPhaseNames = new string[3];
             mPhaseNames[0] = "a";

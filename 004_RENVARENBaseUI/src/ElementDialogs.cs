@@ -12,7 +12,7 @@ namespace RENVAREN.BaseUI
 	/// for the ID and nodes, text box otherwise), which FrmBaseEdit fills and reads back. A
 	/// [Flags] enum gets a check box per value. Properties of other object types are not shown.
 	/// </summary>
-	internal class FrmFieldsEdit : FrmBaseEdit
+	public class FrmFieldsEdit : FrmBaseEdit
 	{
 		private Panel pnlFields;
 		private Dictionary<string, List<RadCheckBox>> mFlags = new Dictionary<string, List<RadCheckBox>>();

@@ -99,7 +99,7 @@ namespace RENVAREN.Detailed
 		public List<TCGCrossHair> CrossHairs { get { return mCrossHairs; } }
 
 		/// <summary>The plot rectangle inside the titles and labels.</summary>
-		public Rectangle GraphArea
+		private Rectangle GraphArea
 		{
 			get
 			{
@@ -148,7 +148,7 @@ namespace RENVAREN.Detailed
 		}
 
 		/// <summary>Control coordinates to world (current, time).</summary>
-		public PointF ToWorld(PointF control)
+		private PointF ToWorld(PointF control)
 		{
 			Rectangle r = GraphArea;
 			double lx = Math.Log10(XMin) + (control.X - r.Left) / r.Width * (Math.Log10(XMax) - Math.Log10(XMin));
@@ -224,7 +224,7 @@ namespace RENVAREN.Detailed
 		}
 
 		/// <summary>The last drawn shape under the point (control coordinates), or null.</summary>
-		public TCGShape ShapeAt(PointF pt)
+		private TCGShape ShapeAt(PointF pt)
 		{
 			for (int i = mShapes.Count - 1; i >= 0; i--)
 			{
