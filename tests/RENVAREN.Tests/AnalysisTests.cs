@@ -125,6 +125,34 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void TransformerBranchCarriesTheLoadToTheSecondary()
+		{
+			// 1000 kVA, 11 kV / 400 V, Z = 0.01 + j0.06 pu at n3; 100 kW a phase on the 400 V side.
+			Layer low = (Layer)Add(mSys.NewReference(ReferenceType.Layer));
+			low.Voltage = 400;
+			Node sec = mSys.NewNode();
+			sec.LayerRef = low;
+			mSys.Nodes.Add(sec);
+			PowerTransformer trans = (PowerTransformer)mSys.NewElement(ElementType.PowerTransformer);
+			trans.ParentNode = n3;
+			trans.SecondaryNode = sec;
+			trans.Winding = WindingType.YgYg;
+			mSys.Elements.Add(trans);
+			AddLoad(sec, 100, 0);
+			Results res = Setup(new LoadFlowAnalysis()).Run();
+
+			// By hand, on the 11 kV side: I = 300 kW / (sqrt3 11 kV) through the lines (0.6 + j0.8 ohm) and
+			// the transformer (0.01 + j0.06 pu of 121 ohm), seen at 400 / 11000.
+			double current = 300000 / (Math.Sqrt(3) * Volts);
+			double re = PhaseVolts - current * (0.6 + 1.21), im = current * (0.8 + 7.26);
+			double expected = Math.Sqrt(re * re + im * im) * 400 / Volts;
+			float vsec = F(Row(res, "Node", sec.ID), "VoltA");
+			Assert.InRange(vsec, expected - 0.15, expected + 0.15);
+			// The 11 kV line carries the constant-power load's current at that voltage, times the ratio.
+			Assert.Equal(100000 / vsec * 400 / Volts, F(Row(res, "Line", mLine23.ID), "CurrA"), 2);
+		}
+
+		[Fact]
 		public void ShortCircuitGivesTheFaultCurrentAtTheEndOfTheLine()
 		{
 			mCond.ZeroImp = new Complex(0.9, 1.2);
