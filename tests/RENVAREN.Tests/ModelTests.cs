@@ -213,6 +213,10 @@ namespace RENVAREN.Tests
 			set.Season = summer;
 			set.LoadingC = 42;
 			mLoad.Loads.Add(set);
+			Assert.Same(mLoad, mSys.ReferencesUsed()[summer][0]);
+			Reference unused = mSys.NewReference(ReferenceType.Week);
+			mSys.References.Add(unused);
+			Assert.False(mSys.ReferencesUsed().ContainsKey(unused));
 			string path = System.IO.Path.GetTempFileName();
 			try
 			{

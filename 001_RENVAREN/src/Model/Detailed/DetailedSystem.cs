@@ -50,7 +50,7 @@ namespace RENVAREN.Detailed
 			return base.NewReference(refType);
 		}
 
-		/// <summary>Every reference with the objects that use it.</summary>
+		/// <summary>The references in use, each with the objects that use it.</summary>
 		public Dictionary<Reference, DessObjectCollection> ReferencesUsed()
 		{
 			Dictionary<Reference, DessObjectCollection> used = new Dictionary<Reference, DessObjectCollection>();
@@ -93,6 +93,10 @@ namespace RENVAREN.Detailed
 						Use(used, sc.Component, cat);
 				}
 			}
+			// Only references in use are keys.
+			foreach (Reference r in new List<Reference>(used.Keys))
+				if (used[r].Count == 0)
+					used.Remove(r);
 			return used;
 		}
 
