@@ -110,38 +110,50 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
     }
 
-    public class RadDropDownList : ComboBox, ISupportInitialize
+    /// <summary>A drop-down list: a Control that hosts a ComboBox, so that it is not itself a ComboBox (code that
+    /// handles ComboBoxes apart from RadDropDownLists must not take it for one).</summary>
+    public class RadDropDownList : Control, ISupportInitialize
     {
+        private readonly ComboBox combo = new ComboBox();
         private RootRadElement root;
         private object dataSource;
         private string displayMember, valueMember;
 
-        public RadDropDownList() { Items = new RadListDataItemCollection(base.Items); }
-        /// <summary>A combo box can't be transparent: a transparent colour keeps the one it has.</summary>
-        public override System.Drawing.Color BackColor { get { return base.BackColor; } set { if (value.A == 255) base.BackColor = value; } }
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement(this)); } }
-        public new RadListDataItemCollection Items { get; }
-        public new RadDropDownStyle DropDownStyle
+        public RadDropDownList()
         {
-            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
-            set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+            combo.Dock = DockStyle.Fill;
+            Controls.Add(combo);
+            Items = new RadListDataItemCollection(combo.Items);
+            combo.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(combo.SelectedIndex));
+            combo.TextChanged += (s, e) => OnTextChanged(e);
         }
-        public new RadListDataItem SelectedItem { get { return base.SelectedItem as RadListDataItem; } set { base.SelectedItem = value; } }
+        protected override System.Drawing.Size DefaultSize { get { return new System.Drawing.Size(125, 20); } }
+        /// <summary>A combo box can't be transparent: a transparent colour keeps the one it has.</summary>
+        public override System.Drawing.Color BackColor { get { return combo.BackColor; } set { if (value.A == 255) combo.BackColor = value; } }
+        public override string Text { get { return combo.Text; } set { combo.Text = value; } }
+        public new bool Focus() { return combo.Focus(); }
+        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement(this)); } }
+        public RadListDataItemCollection Items { get; }
+        public int MaxDropDownItems { get { return combo.MaxDropDownItems; } set { combo.MaxDropDownItems = value; } }
+        public void BeginUpdate() { combo.BeginUpdate(); }
+        public void EndUpdate() { combo.EndUpdate(); }
+        public RadDropDownStyle DropDownStyle
+        {
+            get { return combo.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
+            set { combo.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
+        public RadListDataItem SelectedItem { get { return combo.SelectedItem as RadListDataItem; } set { combo.SelectedItem = value; } }
         /// <summary>The selected item's Value; setting selects the first item with that value.</summary>
-        public new object SelectedValue { get { return SelectedItem?.Value; } set { SelectedIndex = Items.IndexOfValue(value); } }
-        public new object DataSource { get { return dataSource; } set { dataSource = value; Items.Fill(dataSource, displayMember, valueMember); } }
-        public new string DisplayMember { get { return displayMember; } set { displayMember = value; if (dataSource != null) Items.Fill(dataSource, displayMember, valueMember); } }
-        public new string ValueMember { get { return valueMember; } set { valueMember = value; if (dataSource != null) Items.Fill(dataSource, displayMember, valueMember); } }
+        public object SelectedValue { get { return SelectedItem?.Value; } set { SelectedIndex = Items.IndexOfValue(value); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; Items.Fill(dataSource, displayMember, valueMember); } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; if (dataSource != null) Items.Fill(dataSource, displayMember, valueMember); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; if (dataSource != null) Items.Fill(dataSource, displayMember, valueMember); } }
         public string ThemeName { get; set; }
         public SizingMode DropDownSizingMode { get; set; }
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
-        public new event PositionChangedEventHandler SelectedIndexChanged;
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex));
-        }
+        public event PositionChangedEventHandler SelectedIndexChanged;
         public void BeginInit() { }
         public void EndInit() { }
     }
