@@ -539,7 +539,8 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
         /// </summary>
         private void RemoveMouseDownHandlers(OpenStreetMapViewer osmv)
         {
-            FieldInfo fi1 = typeof(Control).GetField("EventMouseDown", BindingFlags.Static | BindingFlags.NonPublic);
+            // Mono keeps the key under another name.
+            FieldInfo fi1 = typeof(Control).GetField("EventMouseDown", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("MouseDownEvent", BindingFlags.Static | BindingFlags.NonPublic);
             Object mouseDown = fi1.GetValue(osmv);
             PropertyInfo pi = GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             var ehList = (EventHandlerList)pi.GetValue(osmv, null);
@@ -551,7 +552,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
         /// </summary>
         private void RemoveMouseUpHandlers(OpenStreetMapViewer osmv)
         {
-            FieldInfo fi = typeof(Control).GetField("EventMouseUp", BindingFlags.Static | BindingFlags.NonPublic);
+            FieldInfo fi = typeof(Control).GetField("EventMouseUp", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("MouseUpEvent", BindingFlags.Static | BindingFlags.NonPublic);
             Object mouseUp = fi.GetValue(osmv);
             PropertyInfo pi = GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             var ehList = (EventHandlerList)pi.GetValue(osmv, null);
