@@ -286,5 +286,30 @@ namespace RENVAREN.Tests
 			Assert.True(secondary.Contains(service) && secondary.Contains(drop));
 			Assert.Same(dt, meter.Transformer);
 		}
+
+		[Fact]
+		public void SetLoadingTakesTheSeasonsSetAndConvertsAmps()
+		{
+			Season winter = (Season)mSys.NewReference(ReferenceType.Season);
+			winter.Months = MonthType.January;
+			mSys.References.Add(winter);
+			Season summer = (Season)mSys.NewReference(ReferenceType.Season);
+			summer.Months = MonthType.July;
+			mSys.References.Add(summer);
+			LoadSet set = new LoadSet();
+			set.Season = winter;
+			set.LoadUnit = LoadUnit.PeakAmps;
+			set.LoadingA = 10;
+			mLoad.Loads.Add(set);
+
+			mSys.SetLoading(12, 0, summer.ID, 20, 1);
+			Assert.Equal(Complex.Zero, mLoad.Loading[0]);
+
+			// 10 A at 480 V / sqrt(3) without a category: 0.9 power factor.
+			mSys.SetLoading(12, 0, winter.ID, 20, 2);
+			double kva = 2 * 10 * 480 / Math.Sqrt(3) / 1000;
+			Assert.Equal(kva * 0.9, mLoad.Loading[0].Re, 3);
+			Assert.Equal(kva * Math.Sqrt(1 - 0.81), mLoad.Loading[0].Im, 3);
+		}
 	}
 }
