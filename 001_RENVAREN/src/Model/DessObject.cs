@@ -133,16 +133,8 @@ namespace RENVAREN
 		/// <summary>Flag: the change moved the object's map geometry.</summary>
 		public const int Geometry = 1;
 
-		private int mFlags;
-
-		public DessObjectPropArgs(DessObject obj, int flags) : base(obj)
+		public DessObjectPropArgs(DessObject obj) : base(obj)
 		{
-			mFlags = flags;
-		}
-
-		public int Flags
-		{
-			get { return mFlags; }
 		}
 	}
 

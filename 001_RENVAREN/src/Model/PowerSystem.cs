@@ -17,9 +17,9 @@ namespace RENVAREN
 		public enum AggregationType { Feeder }
 
 		/// <summary>Element sub-types 1..13 (Protection is 13).</summary>
-		public const int DefaultElementTypes = 13;
+		private const int DefaultElementTypes = 13;
 		/// <summary>Reference types 1..9.</summary>
-		public const int DefaultReferenceTypes = 9;
+		private const int DefaultReferenceTypes = 9;
 
 		private NodeCollection mNodes;
 		private LineCollection mLines;
@@ -164,7 +164,7 @@ namespace RENVAREN
 		protected virtual void OnObjectPropertyChanged(DessObject obj, int flags)
 		{
 			if (ObjectPropertyChanged != null)
-				ObjectPropertyChanged(this, new DessObjectPropArgs(obj, flags));
+				ObjectPropertyChanged(this, new DessObjectPropArgs(obj));
 		}
 
 		#endregion
