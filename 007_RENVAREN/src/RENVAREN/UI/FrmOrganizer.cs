@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,10 +66,16 @@ namespace RENVAREN.UI
 			foreach (Reference r in items)
 			{
 				ListViewItem li = new ListViewItem(r.ToString());
-				li.SubItems.Add(mUsed[r].Count.ToString());
+				li.SubItems.Add(UseCount(mUsed, r).ToString());
 				li.Tag = r;
 				lvItems.Items.Add(li);
 			}
+		}
+
+		private static int UseCount(Dictionary<Reference, DessObjectCollection> used, Reference r)
+		{
+			DessObjectCollection users;
+			return used.TryGetValue(r, out users) ? users.Count : 0;
 		}
 
 		/// <summary>Removes the items of the type that nothing uses; returns how many.</summary>
@@ -76,8 +83,8 @@ namespace RENVAREN.UI
 		{
 			Dictionary<Reference, DessObjectCollection> used = manager.System.ReferencesUsed();
 			int count = 0;
-			foreach (Reference r in new List<Reference>(used.Keys))
-				if (r.SubType == refType && used[r].Count == 0)
+			foreach (Reference r in new ArrayList(manager.System.References.Values(refType)))
+				if (UseCount(used, r) == 0)
 				{
 					manager.CommandManager.Do(new AddReferenceCommand(r, manager.System, false));
 					count++;
