@@ -77,6 +77,22 @@ namespace RENVAREN.Tests
 			return load;
 		}
 
+		/// <summary>A 1000 kVA, 11 kV / 400 V YgYg transformer at n3, Z = 0.01 + j0.06 pu; gives its secondary.</summary>
+		private Node AddTransformer()
+		{
+			Layer low = (Layer)Add(mSys.NewReference(ReferenceType.Layer));
+			low.Voltage = 400;
+			Node sec = mSys.NewNode();
+			sec.LayerRef = low;
+			mSys.Nodes.Add(sec);
+			PowerTransformer trans = (PowerTransformer)mSys.NewElement(ElementType.PowerTransformer);
+			trans.ParentNode = n3;
+			trans.SecondaryNode = sec;
+			trans.Winding = WindingType.YgYg;
+			mSys.Elements.Add(trans);
+			return sec;
+		}
+
 		private T Setup<T>(T analysis) where T : LoadFlowAnalysis
 		{
 			analysis.System = mSys;
@@ -127,17 +143,8 @@ namespace RENVAREN.Tests
 		[Fact]
 		public void TransformerBranchCarriesTheLoadToTheSecondary()
 		{
-			// 1000 kVA, 11 kV / 400 V, Z = 0.01 + j0.06 pu at n3; 100 kW a phase on the 400 V side.
-			Layer low = (Layer)Add(mSys.NewReference(ReferenceType.Layer));
-			low.Voltage = 400;
-			Node sec = mSys.NewNode();
-			sec.LayerRef = low;
-			mSys.Nodes.Add(sec);
-			PowerTransformer trans = (PowerTransformer)mSys.NewElement(ElementType.PowerTransformer);
-			trans.ParentNode = n3;
-			trans.SecondaryNode = sec;
-			trans.Winding = WindingType.YgYg;
-			mSys.Elements.Add(trans);
+			// 100 kW a phase on the 400 V side.
+			Node sec = AddTransformer();
 			AddLoad(sec, 100, 0);
 			Results res = Setup(new LoadFlowAnalysis()).Run();
 
@@ -166,6 +173,21 @@ namespace RENVAREN.Tests
 			Assert.Equal(3 * PhaseVolts / 5.0, F(end, "MaxPhaseGroundCurr"), 0);
 			Assert.Equal(PhaseVolts * Math.Sqrt(3) / 2, F(end, "MaxPhasePhaseCurr"), 0);
 			Assert.Equal(PhaseVolts / 0.5, F(Row(res, "Node", n2.ID), "MaxThreePhaseCurr"), 0);
+		}
+
+		[Fact]
+		public void ShortCircuitBehindATransformerAddsItsImpedance()
+		{
+			Node sec = AddTransformer();
+			ShortCircuitAnalysis sc = new ShortCircuitAnalysis();
+			sc.System = mSys;
+			Results res = sc.Run();
+
+			// On 100 MVA: transformer (0.01 + j0.06) * 100, lines (0.6 + j0.8) * 1e8 / 11000^2; the
+			// 400 V base current is 1e8 / (sqrt3 400).
+			double re = 1 + 0.6 * 1e8 / ((double)Volts * Volts), im = 6 + 0.8 * 1e8 / ((double)Volts * Volts);
+			double expected = 1e8 / (Math.Sqrt(3) * 400) / Math.Sqrt(re * re + im * im);
+			Assert.Equal(expected, F(Row(res, "Node", sec.ID), "MaxThreePhaseCurr"), 0);
 		}
 
 		[Fact]
