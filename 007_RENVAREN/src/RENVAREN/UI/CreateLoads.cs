@@ -31,7 +31,8 @@ namespace RENVAREN.UI
 			}
 
 			Assembly thisAssembly = Assembly.GetCallingAssembly();
-			string filename = thisAssembly.CodeBase;
+			// CodeBase is a file: URI, so it is turned into a path first.
+			string filename = new Uri(thisAssembly.CodeBase).LocalPath;
 			// The config file is looked up next to the assembly that called Create, not next to
 			// this one.
 			string configfile = Path.GetDirectoryName(filename) + "\\XYCreateConfig.xml";			
