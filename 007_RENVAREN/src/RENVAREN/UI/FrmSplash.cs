@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace RENVAREN.UI
@@ -11,8 +12,6 @@ namespace RENVAREN.UI
 	/// </summary>
 	public class FrmSplash : Form
 	{
-		private Timer mTimer;
-
 		public FrmSplash()
 		{
 			FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -35,21 +34,18 @@ namespace RENVAREN.UI
 			KeyDown += delegate { Close(); };
 		}
 
-		/// <summary>Shows the window for the given time, then closes it. Returns once it is closed.</summary>
+		/// <summary>
+		/// Shows the window for the given time, then closes it; returns once it is closed. It runs
+		/// on a thread of its own while the main window is built, so it paints once and runs no
+		/// message loop: a loop would also raise the application's idle handlers (command updates)
+		/// on this thread, before the main window is complete.
+		/// </summary>
 		public void TimedShow(int milliseconds)
 		{
-			mTimer = new Timer();
-			mTimer.Interval = milliseconds;
-			mTimer.Tick += delegate { mTimer.Stop(); Close(); };
-			mTimer.Start();
-			ShowDialog();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && mTimer != null)
-				mTimer.Dispose();
-			base.Dispose(disposing);
+			Show();
+			Refresh();
+			Thread.Sleep(milliseconds);
+			Close();
 		}
 	}
 }
