@@ -67,7 +67,8 @@ namespace RENVAREN.Analysis.User
 	[Analysis(3, "Annual Load Flow")]
 	public class UserYearlyLoadFlowAnalysis : UserAnalysis
 	{
-		public UserYearlyLoadFlowAnalysis(UserSystem system) : base(system, new YearlyLoadFlowAnalysis()) { }
+		// Every period of the year is run, so no single week and season are asked for.
+		public UserYearlyLoadFlowAnalysis(UserSystem system) : base(system, new YearlyLoadFlowAnalysis { FullYear = true }) { }
 		public override Type[] PageTypes { get { return new Type[] { typeof(PageLoadFlow), typeof(PageRun) }; } }
 		protected override UserResults CreateResults(Results results) { return new UserYearlyLoadFlowResults(results, mSystem); }
 	}
@@ -88,11 +89,13 @@ namespace RENVAREN.Analysis.User
 		protected override UserResults CreateResults(Results results) { return new UserShortCircuitResults(results, mSystem); }
 	}
 
+	// The short circuit page sets the result nodes to the selection; the start node page then
+	// makes the fault node the result node.
 	[Analysis(12, "Specific Short Circuit")]
 	public class UserSingleFaultAnalysis : UserAnalysis
 	{
 		public UserSingleFaultAnalysis(UserSystem system) : base(system, new SingleFaultAnalysis()) { }
-		public override Type[] PageTypes { get { return new Type[] { typeof(PageStartNode), typeof(PageSingleFault), typeof(PageShortCircuit), typeof(PageShortCircuitVoltages), typeof(PageRun) }; } }
+		public override Type[] PageTypes { get { return new Type[] { typeof(PageShortCircuit), typeof(PageShortCircuitVoltages), typeof(PageStartNode), typeof(PageSingleFault), typeof(PageRun) }; } }
 		protected override UserResults CreateResults(Results results) { return new UserSingleFaultResults(results, mSystem); }
 	}
 

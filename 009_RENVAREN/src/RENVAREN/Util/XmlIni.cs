@@ -42,8 +42,10 @@ namespace RENVAREN.Util
 			moDoc = new XmlDocument();
 			// With no resolver, loading never fetches external DTDs or entities.
 			moDoc.XmlResolver = null;
+			// Read through a stream: XmlDocument.Load(string) takes the path as a URI, where the
+			// backslash of the default path would not name the file File.Exists found.
 			if( File.Exists(mPath) )
-				moDoc.Load(mPath);
+				using (FileStream fs = File.OpenRead(mPath)) moDoc.Load(fs);
 			else
 				moDoc.LoadXml("<?xml version='1.0'?><Application></Application>");
 		}
