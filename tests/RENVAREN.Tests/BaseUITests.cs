@@ -108,5 +108,29 @@ namespace RENVAREN.Tests
 			Assert.Equal(1, messages);
 			Assert.Equal(11000, src.Voltage);
 		}
+
+		[Fact]
+		public void TransformerDialogShowsAndWritesBackValues()
+		{
+			ProtectionRef damage = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);
+			damage.Type = ProtectionType.TransformerDamage;
+			mSys.References.Add(damage);
+			PowerTransformer pt = (PowerTransformer)AddElement(ElementType.PowerTransformer);
+			pt.Size = 1000;
+			pt.PrimarySecondaryImpX = 0.06;
+			string shownSize = null;
+			int messages;
+			bool ok = Edit(pt, find =>
+			{
+				shownSize = find("txtSize").Text;
+				find("txtSize").Text = "2500";
+				find("txtPrimarySecondaryImpX").Text = "0.08";
+			}, out messages);
+
+			Assert.True(ok);
+			Assert.Equal("1000", shownSize);
+			Assert.Equal(2500f, pt.Size);
+			Assert.Equal(0.08, pt.PrimarySecondaryImpX, 6);
+		}
 	}
 }
