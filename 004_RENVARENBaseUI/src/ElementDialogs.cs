@@ -37,6 +37,7 @@ namespace RENVAREN.BaseUI
 					continue;
 				pnlFields.Controls.Add(new RadLabel { Text = pd.DisplayName + ":", Location = new Point(12, y + 2), AutoSize = true });
 				c.Location = new Point(180, y);
+				c.Name = pd.Name;
 				pnlFields.Controls.Add(c);
 				y += c.Height + 8;
 			}
@@ -77,7 +78,7 @@ namespace RENVAREN.BaseUI
 				int bits = Convert.ToInt32(v);
 				if (bits == 0 || (bits & (bits - 1)) != 0)
 					continue;   // single flags only
-				RadCheckBox cb = new RadCheckBox { Text = v.ToString(), Tag = bits, Location = new Point((boxes.Count % 2) * 110, (boxes.Count / 2) * 20), Size = new Size(108, 18) };
+				RadCheckBox cb = new RadCheckBox { Text = v.ToString(), Name = v.ToString(), Tag = bits, Location = new Point((boxes.Count % 2) * 110, (boxes.Count / 2) * 20), Size = new Size(108, 18) };
 				boxes.Add(cb);
 				p.Controls.Add(cb);
 			}

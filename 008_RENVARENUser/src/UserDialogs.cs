@@ -8,7 +8,7 @@ using RENVAREN.BaseUI;
 namespace RENVAREN.User
 {
 	/// <summary>Edit dialog of a line; the map is the one the line is drawn on.</summary>
-	public class FrmLine : FrmBaseEdit
+	public class FrmLine : FrmFieldsEdit
 	{
 		public FrmLine(object map)
 		{
@@ -16,7 +16,7 @@ namespace RENVAREN.User
 	}
 
 	/// <summary>Edit dialog of an electrical layer; the map is the one the layer is drawn on.</summary>
-	public class FrmLayer : FrmBaseEdit
+	public class FrmLayer : FrmFieldsEdit
 	{
 		public FrmLayer(object map)
 		{
@@ -24,7 +24,7 @@ namespace RENVAREN.User
 	}
 
 	/// <summary>Edit dialog of a conductor type.</summary>
-	public class FrmConductor : FrmBaseEdit
+	public class FrmConductor : FrmFieldsEdit
 	{
 		public FrmConductor(UserDialogManager manager)
 		{

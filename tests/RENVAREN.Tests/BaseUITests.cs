@@ -132,5 +132,28 @@ namespace RENVAREN.Tests
 			Assert.Equal(2500f, pt.Size);
 			Assert.Equal(0.08, pt.PrimarySecondaryImpX, 6);
 		}
+
+		[Fact]
+		public void SeasonDialogEditsMonthsAsCheckBoxes()
+		{
+			Season winter = (Season)mSys.NewReference(ReferenceType.Season);
+			winter.Description = "Winter";
+			winter.Months = MonthType.January | MonthType.February | MonthType.December;
+			mSys.References.Add(winter);
+			bool janShown = false, marShown = true;
+			int messages;
+			bool ok = Edit(winter, find =>
+			{
+				janShown = ((CheckBox)find("January")).Checked;
+				marShown = ((CheckBox)find("March")).Checked;
+				((CheckBox)find("March")).Checked = true;
+				((CheckBox)find("December")).Checked = false;
+			}, out messages);
+
+			Assert.True(ok);
+			Assert.True(janShown);
+			Assert.False(marShown);
+			Assert.Equal(MonthType.January | MonthType.February | MonthType.March, winter.Months);
+		}
 	}
 }

@@ -10,6 +10,8 @@ using Xunit;
 
 namespace RENVAREN.Tests
 {
+    using User = VellaNia.Exposer.VellaniaServRef.User;   // not the RENVAREN.User namespace
+
     public class ServiceClientTests
     {
         static HealthCheckDomainClient Open(HealthCheckService service, out ServiceHost host)

@@ -1,0 +1,147 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RENVAREN;
+using RENVAREN.Display;
+using RENVAREN.User;
+using Xunit;
+
+// WinForms under Mono is not safe with dialogs open on several threads at once, and the tests' dialog closers see
+// every open form: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RENVAREN.Tests
+{
+	/// <summary>Part 008: the user system on the map, Find Node, themes, the version-5.5 loader.</summary>
+	public class UserTests
+	{
+		private UserSystem mSys = new UserSystem();
+		private DessLayer mLayer;
+		private DessNode n1, n2;
+
+		public UserTests()
+		{
+			mLayer = (DessLayer)mSys.NewReference(ReferenceType.Layer);
+			mSys.References.Add(mLayer);
+			Conductor cond = (Conductor)mSys.NewReference(ReferenceType.Conductor);
+			mSys.References.Add(cond);
+			n1 = AddNode("Pump", 1, 2);
+			n2 = AddNode("Well", 5, 2);
+			DessLine line = (DessLine)mSys.NewLine();
+			line.Node1 = n1;
+			line.Node2 = n2;
+			line.PhLine = PhaseType.ABC;
+			line.ConductorRef = cond;
+			DPointCollection pts = new DPointCollection();
+			pts.Add(new DPoint(1, 2));
+			pts.Add(new DPoint(5, 2));
+			line.MapLine = new MapLine(pts);
+			mSys.Lines.Add(line);
+		}
+
+		private DessNode AddNode(string name, double x, double y)
+		{
+			DessNode n = (DessNode)mSys.NewNode();
+			n.Name = name;
+			n.LayerRef = mLayer;
+			n.MapPoint = new MapPoint(new DPoint(x, y));
+			mSys.Nodes.Add(n);
+			return n;
+		}
+
+		[Fact]
+		public void OpenedSystemPutsNodesAndLinesOnTheLayers()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dss.xml");
+			try
+			{
+				mSys.Save(file);
+				UserSystem opened = new UserSystem();
+				ErrorCollection errors = opened.Load(file);
+				Assert.NotEqual(ErrorType.FatalError, errors.MaxSeverity);
+
+				DessLayer layer = (DessLayer)opened.References[ReferenceType.Layer, mLayer.ID];
+				MapObjectCollection objs = layer.MapLayer.MapObjects();
+				Assert.Equal(3, objs.Count);
+				DessNode pump = (DessNode)opened.Nodes[n1.ID];
+				Assert.Contains(pump.MapPoint, objs);
+				Assert.Same(pump, pump.MapPoint.Tag);
+				Assert.Contains(((DessLine)opened.Lines.Values.Cast<object>().First()).MapLine, objs);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void FindNodeFindsANodeByName()
+		{
+			using (FrmFindNode f = new FrmFindNode())
+			{
+				f.Shown += (s, e) =>
+				{
+					Control tabs = f.Controls.Find("tabControl", true)[0];
+					((Telerik.WinControls.UI.RadPageView)tabs).SelectedPage = (Telerik.WinControls.UI.RadPageViewPage)f.Controls.Find("pageText", true)[0];
+					f.Controls.Find("txtTextName", true)[0].Text = "pu";
+					Control ok = f.Controls.Find("btnOk", true)[0];
+					((Telerik.WinControls.UI.RadButton)ok).PerformClick();   // searches; the one hit is preselected
+					((Telerik.WinControls.UI.RadButton)ok).PerformClick();   // accepts it
+				};
+				DessObjectCollection found = f.FindNode(mSys, false);
+				Assert.Single(found);
+				Assert.Same(n1, found[0]);
+			}
+		}
+
+		private class NodeTheme : Theme
+		{
+			public NodeTheme(UserSystem system) : base(system) { }
+			public override ThemeType ThemeType { get { return ThemeType.Nodes; } }
+		}
+
+		[Fact]
+		public void ThemeColoursNodesByTheirValues()
+		{
+			NodeStyleRule rule = new NodeStyleRule();
+			rule.Match.PropertyName = "Name";
+			rule.Match.Value = "pump";
+			rule.Style = new PointStyle("Arial", 10, 65, Color.Red);
+			mSys.NodeStyleRules.Add(rule);
+
+			Theme theme = new NodeTheme(mSys);
+			Assert.Equal(Color.Red.ToArgb(), theme.NodeStyle(n1).Color.ToArgb());
+			Assert.Null(theme.NodeStyle(n2));
+			Assert.Throws<InvalidOperationException>(() => theme.LineStyle(null));
+		}
+
+		[Fact]
+		public void BackgroundLayerReadsItsMapFileAndAMissingOneIsInvalid()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
+			File.WriteAllLines(file, new[] { "0", "SECTION", "2", "ENTITIES", "0", "LINE", "8", "0", "10", "0", "20", "0", "11", "10", "21", "5", "0", "ENDSEC", "0", "EOF" });
+			int added = 0;
+			mSys.BackLayerAdded += (s, e) => added++;
+			BackgroundLayer back = new BackgroundLayer();
+			back.Path = file;
+			mSys.BackgroundMaps.Add(back);
+			File.Delete(file);
+
+			Assert.Equal(BackgroundLayerStatus.Loaded, back.Status);
+			Assert.Single(back.MapLayer.MapObjects());
+			Assert.Equal(1, added);
+			back.Load(null);   // the file is gone now
+			Assert.Equal(BackgroundLayerStatus.Invalid, back.Status);
+			Assert.Empty(back.MapLayer.MapObjects());
+		}
+
+		[Fact]
+		public void OldFileThatCannotBeOpenedIsAFatalError()
+		{
+			ErrorCollection errors = new UserSystem().Load(Path.Combine(Path.GetTempPath(), "missing.dss"));
+			Assert.Equal(ErrorType.FatalError, errors.MaxSeverity);
+		}
+	}
+}
