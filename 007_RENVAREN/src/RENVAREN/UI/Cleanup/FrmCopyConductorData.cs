@@ -16,7 +16,7 @@ namespace RENVAREN.UI.Cleanup
 	/// </summary>
 	public class FrmCopyConductorData : Form
 	{
-		private static readonly string[] Properties = { "PositiveImp", "ZeroImp", "ChargingCap", "CrossSection", "NominalVoltage",
+		private static readonly string[] Properties = { "PositiveImpR", "PositiveImpX", "ZeroImpR", "ZeroImpX", "ChargingCap", "CrossSection", "NominalVoltage",
 			"ColdRating", "ColdEmergencyRating", "HotRating", "HotEmergencyRating", "IsOverhead", "Material" };
 		private Manager mManager;
 		private TextBox txtPath = new TextBox();
@@ -53,13 +53,13 @@ namespace RENVAREN.UI.Cleanup
 		{
 			Dictionary<string, Conductor> byName = new Dictionary<string, Conductor>();
 			foreach (Conductor c in source.References.Values(ReferenceType.Conductor))
-				byName[c.ToString().Trim().ToUpper()] = c;
+				byName[(c.Description ?? "").Trim().ToUpper()] = c;
 			int count = 0;
 			PowerSystem system = (PowerSystem)manager.System;
 			foreach (Conductor cond in system.References.Values(ReferenceType.Conductor))
 			{
 				Conductor src;
-				if (!byName.TryGetValue(cond.ToString().Trim().ToUpper(), out src))
+				if (!byName.TryGetValue((cond.Description ?? "").Trim().ToUpper(), out src))
 					continue;
 				ObjectDescriptor desc = system.Descriptor.GetDescriptor(cond);
 				ArrayList props = new ArrayList(), orig = new ArrayList(), vals = new ArrayList();
