@@ -191,7 +191,9 @@ namespace RENVAREN.UI
 				if(att.Length != 0)
 				{
 					oa = att[0] as OptionPageAttribute;
-					pages.Add((object)oa.Path, (object)type);
+					// Set, not added: two of the types FindPages names can share an assembly (the
+					// attribute sits with the theme pages), and that assembly is then read twice.
+					pages[oa.Path] = type;
 				}
 			}
 		}
