@@ -68,6 +68,7 @@ namespace RENVAREN.Tests
 				DessNode pump = (DessNode)opened.Nodes[n1.ID];
 				Assert.Contains(pump.MapPoint, objs);
 				Assert.Same(pump, pump.MapPoint.Tag);
+				Assert.Equal(new DPoint(1, 2), pump.MapPoint.Point);
 				Assert.Contains(((DessLine)opened.Lines.Values.Cast<object>().First()).MapLine, objs);
 			}
 			finally
