@@ -26,22 +26,22 @@ namespace RENVAREN.Analysis.User
 		{
 			lblTitle = new Label();
 			lblTitle.Font = new Font(Font.FontFamily, 11F, FontStyle.Bold);
-			lblTitle.SetBounds(8, 8, 420, 24);
+			lblTitle.SetBounds(8, 8, 444, 24);
 			btnBack = new Button();
 			btnBack.Text = "< Back";
-			btnBack.SetBounds(168, 340, 80, 24);
+			btnBack.SetBounds(188, 340, 80, 24);
 			btnBack.Click += delegate { Step(-1); };
 			btnNext = new Button();
-			btnNext.SetBounds(256, 340, 96, 24);
+			btnNext.SetBounds(276, 340, 96, 24);
 			btnNext.Click += delegate { Next(); };
 			btnCancel = new Button();
 			btnCancel.Text = "Cancel";
-			btnCancel.SetBounds(360, 340, 72, 24);
+			btnCancel.SetBounds(380, 340, 72, 24);
 			btnCancel.DialogResult = DialogResult.Cancel;
 			Controls.AddRange(new Control[] { lblTitle, btnBack, btnNext, btnCancel });
 			AcceptButton = btnNext;
 			CancelButton = btnCancel;
-			ClientSize = new Size(440, 372);
+			ClientSize = new Size(460, 372);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
@@ -88,7 +88,8 @@ namespace RENVAREN.Analysis.User
 				Controls.Remove(mPages[mCurrent]);
 			mCurrent = index;
 			PageBaseAnalysisWizard page = mPages[index];
-			page.Location = new Point(8, 40);
+			// The page fills the room between the title and the buttons.
+			page.SetBounds(8, 40, ClientSize.Width - 16, btnBack.Top - 48);
 			Controls.Add(page);
 			lblTitle.Text = page.PageName;
 			page.OnPageLoad();
