@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -171,7 +172,11 @@ namespace RENVAREN.Tests
 						set[i].SetMeasuredPower(200, 60);
 					scada.MeasureSets.Add(set);
 				}
-				Assert.True(RunWizard(analysis, manager), type.Name + " wizard");
+				List<Type> pages = new List<Type>();
+				Assert.True(RunWizard(analysis, manager, pages), type.Name + " wizard");
+				// Every page of the analysis in order, except the single-hour load page of a full-year
+				// capacitor optimisation (its default), which that analysis' first page turns off.
+				Assert.Equal(analysis.PageTypes.Where(p => type != typeof(UserCapacitorOptimizationAnalysis) || p != typeof(PageLoadModeling)), pages.Distinct());
 
 				UserResults results = analysis.Run(new ProgressTracker());
 				Assert.True(results != null, type.Name + ": " + string.Join("; ", analysis.BaseAnalysis.Errors.Cast<Error>().Select(e => e.Description + (e.Data != null && e.Data.Length > 0 ? " " + e.Data[0] : ""))));
@@ -197,7 +202,7 @@ namespace RENVAREN.Tests
 		}
 
 		/// <summary>Presses Next on every page with its defaults; any other window (a refusal) fails the run.</summary>
-		private bool RunWizard(UserAnalysis analysis, DialogManager manager)
+		private bool RunWizard(UserAnalysis analysis, DialogManager manager, List<Type> pages)
 		{
 			string refused = null;
 			EventHandler idle = (s, e) =>
@@ -206,7 +211,10 @@ namespace RENVAREN.Tests
 					if (f is FrmAnalysisWizard)
 					{
 						if (refused == null)
+						{
+							pages.AddRange(f.Controls.OfType<PageBaseAnalysisWizard>().Select(p => p.GetType()));
 							((Button)f.AcceptButton).PerformClick();
+						}
 					}
 					else
 					{
