@@ -487,7 +487,7 @@ namespace RENVAREN
 	public class Meter : Element
 	{
 		private float mAmps, mVoltage;
-		private string mAddress = "", mCustomer = "", mNumber = "";
+		private string mAddress = "", mCustomer = "", mNumber = "", mAccount = "";
 
 		protected internal Meter()
 		{
@@ -500,6 +500,7 @@ namespace RENVAREN
 		public string Address { get { return mAddress; } set { mAddress = value; OnPropertyChanged(); } }
 		public string Customer { get { return mCustomer; } set { mCustomer = value; OnPropertyChanged(); } }
 		public string MeterNumber { get { return mNumber; } set { mNumber = value; OnPropertyChanged(); } }
+		public string AccountNumber { get { return mAccount; } set { mAccount = value; OnPropertyChanged(); } }
 
 		/// <summary>
 		/// The distribution transformer that feeds this meter: the nearest one found over the

@@ -69,6 +69,12 @@ namespace RENVAREN
             return List.Add(error);
         }
 
+        public void AddRange(ErrorCollection errors)
+        {
+            foreach (Error error in errors)
+                List.Add(error);
+        }
+
         public Error this[int index]
         {
             get { return (Error)List[index]; }
