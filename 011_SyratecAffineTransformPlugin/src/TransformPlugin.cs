@@ -2,6 +2,8 @@ using System;
 using RENVAREN.UI;
 using System.Windows.Forms;
 using RENVAREN.Util;
+using RENVAREN.UI.AffineTransform;
+using RENVAREN.UI.AffineTransform.TranslateMap;
 
 namespace Syratec.AffineTransform.Plugin
 {
@@ -37,13 +39,13 @@ namespace Syratec.AffineTransform.Plugin
 			// handlers.
 			mManager.UserCommands.Add(new UserCommand("cmdToolsTransformMap", "Transform Map"), "mnuTools");
 			mManager.UserCommands.Add(new UserCommand("cmdToolsTranslateSystem", "Translate System"), "mnuTools");
-			mManager.UserCommands.CommandClick += new UserCommandEventHandler(UserCommands_CommandClick);
+			// No click handler: FrmMain runs every menu item's name through DoCommand, which opens
+			// both forms itself, so a second handler here opened each form twice.
 			mManager.UserCommands.CommandUpdate += new EventHandler(UserCommands_CommandUpdate);
 		}
 
 		/// <summary>
-		/// Removes the commands, but the click and update handlers added in OnConnect remain
-		/// subscribed.
+		/// Removes the commands, but the update handler added in OnConnect remains subscribed.
 		/// </summary>
 		public void OnDisconnect()
 		{
@@ -54,8 +56,8 @@ namespace Syratec.AffineTransform.Plugin
 		#endregion
 
 		/// <summary>
-		/// Transform Map opens modeless and may be opened more than once; Translate System blocks
-		/// until closed.
+		/// Not connected (FrmMain.DoCommand runs these commands). Transform Map opens modeless and
+		/// may be opened more than once; Translate System blocks until closed.
 		/// </summary>
 		private void UserCommands_CommandClick(object sender, UserCommandEventArgs e)
 		{

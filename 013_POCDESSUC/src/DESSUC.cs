@@ -17,12 +17,13 @@ namespace POC_DESS_UC
             InitializeComponent();
 
             Manager dessManager = new RENVAREN.UI.Manager(false, true);
-            // The manager is kept only if it produced a main form; otherwise DESSManager stays
-            // null and Editable reads false.
-            if (dessManager.MainForm != null)
+            // The manager is kept only if it produced a main form (its map comes with it; MainForm
+            // itself throws when there is none); otherwise DESSManager stays null and Editable reads false.
+            if (dessManager.Map != null)
             {
                 DESSManager = dessManager;
                 Controls.Add(DESSManager.MainForm);
+                DESSManager.SystemOpened += (s, e) => SystemOpened?.Invoke(this, e);
             }
         }
 
