@@ -1,0 +1,230 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using RENVAREN;
+using RENVAREN.Display;
+using RENVAREN.UI;
+using RENVAREN.User;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+	/// <summary>
+	/// Part 007: the main window and its Manager, created as EditorApp creates them once the licence
+	/// check has passed; the File menu's jobs, the recent-files list, the Analysis menu, plug-ins.
+	/// </summary>
+	public class MainWindowTests : IDisposable
+	{
+		// Not under the temp folder: the recent-files list leaves out files kept there.
+		private string mDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+			"RENVAREN.Tests", Guid.NewGuid().ToString());
+		private Manager mManager;
+
+		public MainWindowTests()
+		{
+			Directory.CreateDirectory(mDir);
+			// As EditorApp builds it, but without the splash screen: that one is drawn on a thread of its
+			// own, and libgdiplus (text through Pango) is not safe for two threads drawing at once.
+			mManager = new Manager(false);
+			// Built without the hourly licence re-check running (only a licensed start sets it going), the
+			// Manager asks the application to exit; the quit request that leaves in this thread's queue
+			// would end the next dialog at once, so it is taken off here.
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			mManager.CloseSystemNoPrompt();
+			mManager.MainForm.Dispose();
+			// The command updates hang on the application's idle event; the next tests' windows must not run them.
+			Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), mManager.UserCommands,
+				typeof(UserCommands).GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance));
+			Directory.Delete(mDir, true);
+		}
+
+		/// <summary>A system file with one layer and two nodes joined by a line.</summary>
+		private string SampleFile(string name)
+		{
+			UserSystem sys = new UserSystem();
+			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
+			sys.References.Add(layer);
+			DessNode[] nodes = new DessNode[2];
+			for (int i = 0; i < 2; i++)
+			{
+				nodes[i] = (DessNode)sys.NewNode();
+				nodes[i].LayerRef = layer;
+				nodes[i].MapPoint = new MapPoint(new DPoint(10 * i, 5));
+				sys.Nodes.Add(nodes[i]);
+			}
+			DessLine line = (DessLine)sys.NewLine();
+			line.Node1 = nodes[0];
+			line.Node2 = nodes[1];
+			line.PhLine = PhaseType.ABC;
+			line.MapLine = new MapLine(new DPointCollection { new DPoint(0, 5), new DPoint(10, 5) });
+			sys.Lines.Add(line);
+			string path = Path.Combine(mDir, name + ".dsx");
+			sys.Save(path);
+			return path;
+		}
+
+		/// <summary>Once a dialog of type T shows, 'answer' deals with it (the dialog's own loop runs the timer).</summary>
+		private static Timer WhenShown<T>(Action<T> answer) where T : Form
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (dialog == null)
+					return;
+				timer.Stop();
+				answer(dialog);
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void MainWindowShowsMapMenusAndPanes()
+		{
+			FrmMain main = mManager.MainForm;
+			Assert.True(main.Visible && main.Enabled);
+			Assert.Same(mManager.Map, main.Map);
+			Assert.True(main.Map.Parent != null && main.mnuMain.Visible && main.barMain.Visible && main.dockSide.Visible);
+			Assert.True(main.barStatus.Visible);
+			foreach (string menu in new[] { "mnuFile", "mnuEdit", "mnuQuery", "mnuView", "mnuAnalysis", "mnuTools", "mnuTheme", "mnuReport", "mnuHelp" })
+				Assert.NotNull(mManager.UserCommands[menu]);
+			foreach (string tool in new[] { "Node", "CreateLine", "RectSelect", "PolySelect", "MoveNodeVertex" })
+			{
+				main.Map.CurrentToolName = tool;
+				Assert.Equal(tool, main.Map.CurrentToolName);
+			}
+		}
+
+		[Fact]
+		public void FileNewStartsASystemWithTheSettingsEntered()
+		{
+			using (WhenShown<FrmSystemProperties>(d =>
+			{
+				((ComboBox)d.Controls["cboUnit"]).SelectedItem = CoordinateUnit.Feet;
+				((Button)d.AcceptButton).PerformClick();
+			}))
+				mManager.MainForm.DoCommand("cmdFileNew");
+
+			Assert.NotNull(mManager.System);
+			Assert.Equal(CoordinateUnit.Feet, mManager.System.CoordinateUnit);
+			Assert.Equal("Change system settings", mManager.CommandManager.NextUndo.Description);
+		}
+
+		[Fact]
+		public void FileOpenLoadsTheSystemOntoTheMap()
+		{
+			string path = SampleFile("open");
+			mManager.MainForm.FileOpenSM(path);
+
+			Assert.Equal(2, mManager.System.Nodes.Count);
+			Assert.Equal(path, mManager.System.FileName);
+			Assert.False(mManager.System.IsDirty);
+			Assert.Single(mManager.Map.Layers.Cast<object>());
+			Assert.Equal("Select", mManager.Map.CurrentToolName);
+		}
+
+		[Fact]
+		public void CommandLineFileIsOpenedBeforeTheWindowRuns()
+		{
+			string path = SampleFile("cmdline");
+			MethodInfo parse = Type.GetType("RENVAREN.Editor.EditorApp, RENVAREN.Editor")
+				.GetMethod("ParseCommandLine", BindingFlags.NonPublic | BindingFlags.Static);
+			parse.Invoke(null, new object[] { mManager, new[] { "/O", path } });
+
+			Assert.Equal(path, mManager.System.FileName);
+		}
+
+		[Fact]
+		public void FileSaveWritesTheSystemAndClearsTheChangedFlag()
+		{
+			string path = SampleFile("save");
+			mManager.OpenSystem(path);
+			File.Delete(path);
+			mManager.System.IsDirty = true;
+			mManager.MainForm.DoCommand("cmdFileSave");
+
+			Assert.False(mManager.System.IsDirty);
+			UserSystem saved = new UserSystem();
+			saved.Load(path);
+			Assert.Equal(2, saved.Nodes.Count);
+		}
+
+		[Fact]
+		public void FileCloseEmptiesTheMap()
+		{
+			mManager.OpenSystem(SampleFile("close"));
+			mManager.MainForm.DoCommand("cmdFileClose");
+
+			Assert.Null(mManager.System);
+			Assert.Empty(mManager.Map.Layers.Cast<object>());
+		}
+
+		[Fact]
+		public void RecentFilesListTheLatestFirstAndReopen()
+		{
+			string first = SampleFile("first"), second = SampleFile("second");
+			mManager.OpenSystem(first);
+			mManager.OpenSystem(second);
+			mManager.CloseSystem();
+			Application.RaiseIdle(EventArgs.Empty);
+
+			Assert.Equal(second, mManager.MRU.Path(0));
+			Assert.Equal(first, mManager.MRU.Path(1));
+			Assert.True(mManager.UserCommands["cmdFileMRU1"].Visible);
+			mManager.MainForm.DoCommand("cmdFileMRU1");
+			Assert.Equal(first, mManager.System.FileName);
+
+			string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dsx");
+			File.Copy(first, temp);
+			mManager.OpenSystem(temp);
+			mManager.CloseSystem();
+			File.Delete(temp);
+			Assert.Equal(first, mManager.MRU.Path(0));
+		}
+
+		[Fact]
+		public void NodeStyleRulesEditedInTheDialogApplyUndoably()
+		{
+			mManager.OpenSystem(SampleFile("styles"));
+			int before = mManager.System.NodeStyleRules.Count;
+			using (WhenShown<FrmStyleRules>(d =>
+			{
+				((Button)d.Controls["btnAdd"]).PerformClick();
+				((Button)d.AcceptButton).PerformClick();
+			}))
+				mManager.MainForm.DoCommand("cmdThemeNodeStyles");
+
+			Assert.Equal(before + 1, mManager.System.NodeStyleRules.Count);
+			Assert.Equal(typeof(DessNode), mManager.System.NodeStyleRules[0].Match.ObjectTypeVal);
+			mManager.CommandManager.Undo();
+			Assert.Equal(before, mManager.System.NodeStyleRules.Count);
+		}
+
+		[Fact]
+		public void AnalysisMenuListsTheAnalyses()
+		{
+			string[] items = mManager.UserCommands["mnuAnalysis"].ButtonItem.SubItems.Cast<BaseItem>()
+				.Where(i => i.Name.StartsWith("cmdAnalysis_")).Select(i => ((ButtonItem)i).Text).ToArray();
+			Assert.Contains("Load Flow...", items);
+			Assert.True(items.Length > 5);
+		}
+
+		[Fact]
+		public void PlugInCommandsAppearInTheMenus()
+		{
+			UserCommand load = mManager.UserCommands["cmdToolsIntervalLoadImport"];
+			Assert.NotNull(load);
+			Assert.Contains(load.ButtonItem, mManager.UserCommands["mnuTools"].ButtonItem.SubItems.Cast<BaseItem>());
+			Assert.NotNull(mManager.UserCommands["cmdFileImportESRI"]);
+			Assert.Equal(3, mManager.ModuleManager.Modules.Count);
+		}
+	}
+}
