@@ -224,7 +224,10 @@ namespace RENVAREN.Tests
 			Assert.NotNull(load);
 			Assert.Contains(load.ButtonItem, mManager.UserCommands["mnuTools"].ButtonItem.SubItems.Cast<BaseItem>());
 			Assert.NotNull(mManager.UserCommands["cmdFileImportESRI"]);
-			Assert.Equal(3, mManager.ModuleManager.Modules.Count);
+			Type[] plugIns = mManager.ModuleManager.Modules.Values.Cast<object>().Select(p => p.GetType()).ToArray();
+			Assert.Contains(typeof(RENVAREN.UI.LoadImport.LoadImportPlugin), plugIns);
+			Assert.Contains(typeof(RENVAREN.UI.ESRI_Import.ImportESRI), plugIns);
+			Assert.Contains(typeof(ProtectionAssistant), plugIns);
 		}
 	}
 }
