@@ -18,8 +18,8 @@ namespace RENVAREN
 
 		/// <summary>Element sub-types 1..13 (Protection is 13).</summary>
 		private const int DefaultElementTypes = 13;
-		/// <summary>Reference types 1..9.</summary>
-		private const int DefaultReferenceTypes = 9;
+		/// <summary>Reference types 1..8, each made by NewReference (ReferenceType.Time has no class and is never held).</summary>
+		private const int DefaultReferenceTypes = 8;
 
 		private NodeCollection mNodes;
 		private LineCollection mLines;
