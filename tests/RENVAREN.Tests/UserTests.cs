@@ -139,6 +139,53 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void LookupKeepsAMatchedTermForTheNextImport()
+		{
+			Conductor cond = (Conductor)mSys.References.Values(ReferenceType.Conductor).Cast<object>().First();
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			Lookup lookup = new Lookup(mSys);
+			lookup.LookupPath = file;
+			lookup.SetImportTerms(ReferenceType.Conductor, new[] { "ACSR 4/0" });
+			EventHandler match = null;
+			match = (s, e) =>
+			{
+				Form f = Application.OpenForms.OfType<FrmLookup>().FirstOrDefault(x => x.Visible);
+				if (f == null)
+					return;
+				Application.Idle -= match;
+				ListView terms = FindAll<ListView>(f).First(v => v.Items.Count > 0);
+				terms.Items[0].Selected = true;
+				FindAll<ListBox>(f).First(b => b.Items.Count > 0).SelectedItem = cond;
+				f.Close();
+			};
+			Application.Idle += match;
+			try
+			{
+				lookup.ShowLookupDialog(null);
+				Lookup next = new Lookup(mSys);
+				next.LookupPath = file;
+				next.SetImportTerms(ReferenceType.Conductor, new[] { "ACSR 4/0" });
+				Assert.Equal(cond.ID, next.GetLookup(ReferenceType.Conductor)["ACSR 4/0"]);
+			}
+			finally
+			{
+				Application.Idle -= match;
+				File.Delete(file);
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control c) where T : Control
+		{
+			foreach (Control x in c.Controls)
+			{
+				if (x is T)
+					yield return (T)x;
+				foreach (T y in FindAll<T>(x))
+					yield return y;
+			}
+		}
+
+		[Fact]
 		public void OldFileThatCannotBeOpenedIsAFatalError()
 		{
 			ErrorCollection errors = new UserSystem().Load(Path.Combine(Path.GetTempPath(), "missing.dss"));
