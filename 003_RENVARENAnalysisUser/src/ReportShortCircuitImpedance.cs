@@ -59,6 +59,12 @@ namespace RENVAREN.Analysis.User
 			return new TableDataSet(FormatData());
 		}
 
+		/// <summary>An impedance as "R + jX", four decimals, as the table shows it.</summary>
+		public static string FormatImp(double r, double x)
+		{
+			return String.Format("{0:0.0000} {1} j{2:0.0000}", r, x < 0 ? "-" : "+", Math.Abs(x));
+		}
+
 		public class TableDataSet : BindingDataSet
 		{
 			public TableDataSet(IList<BindingDataItem> set1)
@@ -85,6 +91,13 @@ namespace RENVAREN.Analysis.User
 					float r = (float)row[col + "R"], x = (float)row[col + "X"];
 					Impedances[i] = String.Format("{0:0.0000} {1} j{2:0.0000}", r, x < 0 ? "-" : "+", Math.Abs(x));
 				}
+			}
+
+			/// <summary>An impedance by its parts (the host's XR column converter reads them).</summary>
+			public class Impedance
+			{
+				public double R { get; set; }
+				public double X { get; set; }
 			}
 
 			public override string ToCsvRow()

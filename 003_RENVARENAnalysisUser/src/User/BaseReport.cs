@@ -139,6 +139,17 @@ namespace RENVAREN.User
 			/// <summary>Phase letters the column names use, for DataToText.</summary>
 			public string Phases { get; set; } = "ABC";
 			public IDictionary<string, string> ExtraData { get; } = new Dictionary<string, string>();
+			/// <summary>The letters of the three phases (from Phases), for column headers.</summary>
+			public string PhaseA { get { return Phases.Substring(0, 1); } }
+			public string PhaseB { get { return Phases.Substring(1, 1); } }
+			public string PhaseC { get { return Phases.Substring(2, 1); } }
+			/// <summary>The analysis settings shown above the report's rows.</summary>
+			public IList<AnalysisProperty> AnalysisProperties { get; set; }
+
+			public void WriteToCSV(string path)
+			{
+				global::System.IO.File.WriteAllText(path, ToCSV());
+			}
 
 			/// <summary>The header line then one row per item of the first list.</summary>
 			protected virtual string ToCSV()

@@ -370,10 +370,10 @@ namespace VellaNia_Host.Controls
                if (treeLayers.SelectedItem == null && mElecRoot != null)
                   mElecRoot.IsSelected = true;
 
-               // Runs on every refresh and reloads each Normal background with a non-empty path.
+               // Runs on every refresh and reloads each Loaded background with a non-empty path.
                // Redraw is suppressed during each load and restored afterwards.
                foreach (BackgroundLayer b in mManager.System.BackgroundMaps)
-                  if (b.Status == BackgroundLayerStatus.Normal && b.Path.Length > 0)
+                  if (b.Status == BackgroundLayerStatus.Loaded && b.Path.Length > 0)
                   {
                      mManager.Map.SupressRedraw = true;
                      b.Load(mManager.StartProgress());

@@ -8,12 +8,7 @@ using Telerik.Windows.Controls;
 
 namespace VellaNia_Host.Controls
 {
-    public interface IDessViewTab
-    {
-        bool IsMainTab { get; }
-        string Header { get; set; }
-    }
-
+    // IDessViewTab is declared (with GetFormsHost) in IDessViewTab.cs.
     public partial class DessTab : RadPane, IDessViewTab
     {
         public enum Actions { NewTab, NewInstance, None }

@@ -151,9 +151,9 @@ namespace VellaNia_Host.Controls
                         }
                     }
                 }
-                if (((CollectionBase) objects).Count > 0)
+                if (objects.Count > 0)
                 {
-                    foreach (RENVAREN.Display.MapObject current in (CollectionBase) objects)
+                    foreach (RENVAREN.Display.MapObject current in objects)
                         r = RENVAREN.Display.DRectangle.CombineEnvelopes(r, current.Envelope);
                     // The active layer is switched only when every selected object is on the same
                     // layer.
@@ -170,7 +170,7 @@ namespace VellaNia_Host.Controls
                     this.Manager.Map.Select(objects);
                     // A single object or an empty envelope is centred without zooming. Otherwise
                     // the view is fitted to the combined envelope.
-                    if (((CollectionBase) objects).Count == 1 || r.IsEmpty)
+                    if (objects.Count == 1 || r.IsEmpty)
                         this.Manager.Map.Center = r.Center;
                     else
                         this.Manager.Map.SetView(r);

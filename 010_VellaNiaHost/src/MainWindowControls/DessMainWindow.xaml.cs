@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using RENVAREN.Display;
+using Telerik.Windows;
 using Telerik.Windows.Controls;
 using VellaNia_Host.Windows;
 using Dess7.UI.Docs;

@@ -89,7 +89,7 @@ namespace VellaNia_Host.Switching
             {
                 chkRelated.Checked = false;
                 mCurrentSwitches = new List<RENVAREN.Switch>();
-                foreach(RENVAREN.Switch sw in ((RENVAREN.PowerSystem)mParent.UserSystem).Elements.Values(RENVAREN.PseType.SWITCH))
+                foreach(RENVAREN.Switch sw in ((RENVAREN.PowerSystem)mParent.UserSystem).Elements.Values(RENVAREN.ElementType.Switch))
                     mCurrentSwitches.Add(sw);
             }
 
@@ -177,14 +177,14 @@ namespace VellaNia_Host.Switching
                 // still pass.
                 if (sw.Description == "Open")
                 {
-                    if (connected0 == RENVAREN.PhaseType.UNKNOWN)
+                    if (connected0 == RENVAREN.PhaseType.None)
                         connected0 = (sw.ParentNode.Lines[0] as RENVAREN.Line).PhLineValue;
-                    if (connected1 == RENVAREN.PhaseType.UNKNOWN)
+                    if (connected1 == RENVAREN.PhaseType.None)
                         connected1 = (sw.ParentNode.Lines[1] as RENVAREN.Line).PhLineValue;
                 }
                 // A switch is listed only if its two lines share at least one phase bit; the AND
                 // of the two phase sets equals UNKNOWN when they share none.
-                if ((connected0 & connected1) == RENVAREN.PhaseType.UNKNOWN)
+                if ((connected0 & connected1) == RENVAREN.PhaseType.None)
                     continue;
 
                 // radOpen keeps only switches with no open phase; radClose keeps only switches
@@ -249,7 +249,7 @@ namespace VellaNia_Host.Switching
             else
             {
                 mCurrentSwitches = new List<RENVAREN.Switch>();
-                foreach (RENVAREN.Switch sw in ((RENVAREN.PowerSystem)mParent.UserSystem).Elements.Values(RENVAREN.PseType.SWITCH))
+                foreach (RENVAREN.Switch sw in ((RENVAREN.PowerSystem)mParent.UserSystem).Elements.Values(RENVAREN.ElementType.Switch))
                     mCurrentSwitches.Add(sw);
             }
             mUpdating = true;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using RENVAREN;
 using RENVAREN.User;
-using RENVAREN.UI.Controls;
+using Switch = RENVAREN.Switch;
 using RENVAREN.UI;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -107,7 +107,7 @@ namespace VellaNia_Host.Switching
             // and NewOpenPhasing is then all three phases.
             mCurrChange.Opened = sw.PhOpen.NumPhases() == 0;
             mCurrChange.OriginalOpenPhasing = sw.PhOpen;
-            mCurrChange.NewOpenPhasing = mCurrChange.Opened ? PhaseType.ABC : PhaseType.NONE;
+            mCurrChange.NewOpenPhasing = mCurrChange.Opened ? PhaseType.ABC : PhaseType.None;
             Node n = sw.ParentNode;
             ConfigurationState state = new ConfigurationState(mSystem, n);
 
@@ -245,10 +245,10 @@ namespace VellaNia_Host.Switching
                 lineHash[line] = null;
             foreach (Node node in nodes)
             {
-                Switch sw = node.ContainsElmt(DessNodeObjectType.TYPE_SWITCH) as Switch;
+                Switch sw = node.ContainsElmt(ElementType.Switch) as Switch;
                 if (sw == null || node.Lines.Count != 2)
                     continue;
-                else if (sw.PhOpen == PhaseType.NONE && openSwitches || sw.PhOpen != PhaseType.NONE && !openSwitches)
+                else if (sw.PhOpen == PhaseType.None && openSwitches || sw.PhOpen != PhaseType.None && !openSwitches)
                     continue;
                 else if (lineHash.ContainsKey(node.Lines[0] as Line) ^ lineHash.ContainsKey(node.Lines[1] as Line) && !boundarySwitches)
                     continue;
@@ -306,7 +306,7 @@ namespace VellaNia_Host.Switching
             // Only a single selected node carrying a switch can be operated. Anything else clears
             // the preview and disables the button.
             if (selected.Count == 1 && selected[0] is Node)
-                sw = (selected[0] as Node).ContainsElmt(DessNodeObjectType.TYPE_SWITCH) as Switch;
+                sw = (selected[0] as Node).ContainsElmt(ElementType.Switch) as Switch;
             if (sw == null)
             {
                 mCurrChange = null;
@@ -344,7 +344,7 @@ namespace VellaNia_Host.Switching
             {
                 // Applies the previewed phasing for real. The change object then moves into
                 // Changes and is no longer the pending preview.
-                mCurrChange.Switch.PhOpen = mCurrChange.Opened ? PhaseType.ABC : PhaseType.NONE;
+                mCurrChange.Switch.PhOpen = mCurrChange.Opened ? PhaseType.ABC : PhaseType.None;
                 ((PowerSystem)mSystem).SetRadialConnectivity();
                 Changes.Add(mCurrChange);
                 mCurrChange = null;

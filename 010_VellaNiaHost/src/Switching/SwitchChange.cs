@@ -8,6 +8,7 @@ namespace VellaNia_Host.Switching
     using System.Linq;
 
     using RENVAREN;
+    using Switch = RENVAREN.Switch;
 
     using UI = RENVAREN.UI;
 
@@ -125,7 +126,7 @@ namespace VellaNia_Host.Switching
                 lineLookup[line] = null;
             foreach (Node node in nodes)
             {
-                Switch sw = node.ContainsElmt(StructureType.Swi) as Switch;
+                Switch sw = node.ContainsElmt(ElementType.Switch) as Switch;
                 if (sw == null || node.Lines.Count != 2)
                     continue;
                 if ((sw.PhOpen == Phasing.None && openSwitches)

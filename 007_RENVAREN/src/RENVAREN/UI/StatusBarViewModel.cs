@@ -26,6 +26,29 @@ namespace RENVAREN.UI
 			set { mWidthOrZoom = value; OnPropertyChanged("WidthOrZoom"); }
 		}
 
+		// The progress bar and task text of the WPF host's status bar
+		private bool mShowProgress;
+		private string mInfo = "";
+		private float mProgress;
+
+		public bool ShowProgress
+		{
+			get { return mShowProgress; }
+			set { mShowProgress = value; OnPropertyChanged("ShowProgress"); }
+		}
+
+		public string Info
+		{
+			get { return mInfo; }
+			set { mInfo = value; OnPropertyChanged("Info"); }
+		}
+
+		public float Progress
+		{
+			get { return mProgress; }
+			set { mProgress = value; OnPropertyChanged("Progress"); }
+		}
+
 		private void OnPropertyChanged(string name)
 		{
 			if (PropertyChanged != null)

@@ -1,6 +1,5 @@
 using System;
 using RENVAREN.Analysis.User;
-using Dess.Types;
 using VellaNia_Host.Controls;
 using VellaNia_Host.Helper;
 

@@ -1,4 +1,4 @@
-using RENVAREN.User.BaseReport;
+using static RENVAREN.User.BaseReport;
 using VellaNia_Host.Controls.DESS_Reports.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using VellaNia_Host.Controls.DESS_Reports.Generic;
-using RENVAREN.User.BaseReport;
+using static RENVAREN.User.BaseReport;
 
 namespace VellaNia_Host.Controls.DESS_Reports.Load_Flow
 {

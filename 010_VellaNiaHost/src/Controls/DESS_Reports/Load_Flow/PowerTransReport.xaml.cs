@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls.Charting;
 using VellaNia_Host.Controls.DESS_Reports.Generic;
 using Telerik.Windows.Controls.Charting.Overrides;
-using RENVAREN.User.BaseReport;
+using static RENVAREN.User.BaseReport;
 using Telerik.Windows.Controls;
 
 namespace VellaNia_Host.Controls.DESS_Reports.Load_Flow

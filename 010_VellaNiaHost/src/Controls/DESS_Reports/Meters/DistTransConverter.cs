@@ -18,7 +18,7 @@ namespace VellaNia_Host.Controls.DESS_Reports.Meters
             foreach (DessLine line in node0.Lines)
             {
                 // When several neighbours hold a transformer, the last line checked wins.
-                if (line.OtherNode(node0).ContainsElmt(ElementType.Transformer) != null)
+                if (line.OtherNode(node0).ContainsElmt(ElementType.DistributionTransformer) != null)
                     node1 = line.OtherNode(node0);
             }
             // value must be a Node, since a null node fails at the loop above.

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RENVAREN.Analysis.FaultAnalysis;
 using RENVAREN.Display;
 using RENVAREN;
 using RENVAREN.User;

@@ -19,7 +19,7 @@ namespace VellaNia_Host.Controls.DESS_Reports.Meters
     class ReportMeterData : BaseReport
     {
         public ReportMeterData(UserSystem system)
-            : base(system)
+            : base(system, null)
         {
             // The question is asked only when the selection contains a meter, so showSelected
             // otherwise stays at its default.

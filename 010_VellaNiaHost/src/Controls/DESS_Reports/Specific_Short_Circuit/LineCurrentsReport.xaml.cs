@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using RENVAREN.Analysis.FaultAnalysis;
 using RENVAREN.Display;
 using RENVAREN;
 using RENVAREN.User;
