@@ -482,6 +482,69 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ImportLoadPutsATableRowsLoadOnTheNodeOfTheSameName()
+		{
+			LoadCategory cat = (LoadCategory)Add(mSys.NewReference(ReferenceType.LoadCategory));
+			Season season = (Season)Add(mSys.NewReference(ReferenceType.Season));
+			System.Data.DataTable table = new System.Data.DataTable("Loads");
+			table.Columns.Add("Pole");
+			table.Columns.Add("kWh", typeof(float));
+			table.Rows.Add("POLE 3", 3000f);
+			table.Rows.Add("Nowhere", 10f);
+			using (FrmImportLoad f = new FrmImportLoad(table, "loads.mdb", mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.No))
+			{
+				Type fieldType = typeof(FrmImportLoad).GetNestedType("FieldType", System.Reflection.BindingFlags.NonPublic);
+				Hashtable fields = (Hashtable)Field(f, "mFieldTypes");
+				fields["Pole"] = Enum.Parse(fieldType, "Link");
+				fields["kWh"] = Enum.Parse(fieldType, "Load");
+				((Hashtable)Field(f, "mLoadFields"))["kWh"] = season;
+				Invoke(f, "buttonOK_Click", null, EventArgs.Empty);
+			}
+			DetailedLoad load = (DetailedLoad)n3.ContainsElmt(ElementType.Load);
+			Assert.Same(cat, load.Category);
+			Assert.Same(season, load.Loads[0].Season);
+			Assert.Equal(3000f, load.Loads[0].LoadingA + load.Loads[0].LoadingB + load.Loads[0].LoadingC, 2);
+		}
+
+		[Fact]
+		public void ResetLinesGivesShortLinesTheConductorAndPhasingOfTheirNeighbour()
+		{
+			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
+			DessLine shortLine = AddLine(n3, AddNode("Tap", 205));
+			shortLine.Length = 5;
+			shortLine.ConductorRef = jumper;
+			shortLine.PhLine = PhaseType.A;
+			using (FrmSetLines f = new FrmSetLines(mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes))
+			{
+				System.Windows.Forms.ListBox types = (System.Windows.Forms.ListBox)Field(f, "lstTypes");
+				types.SelectedItem = types.Items.Cast<RENVAREN.Util.ListItem>().Single(i => i.Value == jumper);
+				((System.Windows.Forms.RadioButton)Field(f, "radComplete")).Checked = true;
+				((System.Windows.Forms.CheckBox)Field(f, "chkPhasing")).Checked = true;
+				((System.Windows.Forms.CheckBox)Field(f, "chkConductor")).Checked = true;
+				((System.Windows.Forms.TextBox)Field(f, "txtLength")).Text = "10";
+				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+			}
+			Assert.Same(mCond, shortLine.ConductorRef);
+			Assert.Equal(PhaseType.ABC, (PhaseType)shortLine.PhLine);
+		}
+
+		/// <summary>Answers every message box shown while it lives.</summary>
+		private static IDisposable AnswerMessageBoxes(System.Windows.Forms.DialogResult answer)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+					if (form.GetType().Name.Contains("MessageBox"))
+						form.DialogResult = answer;
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
 		public void TransformByControlPointsMapsEachPointOntoItsTarget()
 		{
 			DPoint[] src = { new DPoint(0, 0), new DPoint(10, 0), new DPoint(-1, 10), new DPoint(12, 13), new DPoint(4, 3) };
