@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RENVAREN;
@@ -508,6 +509,24 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void IntervalImportReportsADataFileItCannotOpenAndSkipsIt()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(dir);
+			File.WriteAllText(dir + "\\meters.mdb", "");	// the path the import builds
+			File.WriteAllText(Path.Combine(dir, "settings.xml"), "<LoadImport><PV>1</PV><QV>2</QV><PF>0.9</PF><Table>" +
+				"<Date><Format>DateData</Format><Column1>0</Column1></Date><Time><Format>hh0_23</Format><Column>1</Column></Time>" +
+				"<Load><Format>kW</Format><Column1>2</Column1></Load></Table><File><Name>meters.mdb</Name><Type>Access</Type></File></LoadImport>");
+			List<string> messages = new List<string>();
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages))
+				new RENVAREN.UI.LoadImport.ImportIntervalLoads().ImportLoadData(mSys, Path.Combine(dir, "settings.xml"), dir, new RENVAREN.Util.ProgressTracker());
+			File.Delete(dir + "\\meters.mdb");
+			Directory.Delete(dir, true);
+			Assert.Contains(messages, m => m.StartsWith("Could not open data in file"));
+			Assert.Equal(0, mSys.Elements.Count(ElementType.Load));
+		}
+
+		[Fact]
 		public void ResetLinesGivesShortLinesTheConductorAndPhasingOfTheirNeighbour()
 		{
 			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
@@ -530,15 +549,19 @@ namespace RENVAREN.Tests
 			Assert.Equal(PhaseType.ABC, (PhaseType)shortLine.PhLine);
 		}
 
-		/// <summary>Answers every message box shown while it lives.</summary>
-		private static IDisposable AnswerMessageBoxes(System.Windows.Forms.DialogResult answer)
+		/// <summary>Answers every message box shown while it lives, noting their texts.</summary>
+		private static IDisposable AnswerMessageBoxes(System.Windows.Forms.DialogResult answer, List<string> messages = null)
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
 				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
-					if (form.GetType().Name.Contains("MessageBox"))
+					if (form.GetType().Name.Contains("MessageBox") && form.DialogResult != answer)
+					{
+						if (messages != null)	// the text field of Mono's message box form
+							messages.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
 						form.DialogResult = answer;
+					}
 			};
 			timer.Start();
 			return timer;
