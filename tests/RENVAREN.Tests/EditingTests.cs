@@ -527,6 +527,16 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void EsriImportReportsTheDatabaseItCannotOpen()
+		{
+			List<string> messages = new List<string>();
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages, "FrmSelectDatabase"))
+				RENVAREN.UI.ESRI_Import.ImportESRI.ImportData(mManager);
+			Assert.Contains(messages, m => m.StartsWith("Could not open database"));
+			Assert.Equal(3, mSys.Nodes.Count);
+		}
+
+		[Fact]
 		public void ResetLinesGivesShortLinesTheConductorAndPhasingOfTheirNeighbour()
 		{
 			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
@@ -549,14 +559,14 @@ namespace RENVAREN.Tests
 			Assert.Equal(PhaseType.ABC, (PhaseType)shortLine.PhLine);
 		}
 
-		/// <summary>Answers every message box shown while it lives, noting their texts.</summary>
-		private static IDisposable AnswerMessageBoxes(System.Windows.Forms.DialogResult answer, List<string> messages = null)
+		/// <summary>Answers every message box (and the named dialog) shown while it lives, noting the boxes' texts.</summary>
+		private static IDisposable AnswerMessageBoxes(System.Windows.Forms.DialogResult answer, List<string> messages = null, string dialog = "MessageBox")
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
 				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
-					if (form.GetType().Name.Contains("MessageBox") && form.DialogResult != answer)
+					if ((form.GetType().Name.Contains("MessageBox") || form.GetType().Name == dialog) && form.DialogResult != answer)
 					{
 						if (messages != null)	// the text field of Mono's message box form
 							messages.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
