@@ -537,6 +537,19 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void StreetSearchSelectsTheNodeOfATransformerOnTheStreet()
+		{
+			((DistributionTransformer)n3.ContainsElmt(ElementType.DistributionTransformer)).Address = "12 Harbour Rd";
+			using (StreetSearch f = new StreetSearch(mManager))
+			{
+				((System.Windows.Forms.TextBox)Field(f, "txtStreet")).Text = "harbour";
+				Invoke(f, "btnFind_Click", null, EventArgs.Empty);
+				((System.Windows.Forms.ListBox)Field(f, "lstMatches")).SelectedIndex = 0;
+			}
+			Assert.Equal(new DessObject[] { n3 }, mSys.SelectedObjects.Cast<DessObject>());
+		}
+
+		[Fact]
 		public void ResetLinesGivesShortLinesTheConductorAndPhasingOfTheirNeighbour()
 		{
 			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
