@@ -262,7 +262,7 @@ namespace RENVAREN.Tests
 
 			ObjectDescriptor load = d.GetDescriptor((int)ElementType.Load, true);
 			Assert.Equal("DetailedLoad", load.Name);
-			Assert.Equal(DescObjType.Element, load.InternalType);
+			Assert.Equal(DescObjType.Element | DescObjType.DessObject, load.InternalType);
 			Assert.Equal("LoadSet", load.GetProperty("Loads").ObjectDescriptor.CollectionObjectType.Name);
 			Assert.NotNull(d.GetDescriptor("LoadSet"));
 			ObjectDescriptor line = d.GetDescriptor(n1.Lines[0]);
@@ -310,6 +310,54 @@ namespace RENVAREN.Tests
 			double kva = 2 * 10 * 480 / Math.Sqrt(3) / 1000;
 			Assert.Equal(kva * 0.9, mLoad.Loading[0].Re, 3);
 			Assert.Equal(kva * Math.Sqrt(1 - 0.81), mLoad.Loading[0].Im, 3);
+		}
+
+		[Fact]
+		public void LoadsShareANodeButNotASwitchsAndKeepTheirLoadingWithoutSets()
+		{
+			DetailedLoad added = (DetailedLoad)AddElement(ElementType.Load, n5);
+			Assert.False(n2.CanAddElement(ElementType.Load, false));
+			added.Loading = new ComplexSet(new Complex(5, 1), Complex.Zero, Complex.Zero);
+			mSys.SetLoading(12, 0, 0, 20, 1);
+			Assert.Equal(new Complex(5, 1), added.Loading[0]);
+		}
+
+		[Fact]
+		public void TheNoneProtectionComesLastAndIsNeitherSavedNorCopied()
+		{
+			mSys.References.Add(mSys.NewReference(ReferenceType.ProtectionRef));
+			System.Collections.ArrayList refs = new System.Collections.ArrayList(mSys.References.Values(ReferenceType.ProtectionRef));
+			Assert.Equal(0, ((Reference)refs[1]).ID);
+			DetailedSystem copy = new DetailedSystem(), read = new DetailedSystem();
+			mSys.CopyTo(copy);
+			read.Load(mSys.ToCompressedByteArray(new ErrorCollection()), "memory");
+			Assert.Equal(2, copy.References.Count(ReferenceType.ProtectionRef));
+			Assert.Equal(2, read.References.Count(ReferenceType.ProtectionRef));
+		}
+
+		[Fact]
+		public void DescriptorsListBaseDataFirstAndFillReadOnlyCollectionsInPlace()
+		{
+			ObjectDescriptor d = mSys.Descriptor.GetDescriptor(mLoad);
+			System.Collections.Generic.List<PropertyDescriptor> props = d.GetProperties();
+			Assert.Equal("ID", props[0].Name);
+			Assert.True(props.FindIndex(p => p.Name == "PhElementValue") < props.FindIndex(p => p.Name == "Loads"));
+
+			LoadSetCollection before = mLoad.Loads, edited = (LoadSetCollection)before.Clone();
+			edited.Add(new LoadSet());
+			d.GetProperty("Loads").SetValue(mLoad, edited);
+			Assert.Same(before, mLoad.Loads);
+			Assert.Single(mLoad.Loads);
+		}
+
+		[Fact]
+		public void AnEquationCurveIsEvaluatedAtTheTimeDial()
+		{
+			TCElement el = new TCElement { Type = TCElementType.EquationSet };
+			el.Curves.Add(new TCCurve { Equation = "TD * (0.14 / (I^0.02 - 1))" });
+			PointFCollection pts = el.Points(2);
+			System.Drawing.PointF p = pts[pts.Count - 1];
+			Assert.Equal(2 * 0.14 / (Math.Pow(p.X, 0.02) - 1), p.Y, 2);
 		}
 	}
 }

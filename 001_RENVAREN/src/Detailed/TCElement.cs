@@ -107,19 +107,20 @@ namespace RENVAREN.Detailed
 					// The outline runs along the lower curve and back along the reversed upper
 					// one, so it closes. If only one curve has two or more points, that curve is
 					// traced out and back instead.
+					// Copies: the curves' own points are not extended.
 					if( lower.Count > 1 && upper.Count > 1 )
 					{
-						points = lower;
+						points = new PointFCollection(lower);
 						points.AddRange(upper.Reverse());
 					}
 					else if( lower.Count > 1 )
 					{
-						points = lower;
+						points = new PointFCollection(lower);
 						points.AddRange(lower.Reverse());
 					}
 					else if( upper.Count > 1 )
 					{
-						points = upper;
+						points = new PointFCollection(upper);
 						points.AddRange(upper.Reverse());
 					}
 					else

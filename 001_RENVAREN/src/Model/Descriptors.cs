@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -157,8 +158,9 @@ namespace RENVAREN
 				mInternalType = typeof(Node).IsAssignableFrom(type) ? DescObjType.Node
 					: typeof(Line).IsAssignableFrom(type) ? DescObjType.Line
 					: typeof(Element).IsAssignableFrom(type) ? DescObjType.Element
-					: typeof(Reference).IsAssignableFrom(type) ? DescObjType.Reference : DescObjType.DessObject;
-				if (!type.IsAbstract && (mInternalType == DescObjType.Element || mInternalType == DescObjType.Reference))
+					: typeof(Reference).IsAssignableFrom(type) ? DescObjType.Reference : 0;
+				mInternalType |= DescObjType.DessObject;
+				if (!type.IsAbstract && (mInternalType & (DescObjType.Element | DescObjType.Reference)) != 0)
 				{
 					ConstructorInfo ci = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 					if (ci != null)
@@ -181,7 +183,9 @@ namespace RENVAREN
 			}
 			if (!SystemDescriptor.IsModelType(mType))
 				return;
-			foreach (PropertyInfo pi in mType.GetProperties(BindingFlags.Instance | BindingFlags.Public))
+			// From the root class down, each class's own in declaration order (dialogs load their
+			// controls in this order, base data first).
+			foreach (PropertyInfo pi in mType.GetProperties(BindingFlags.Instance | BindingFlags.Public).OrderBy(Depth))
 				if (Described(pi))
 					mProperties.Add(new PropertyDescriptor(this, pi, mSystem));
 			// The ID comes first (files name an object before its data).
@@ -192,6 +196,16 @@ namespace RENVAREN
 				mProperties.RemoveAt(id);
 				mProperties.Insert(0, p);
 			}
+		}
+
+		/// <summary>How deep below object the class that first declares the property is.</summary>
+		private static int Depth(PropertyInfo pi)
+		{
+			MethodInfo get = pi.GetGetMethod();
+			int depth = 0;
+			for (Type t = get == null ? pi.DeclaringType : get.GetBaseDefinition().DeclaringType; t != null; t = t.BaseType)
+				depth++;
+			return depth;
 		}
 
 		/// <summary>
@@ -331,9 +345,23 @@ namespace RENVAREN
 			return mInfo.GetValue(obj, null);
 		}
 
+		/// <summary>Sets the value; a read-only collection or daily curve is filled in place from it.</summary>
 		public void SetValue(object obj, object value)
 		{
-			mInfo.SetValue(obj, value, null);
+			object target = mInfo.GetSetMethod() == null ? mInfo.GetValue(obj, null) : null;
+			if (ReferenceEquals(target, value) && target != null)
+				return;
+			if (target is IList && value is IEnumerable)
+			{
+				((IList)target).Clear();
+				foreach (object item in (IEnumerable)value)
+					((IList)target).Add(item);
+			}
+			else if (target is Detailed.DailyCurve && value is Detailed.DailyCurve)
+				for (int h = 0; h < 24; h++)
+					((Detailed.DailyCurve)target)[h] = ((Detailed.DailyCurve)value)[h];
+			else
+				mInfo.SetValue(obj, value, null);
 		}
 
 		public override string ToString()

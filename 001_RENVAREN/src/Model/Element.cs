@@ -317,6 +317,12 @@ namespace RENVAREN
 			set { PhOpen = value; }
 		}
 
+		/// <summary>The status as text: "Open" when a phase is open (the export stops there), else "Closed".</summary>
+		public override string Description
+		{
+			get { return (PhaseType)mPhOpen == PhaseType.None ? "Closed" : "Open"; }
+		}
+
 		public string Area { get { return mArea; } set { mArea = value; OnPropertyChanged(); } }
 		public string Owner { get { return mOwner; } set { mOwner = value; OnPropertyChanged(); } }
 

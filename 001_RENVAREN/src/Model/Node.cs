@@ -107,10 +107,13 @@ namespace RENVAREN
 		}
 
 		/// <summary>
-		/// A node holds one element of each sub-type; with replace an existing one does not count.
+		/// A node holds one element of each sub-type (with replace an existing one does not count),
+		/// but loads: they share a node with each other, not with a switch or generator.
 		/// </summary>
 		public bool CanAddElement(int subType, bool replace)
 		{
+			if (subType == (int)ElementType.Load)
+				return ContainsElmt(new int[] { (int)ElementType.Switch, (int)ElementType.MotorGenerator }) == null;
 			return replace || ContainsElmt(subType) == null;
 		}
 

@@ -215,7 +215,8 @@ namespace RENVAREN
 				foreach (int t in ReferenceOrder(Math.Min(mReferences.NumTypes, destSystem.References.NumTypes)))
 					if (destSystem.NewReference(t) != null)
 						foreach (Reference r in mReferences.Values(t))
-							AddCopy(destSystem, r);
+							if (!r.IsSystemRef)
+								AddCopy(destSystem, r);
 				foreach (Node n in mNodes.Values)
 					AddCopy(destSystem, n);
 				foreach (Line l in mLines.Values)
@@ -538,7 +539,15 @@ namespace RENVAREN
 		{
 			if (refType <= 0 || refType > NumTypes)
 				return new ArrayList();
-			return new ArrayList(mItems[refType].Values);
+			ArrayList list = new ArrayList(mItems[refType].Values);
+			// A system's own "None" entry (ID 0) comes last, where the edit dialogs look for it.
+			Reference none;
+			if (mItems[refType].TryGetValue(0, out none))
+			{
+				list.Remove(none);
+				list.Add(none);
+			}
+			return list;
 		}
 
 		public ICollection Values(ElementType refType) { return Values((int)refType); }
@@ -555,7 +564,8 @@ namespace RENVAREN
 			int t = reference.SubType;
 			if (t <= 0 || t > NumTypes)
 				throw new ArgumentException(string.Format("Reference type {0} is not held by this system", t));
-			reference.ID = PowerSystem.TakeID(mItems[t], reference.ID, ref mNextID[t]);
+			if (!reference.IsSystemRef)
+				reference.ID = PowerSystem.TakeID(mItems[t], reference.ID, ref mNextID[t]);
 			mItems[t].Add(reference.ID, reference);
 			reference.mSystem = mSystem;
 			mSystem.RaiseAdded(reference);

@@ -135,16 +135,17 @@ namespace RENVAREN
     }
 
     /// <summary>
-    /// The kind of a described object, as bits: every DessObject kind includes the DessObject bit.
+    /// The kind of a described object, as exclusive bits tested with &amp;; a system object's
+    /// descriptor holds its kind together with DessObject.
     /// </summary>
     [Flags]
     public enum DescObjType
     {
         DessObject = 1,
-        Node = DessObject | 2,
-        Line = DessObject | 4,
-        Element = DessObject | 8,
-        Reference = DessObject | 16
+        Node = 2,
+        Line = 4,
+        Element = 8,
+        Reference = 16
     }
 }
 

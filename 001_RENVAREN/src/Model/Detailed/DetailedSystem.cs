@@ -14,14 +14,31 @@ namespace RENVAREN.Detailed
 
 		public DetailedSystem() : base()
 		{
+			AddNoneProtection();
 		}
 
 		public DetailedSystem(int numElmts, int numRefs) : base(numElmts, numRefs)
 		{
+			AddNoneProtection();
 		}
 
 		public DetailedSystem(SourceType sourceType, AggregationType aggregation) : base()
 		{
+			AddNoneProtection();
+		}
+
+		/// <summary>
+		/// The "None" protection (ID 0, a system reference, not saved or copied): the damage curve
+		/// and fuse lists of the transformer and conductor dialogs offer it for no curve.
+		/// </summary>
+		private void AddNoneProtection()
+		{
+			if (References.NumTypes < ReferenceType.ProtectionRef)
+				return;
+			ProtectionRef none = new ProtectionRef();
+			none.Description = "None";
+			none.IsSystemRef = true;
+			References.Add(none);
 		}
 
 		/// <summary>Service area names by number.</summary>
@@ -126,7 +143,8 @@ namespace RENVAREN.Detailed
 			foreach (Load load in Elements.Values(ElementType.Load))
 			{
 				DetailedLoad dl = load as DetailedLoad;
-				if (dl == null || !dl.IsDetailed)
+				// A load without load sets keeps the Loading set on it (analyses add such loads).
+				if (dl == null || !dl.IsDetailed || dl.Loads.Count == 0)
 					continue;
 				LoadSet set = null;
 				foreach (LoadSet s in dl.Loads)

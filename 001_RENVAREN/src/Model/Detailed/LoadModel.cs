@@ -63,11 +63,19 @@ namespace RENVAREN.Detailed
 		public object Clone() { return MemberwiseClone(); }
 	}
 
-	public class LoadSetCollection : CollectionBase
+	public class LoadSetCollection : CollectionBase, ICloneable
 	{
 		public LoadSet this[int index] { get { return (LoadSet)List[index]; } }
 		public int Add(LoadSet set) { return List.Add(set); }
 		public void Remove(LoadSet set) { List.Remove(set); }
+
+		public object Clone()
+		{
+			LoadSetCollection c = new LoadSetCollection();
+			foreach (LoadSet s in List)
+				c.Add((LoadSet)s.Clone());
+			return c;
+		}
 	}
 
 	/// <summary>A load category: daily curves, components and characteristics per season and week.</summary>
@@ -168,10 +176,18 @@ namespace RENVAREN.Detailed
 		public float Scaling { get { return mScaling; } set { mScaling = value; } }
 	}
 
-	public class ScaledComponentCollection : CollectionBase
+	public class ScaledComponentCollection : CollectionBase, ICloneable
 	{
 		public ScaledComponent this[int index] { get { return (ScaledComponent)List[index]; } set { List[index] = value; } }
 		public int Add(ScaledComponent component) { return List.Add(component); }
+
+		public object Clone()
+		{
+			ScaledComponentCollection c = new ScaledComponentCollection();
+			foreach (ScaledComponent s in List)
+				c.Add(new ScaledComponent { Component = s.Component, Scaling = s.Scaling });
+			return c;
+		}
 	}
 
 	/// <summary>Real (and reactive) daily curves of a category for a season and week.</summary>

@@ -141,7 +141,110 @@ namespace RENVAREN.Detailed
 		{
 		}
 
-		public PointFCollection Points { get { return mPoints; } }
+		/// <summary>
+		/// The (current, time) points: those stored (point dialogs fill them in place), or for an
+		/// equation curve the equation in I (current) and TD (time dial) at TimeDial, evaluated at
+		/// currents from 1.05 to 10000 on a log scale where it gives a positive time.
+		/// </summary>
+		public PointFCollection Points
+		{
+			get
+			{
+				if (string.IsNullOrEmpty(mEquation) || mEquation.Trim() == "")
+					return mPoints;
+				PointFCollection pts = new PointFCollection();
+				for (int i = 0; i <= 80; i++)
+				{
+					double amps = 1.05 * Math.Pow(10000 / 1.05, i / 80.0);
+					double t = new Expression(mEquation, amps, mTimeDial).Value();
+					if (t > 0 && !double.IsInfinity(t))
+						pts.Add(new PointF((float)amps, (float)t));
+				}
+				return pts;
+			}
+		}
+
+		/// <summary>Reads an equation: + - * / ^, brackets, I, TD, sqrt exp ln log (base 10) abs.</summary>
+		private class Expression
+		{
+			private string mText;
+			private int mPos;
+			private double mI, mTD;
+
+			public Expression(string text, double i, double td)
+			{
+				mText = text.Replace(" ", "").ToUpperInvariant();
+				mI = i;
+				mTD = td;
+			}
+
+			public double Value()
+			{
+				double v = Sum();
+				if (mPos < mText.Length)
+					throw new FormatException("Unexpected '" + mText[mPos] + "' in the equation");
+				return v;
+			}
+
+			private bool Take(char c)
+			{
+				if (mPos < mText.Length && mText[mPos] == c) { mPos++; return true; }
+				return false;
+			}
+
+			private double Sum()
+			{
+				double v = Product();
+				while (true)
+					if (Take('+')) v += Product();
+					else if (Take('-')) v -= Product();
+					else return v;
+			}
+
+			private double Product()
+			{
+				double v = Power();
+				while (true)
+					if (Take('*')) v *= Power();
+					else if (Take('/')) v /= Power();
+					else return v;
+			}
+
+			private double Power()
+			{
+				if (Take('-')) return -Power();
+				double v = Atom();
+				return Take('^') ? Math.Pow(v, Power()) : v;
+			}
+
+			private double Atom()
+			{
+				int start = mPos;
+				if (Take('('))
+				{
+					double v = Sum();
+					if (!Take(')')) throw new FormatException("Missing ')' in the equation");
+					return v;
+				}
+				while (mPos < mText.Length && (char.IsLetterOrDigit(mText[mPos]) || mText[mPos] == '.' || mText[mPos] == '_'))
+					mPos++;
+				string word = mText.Substring(start, mPos - start);
+				double n;
+				if (double.TryParse(word, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out n)) return n;
+				switch (word)
+				{
+					case "I": return mI;
+					case "TD": return mTD;
+					case "SQRT": return Math.Sqrt(Atom());
+					case "EXP": return Math.Exp(Atom());
+					case "LN": return Math.Log(Atom());
+					case "LOG": return Math.Log10(Atom());
+					case "ABS": return Math.Abs(Atom());
+				}
+				throw new FormatException("Unknown '" + word + "' in the equation");
+			}
+		}
+
 		public float TimeDial { get { return mTimeDial; } set { mTimeDial = value; } }
 		public string Equation { get { return mEquation; } set { mEquation = value; } }
 		/// <summary>Impedance of a transformer damage curve's transformer.</summary>
@@ -171,11 +274,19 @@ namespace RENVAREN.Detailed
 		}
 	}
 
-	public class TCElementCollection : CollectionBase
+	public class TCElementCollection : CollectionBase, ICloneable
 	{
 		public TCElement this[int index] { get { return (TCElement)List[index]; } set { List[index] = value; } }
 		public int Add(TCElement el) { return List.Add(el); }
 		public void Remove(TCElement el) { List.Remove(el); }
+
+		public object Clone()
+		{
+			TCElementCollection c = new TCElementCollection();
+			foreach (TCElement el in List)
+				c.Add((TCElement)el.Clone());
+			return c;
+		}
 	}
 
 	/// <summary>The setting of one curve element of a Protection, with free named conditions.</summary>
@@ -224,10 +335,18 @@ namespace RENVAREN.Detailed
 		}
 	}
 
-	public class TCElementSettingCollection : CollectionBase
+	public class TCElementSettingCollection : CollectionBase, ICloneable
 	{
 		public TCElementSetting this[int index] { get { return (TCElementSetting)List[index]; } set { List[index] = value; } }
 		public int Add(TCElementSetting setting) { return List.Add(setting); }
+
+		public object Clone()
+		{
+			TCElementSettingCollection c = new TCElementSettingCollection();
+			foreach (TCElementSetting s in List)
+				c.Add(s.Clone());
+			return c;
+		}
 
 		/// <summary>The setting of the named curve element, or null.</summary>
 		public TCElementSetting GetValue(string elementName)

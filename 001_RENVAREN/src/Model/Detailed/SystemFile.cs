@@ -77,7 +77,8 @@ namespace RENVAREN.Detailed
 			w.WriteEndElement();
 			foreach (int t in ReferenceOrder())
 				foreach (Reference r in Sorted(References.Values(t)))
-					WriteObject(w, r, errors);
+					if (!r.IsSystemRef)
+						WriteObject(w, r, errors);
 			foreach (Node n in Sorted(Nodes.Values))
 				WriteObject(w, n, errors);
 			foreach (Line l in Sorted(Lines.Values))
@@ -372,10 +373,10 @@ namespace RENVAREN.Detailed
 		private DessObject Create(ObjectDescriptor d)
 		{
 			DescObjType t = d.InternalType;
-			if (t == DescObjType.Node) return NewNode();
-			if (t == DescObjType.Line) return NewLine();
-			if (t == DescObjType.Element) return NewElement(d.SubType);
-			if (t == DescObjType.Reference) return NewReference(d.SubType);
+			if ((t & DescObjType.Node) != 0) return NewNode();
+			if ((t & DescObjType.Line) != 0) return NewLine();
+			if ((t & DescObjType.Element) != 0) return NewElement(d.SubType);
+			if ((t & DescObjType.Reference) != 0) return NewReference(d.SubType);
 			return null;
 		}
 
