@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,9 +40,6 @@ namespace RENVAREN.Tests
 		{
 			mManager.CloseSystemNoPrompt();
 			mManager.MainForm.Dispose();
-			// The command updates hang on the application's idle event; the next tests' windows must not run them.
-			Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), mManager.UserCommands,
-				typeof(UserCommands).GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance));
 			Directory.Delete(mDir, true);
 		}
 
@@ -49,8 +47,10 @@ namespace RENVAREN.Tests
 		private string SampleFile(string name)
 		{
 			UserSystem sys = new UserSystem();
+			sys.CoordinateUnit = CoordinateUnit.Meters;
 			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
 			sys.References.Add(layer);
+			sys.References.Add(sys.NewReference(ReferenceType.Conductor));
 			DessNode[] nodes = new DessNode[2];
 			for (int i = 0; i < 2; i++)
 			{
@@ -206,6 +206,46 @@ namespace RENVAREN.Tests
 			Assert.Equal(typeof(DessNode), mManager.System.NodeStyleRules[0].Match.ObjectTypeVal);
 			mManager.CommandManager.Undo();
 			Assert.Equal(before, mManager.System.NodeStyleRules.Count);
+		}
+
+		[Fact]
+		public void MapToolsDrawALineAndDragANodeUndoably()
+		{
+			mManager.OpenSystem(SampleFile("tools"));
+			UserSystem sys = mManager.System;
+			sys.ActiveLayer = (DessLayer)sys.References.Values(ReferenceType.Layer).Cast<object>().First();
+			DessNode[] nodes = sys.Nodes.Values.Cast<DessNode>().ToArray();
+			Map map = mManager.Map;
+			Func<DessNode, int, MouseEventArgs> at = (n, dx) =>
+			{
+				PointF p = map.CoordinateTransform.ToDevice(n.MapPoint.Point);
+				return new MouseEventArgs(MouseButtons.Left, 1, (int)p.X + dx, (int)p.Y, 0);
+			};
+
+			CreateLineTool draw = new CreateLineTool(map, mManager);
+			draw.OnActivate();
+			draw.OnMouseMove(at(nodes[0], 0));
+			draw.OnMouseMove(at(nodes[0], 0));
+			draw.OnMouseDown(at(nodes[0], 0));
+			draw.OnMouseMove(at(nodes[1], 0));
+			draw.OnMouseMove(at(nodes[1], 0));
+			using (WhenShown<RENVAREN.BaseUI.FrmBaseEdit>(d => ((Button)d.Controls.Find("okButton", true)[0]).PerformClick()))
+				draw.OnMouseDoubleClick(EventArgs.Empty);
+			Assert.Equal(2, sys.Lines.Count);
+
+			DPoint before = nodes[0].MapPoint.Point;
+			MoveNodeVertexTool move = new MoveNodeVertexTool(map, mManager);
+			move.OnActivate();
+			move.OnMouseMove(at(nodes[0], 0));
+			move.OnMouseDown(at(nodes[0], 0));
+			move.OnMouseMove(at(nodes[0], 40));
+			move.OnMouseUp(at(nodes[0], 40));
+			Assert.True(nodes[0].MapPoint.Point.X > before.X);
+
+			mManager.CommandManager.Undo();
+			Assert.Equal(before.X, nodes[0].MapPoint.Point.X, 6);
+			mManager.CommandManager.Undo();
+			Assert.Equal(1, sys.Lines.Count);
 		}
 
 		[Fact]

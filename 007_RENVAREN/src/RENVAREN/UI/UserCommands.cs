@@ -24,6 +24,9 @@ namespace RENVAREN.UI
       mBarManager.ItemClick += new EventHandler(mBarManager_ItemClick);
       // Update handlers run on every idle pass of the message loop, so they should be quick.
       Application.Idle += new EventHandler(Application_Idle);
+      // One process can hold several main windows (view tabs, hosted controls); a closed one's
+      // commands stop updating with it.
+      mBarManager.Disposed += delegate { Application.Idle -= new EventHandler(Application_Idle); };
     }
 
     public void Add(UserCommand cmd, string parent)
