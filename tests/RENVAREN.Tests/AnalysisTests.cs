@@ -258,6 +258,37 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void MotorStartingDropGrowsAlongTheFeeder()
+		{
+			MotorGenerator motor = (MotorGenerator)AddElement(ElementType.MotorGenerator, n3);
+			MotorStartingAnalysis ms = Setup(new MotorStartingAnalysis());
+			ms.AddStartMotorID(motor.ID);
+			Results res = ms.Run();
+
+			// The inrush flows through both equal lines: the drop at the end is twice the one half way.
+			float drop2 = F(Row(res, "Node", n2.ID), "VoltDropA"), drop3 = F(Row(res, "Node", n3.ID), "VoltDropA");
+			Assert.True(drop2 > 0.1);
+			Assert.Equal(2 * drop2, drop3, 1);
+			Assert.Equal(0, F(Row(res, "Node", n1.ID), "VoltDropA"), 3);
+		}
+
+		[Fact]
+		public void LoadLossGivesTheMarginalLossRate()
+		{
+			AddLoad(n2, 100, 0);
+			LoadLossAnalysis ll = Setup(new LoadLossAnalysis());
+			ll.LossNodeID = n3.ID;
+			Results res = ll.Run();
+
+			// The test load is kV(ph) kW a phase; by hand the loss rises by (R (2 P + dP) + R dP) / V^2 per
+			// unit of added power, R = 0.3 ohm a line, P = 100 kW on the first line only, dP = 6.35 kW.
+			double rate = 0.3 * (2 * 100000 + 2 * PhaseVolts) / (PhaseVolts * PhaseVolts);
+			DataRow loss = res.Data.Tables["Loss"].Rows[0];
+			Assert.Equal(n3.ID, (int)loss["ID"]);
+			Assert.Equal(rate, F(loss, "RealLossRate"), 4);
+		}
+
+		[Fact]
 		public void SingleFaultGivesTheLineCurrentsOfTheFault()
 		{
 			mCond.ZeroImp = new Complex(0.9, 1.2);
