@@ -10,7 +10,8 @@ namespace RENVAREN.BaseUI
 	/// Edit dialog laid out from the object's descriptor: a row per property, a control tagged
 	/// with the property's name (check box for flags, drop-down for enums and references, label
 	/// for the ID and nodes, text box otherwise), which FrmBaseEdit fills and reads back. A
-	/// [Flags] enum gets a check box per value. Properties of other object types are not shown.
+	/// [Flags] enum gets a check box per value, a daily curve a bar graph. Properties of other
+	/// object types are not shown.
 	/// </summary>
 	public class FrmFieldsEdit : FrmBaseEdit
 	{
@@ -43,6 +44,17 @@ namespace RENVAREN.BaseUI
 			}
 			ClientSize = new Size(ClientSize.Width, Math.Min(600, y + 52));
 			base.OnLoadData();
+			// A daily curve is drawn from a copy, which dragging a bar edits; OK stores the copy.
+			foreach (Control c in pnlFields.Controls)
+				if (c is GraphControl)
+				{
+					GraphControl g = (GraphControl)c;
+					Curve2D curve = (Curve2D)g.Tag;
+					curve.Curve = (RENVAREN.Detailed.DailyCurve)((RENVAREN.Detailed.DailyCurve)GetNewValue((string)curve.Tag)).Clone();
+					g.Curves.Add(curve);
+					g.ActiveCurve = curve;
+					g.Maximum = Math.Max(1f, curve.Curve.Maximum);
+				}
 			foreach (KeyValuePair<string, List<RadCheckBox>> kv in mFlags)
 			{
 				int v = Convert.ToInt32(GetOriginalValue(kv.Key));
@@ -54,6 +66,8 @@ namespace RENVAREN.BaseUI
 		private Control FieldFor(PropertyDescriptor pd)
 		{
 			Type t = pd.Type;
+			if (t == typeof(RENVAREN.Detailed.DailyCurve))
+				return new GraphControl { Size = new Size(220, 90), Tag = new Curve2D(null) { Tag = pd.Name } };
 			if (pd.Name == "ID" || typeof(Node).IsAssignableFrom(t))
 				return new RadLabel { Tag = pd.Name, AutoSize = true };
 			if (!pd.PropertyInfo.CanWrite)
@@ -90,6 +104,9 @@ namespace RENVAREN.BaseUI
 		protected override void OnSaveData()
 		{
 			base.OnSaveData();
+			foreach (Control c in pnlFields.Controls)
+				if (c is GraphControl)
+					SetNewValue((string)((Curve2D)c.Tag).Tag, ((Curve2D)c.Tag).Curve);
 			foreach (KeyValuePair<string, List<RadCheckBox>> kv in mFlags)
 			{
 				int v = 0;

@@ -44,10 +44,11 @@ namespace RENVAREN.Tests
 		{
 			int step = 0, boxes = 0;
 			Form dialog = null;
+			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
-				Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+				Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToArray();
 				dialog = dialog ?? open.OfType<FrmBaseEdit>().FirstOrDefault();
 				if (dialog == null)
 					return;
