@@ -530,6 +530,7 @@ namespace RENVAREN.Tests
 		public void EsriImportReportsTheDatabaseItCannotOpen()
 		{
 			List<string> messages = new List<string>();
+			System.Windows.Forms.Application.DoEvents();
 			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages, "FrmSelectDatabase"))
 				RENVAREN.UI.ESRI_Import.ImportESRI.ImportData(mManager);
 			Assert.Contains(messages, m => m.StartsWith("Could not open database"));
