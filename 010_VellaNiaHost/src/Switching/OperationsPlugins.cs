@@ -41,13 +41,15 @@ namespace VellaNia_Host.Switching
             Commands.Add(switchingOrderCommand);
             mManager.UserCommands.Add(switchingOrderCommand, "mnuTools", "cmdToolsOptions");
 
-            // These handlers are not detached in OnDisconnect; only the menu command is removed.
+            // OnDisconnect detaches these handlers with the menu command (the update handler reads the command).
             mManager.UserCommands.CommandClick += new UserCommandEventHandler(UserCommands_CommandClick);
             mManager.UserCommands.CommandUpdate += new EventHandler(UserCommands_CommandUpdate);
         }
 
         public void OnDisconnect()
         {
+            mManager.UserCommands.CommandClick -= new UserCommandEventHandler(UserCommands_CommandClick);
+            mManager.UserCommands.CommandUpdate -= new EventHandler(UserCommands_CommandUpdate);
             mManager.UserCommands.Remove("cmdToolsSwitchingOrder");
         }
 

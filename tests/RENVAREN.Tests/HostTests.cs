@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RENVAREN.UI;
+using VellaNia_Host.Switching;
+using Xunit;
+
+namespace RENVAREN.Tests
+{
+	/// <summary>
+	/// Part 010, the WPF host: only its WinForms Operations plug-in runs here (WPF does not run under
+	/// Mono), connected to a Manager as the editor's plug-in manager connects it.
+	/// </summary>
+	public class HostTests : IDisposable
+	{
+		private Manager mManager;
+		private OperationsPlugins mPlugin = new OperationsPlugins();
+
+		public HostTests()
+		{
+			mManager = new Manager(false);
+			// The Manager's exit request (no licence timer running) is taken off the queue, as in MainWindowTests.
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			if (mManager.UserCommands["cmdToolsSwitchingOrder"] != null)
+				mPlugin.OnDisconnect();
+			mManager.CloseSystemNoPrompt();
+			mManager.MainForm.Dispose();
+		}
+
+		private static ToolStripItem Find(Control parent, string name)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				ToolStripItem found = c is ToolStrip strip ? Find(strip.Items, name) : Find(c, name);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		private static ToolStripItem Find(ToolStripItemCollection items, string name)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				ToolStripItem found = item.Name == name ? item : item is ToolStripDropDownItem d ? Find(d.DropDownItems, name) : null;
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void SwitchingOrderIsRefusedOnceTheBetaHasExpired()
+		{
+			mPlugin.OnConnect(mManager);
+			mManager.NewSystem();
+			mManager.UserCommands["cmdToolsSwitchingOrder"].Enabled = mManager.System != null;
+			ToolStripItem item = Find(mManager.MainForm, "cmdToolsSwitchingOrder");
+			Assert.Equal("mnuTools", item.OwnerItem.Name);
+
+			string refusal = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Operations Plugin");
+					if (box == null)
+						return;
+					timer.Stop();
+					refusal = box.Text;
+					box.Close();
+				};
+				timer.Start();
+				item.PerformClick();
+			}
+
+			Assert.Equal("Operations Plugin", refusal);
+			Assert.Empty(Application.OpenForms.OfType<FrmSwitchingOrder>());
+		}
+
+		[Fact]
+		public void DisconnectingRemovesTheCommandAndItsUpdate()
+		{
+			mPlugin.OnConnect(mManager);
+			mPlugin.OnDisconnect();
+			Assert.Null(mManager.UserCommands["cmdToolsSwitchingOrder"]);
+			// the update handler no longer runs (it would read the removed command)
+			Application.RaiseIdle(EventArgs.Empty);
+		}
+	}
+}
