@@ -258,6 +258,20 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void OptionsShowTheirPageWholeBesideTheTree()
+		{
+			bool whole = false;
+			using (WhenShown<FrmOptions>(d =>
+			{
+				BaseOptionsPage page = d.Controls.OfType<BaseOptionsPage>().Single();
+				whole = page.Controls.Count > 0 && page.Controls.Cast<Control>().All(c => page.ClientRectangle.Contains(c.Bounds));
+				d.Close();
+			}))
+				mManager.MainForm.DoCommand("cmdToolsOptions");
+			Assert.True(whole);
+		}
+
+		[Fact]
 		public void PlugInCommandsAppearInTheMenus()
 		{
 			UserCommand load = mManager.UserCommands["cmdToolsIntervalLoadImport"];

@@ -267,6 +267,8 @@ namespace RENVAREN.UI
 			mCurrPage.Manager = mManager;
 			mCurrPage.OptionsPageLoad();
 			ResumeLayout(true);
+			// The pages carry no size of their own: each fills the room right of the tree.
+			mCurrPage.Size = new System.Drawing.Size(ClientSize.Width - mCurrPage.Left - 8, btnDone.Top - mCurrPage.Top);
 		}
 
 		/// <summary>
