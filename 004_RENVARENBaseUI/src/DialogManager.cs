@@ -43,6 +43,7 @@ namespace RENVAREN.BaseUI
             mUnitPrefs[ConversionType.None] = ConversionUnit.None;
             mUnitPrefs[ConversionType.Loss] = ConversionUnit.None;
             mUnitPrefs[ConversionType.ELECTRIC] = ConversionUnit.Tap_pu_pu;
+            mUnitPrefs[ConversionType.RealNumber] = ConversionUnit.None;
 
             mPhaseNames = new string[3];
             mPhaseNames[0] = "a";
