@@ -323,6 +323,19 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ALoadSetDirectlyKeepsItsLoadingInTheFile()
+		{
+			mLoad.IsDetailed = false;
+			mLoad.Loading = new ComplexSet(new Complex(5, 1.5), Complex.Zero, new Complex(2, 0.25));
+			mLoad.PvQv = new ComplexSet(new Complex(1, 2), new Complex(1, 2), new Complex(1, 2));
+			DetailedSystem read = new DetailedSystem();
+			read.Load(mSys.ToCompressedByteArray(new ErrorCollection()), "memory");
+			DetailedLoad load = (DetailedLoad)read.Elements[ElementType.Load, mLoad.ID];
+			Assert.Equal(mLoad.Loading, load.Loading);
+			Assert.Equal(mLoad.PvQv, load.PvQv);
+		}
+
+		[Fact]
 		public void TheNoneProtectionComesLastAndIsNeitherSavedNorCopied()
 		{
 			mSys.References.Add(mSys.NewReference(ReferenceType.ProtectionRef));

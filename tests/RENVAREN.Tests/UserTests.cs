@@ -78,6 +78,32 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ImportXmlMergesASecondFileIntoTheOpenSystem()
+		{
+			// (ImportXml reads no map line points, so the file holds nodes and an element.)
+			mSys.Lines.Remove(mSys.Lines.Values.Cast<Line>().First().ID);
+			Element source = mSys.NewElement(ElementType.Source);
+			source.ParentNode = n1;
+			mSys.Elements.Add(source);
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			try
+			{
+				mSys.Save(file);
+				new ImportXml().SystemFromXml(file, mSys);
+				Assert.Equal(4, mSys.Nodes.Count);
+				DessNode parent = (DessNode)mSys.Elements.Values(ElementType.Source).Cast<Element>().Last().ParentNode;
+				Assert.Equal("Pump", parent.Name);
+				Assert.NotSame(n1, parent);
+				Assert.Equal(2, mSys.References.Count(ReferenceType.Layer));	// the file's layer, no placeholder for the node's link
+				Assert.Same(mSys.References[ReferenceType.Layer, parent.LayerRef.ID], parent.LayerRef);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
 		public void FindNodeFindsANodeByName()
 		{
 			using (FrmFindNode f = new FrmFindNode())

@@ -26,23 +26,38 @@ namespace RENVAREN
 		internal SystemDescriptor(PowerSystem system)
 		{
 			Register(system.GetType(), "SystemData");
-			GetDescriptor(system.NewNode());
-			GetDescriptor(system.NewLine());
+			Made(system.NewNode());
+			Made(system.NewLine());
 			for (int t = 1; t <= system.Elements.NumTypes; t++)
 			{
 				DessObject obj = system.NewElement(t);
 				if (obj != null)
-					mElements[t] = GetDescriptor(obj);
+					mElements[t] = Made(obj);
 			}
 			for (int t = 1; t <= system.References.NumTypes; t++)
 			{
 				DessObject obj = system.NewReference(t);
 				if (obj != null)
-					mReferences[t] = GetDescriptor(obj);
+					mReferences[t] = Made(obj);
 			}
 			// Every model type reachable through properties gets a name (e.g. "LoadSet").
 			foreach (ObjectDescriptor d in new List<ObjectDescriptor>(mByType.Values))
 				Walk(d, new HashSet<ObjectDescriptor>());
+		}
+
+		/// <summary>
+		/// The descriptor of an object the system's factories make; the part-001 class it extends (Node for
+		/// DessNode) resolves to it too, so a link typed by that class shares the linked object's descriptor.
+		/// </summary>
+		private ObjectDescriptor Made(DessObject obj)
+		{
+			ObjectDescriptor d = GetDescriptor(obj);
+			Type t = obj.GetType();
+			while (t.Assembly != typeof(DessObject).Assembly)
+				t = t.BaseType;
+			if (!mByType.ContainsKey(t))
+				mByType[t] = d;
+			return d;
 		}
 
 		private void Walk(ObjectDescriptor d, HashSet<ObjectDescriptor> seen)

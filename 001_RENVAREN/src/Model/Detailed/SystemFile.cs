@@ -104,6 +104,14 @@ namespace RENVAREN.Detailed
 			ObjectDescriptor d = Descriptor.GetDescriptor(obj);
 			w.WriteStartElement(d.Name);
 			WriteProperties(w, obj, d, errors, 0);
+			// A load set directly (not detailed or no load sets, which SetLoading leaves alone) keeps
+			// its Loading and PvQv: Re Im per phase.
+			DetailedLoad dl = obj as DetailedLoad;
+			if (dl != null && (!dl.IsDetailed || dl.Loads.Count == 0))
+			{
+				w.WriteElementString("Loading", SetText(dl.Loading));
+				w.WriteElementString("PvQv", SetText(dl.PvQv));
+			}
 			w.WriteEndElement();
 		}
 
@@ -288,6 +296,25 @@ namespace RENVAREN.Detailed
 			return p.X.ToString("R", CultureInfo.InvariantCulture) + "," + p.Y.ToString("R", CultureInfo.InvariantCulture);
 		}
 
+		private static string SetText(ComplexSet set)
+		{
+			string[] v = new string[6];
+			for (int i = 0; i < 3; i++)
+			{
+				v[2 * i] = set[i].Re.ToString("R", CultureInfo.InvariantCulture);
+				v[2 * i + 1] = set[i].Im.ToString("R", CultureInfo.InvariantCulture);
+			}
+			return string.Join(" ", v);
+		}
+
+		private static ComplexSet ParseSet(XmlElement e, ComplexSet set)
+		{
+			string[] v = e == null ? new string[0] : e.InnerText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			for (int i = 0; i < 3 && 2 * i + 1 < v.Length; i++)
+				set[i] = new Complex(double.Parse(v[2 * i], CultureInfo.InvariantCulture), double.Parse(v[2 * i + 1], CultureInfo.InvariantCulture));
+			return set;
+		}
+
 		private static string CurveText(DailyCurve curve)
 		{
 			string[] v = new string[24];
@@ -357,6 +384,11 @@ namespace RENVAREN.Detailed
 						continue;
 					}
 					ReadProperties(elem, obj, d, links, errors);
+					if (obj is DetailedLoad)
+					{
+						((DetailedLoad)obj).Loading = ParseSet(elem["Loading"], ((DetailedLoad)obj).Loading);
+						((DetailedLoad)obj).PvQv = ParseSet(elem["PvQv"], ((DetailedLoad)obj).PvQv);
+					}
 					objects.Add(obj);
 				}
 				ResolveLinks(objects, links, errors);
