@@ -260,15 +260,38 @@ namespace RENVAREN.Tests
 		[Fact]
 		public void OptionsShowTheirPageWholeBesideTheTree()
 		{
-			bool whole = false;
+			int whole = 0;
 			using (WhenShown<FrmOptions>(d =>
 			{
-				BaseOptionsPage page = d.Controls.OfType<BaseOptionsPage>().Single();
-				whole = page.Controls.Count > 0 && page.Controls.Cast<Control>().All(c => page.ClientRectangle.Contains(c.Bounds));
-				d.Close();
+				// The first page, then one chosen in the tree once the form is laid out.
+				TreeView tree = (TreeView)d.Controls["tvOptions"];
+				Func<TreeNodeCollection, System.Collections.Generic.IEnumerable<TreeNode>> all = null;
+				all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+				try
+				{
+					foreach (string text in new[] { "Legend", "Voltage Drop" })
+					{
+						tree.SelectedNode = all(tree.Nodes).First(n => n.Text == text);
+						BaseOptionsPage page = d.Controls.OfType<BaseOptionsPage>().Last();
+						if (page.Left >= tree.Right && page.Controls.Cast<Control>().All(c => page.ClientRectangle.Contains(c.Bounds)))
+							whole++;
+					}
+				}
+				finally { d.Close(); }
 			}))
 				mManager.MainForm.DoCommand("cmdToolsOptions");
-			Assert.True(whole);
+			Assert.Equal(2, whole);
+		}
+
+		[Fact]
+		public void SaveMapWritesTheViewOfACartesianSystem()
+		{
+			mManager.OpenSystem(SampleFile("map"));
+			string png = Path.Combine(mDir, "map.png");
+			using (FrmSaveMap f = new FrmSaveMap(mManager))
+				f.SaveImage(png, 200, 100);
+			using (Bitmap bmp = new Bitmap(png))
+				Assert.Contains(Enumerable.Range(0, 200 * 100), i => bmp.GetPixel(i % 200, i / 200).GetBrightness() < 0.5f);
 		}
 
 		[Fact]

@@ -258,8 +258,8 @@ namespace RENVAREN.UI
 			// Page types need a public parameterless constructor.
 			ConstructorInfo ci = pt.GetConstructor(System.Type.EmptyTypes);
 			mCurrPage = ci.Invoke(new object[] {}) as BaseOptionsPage;
-			// Sits right of the tree, which ends at x = 176.
-			mCurrPage.Location = new System.Drawing.Point(184, 12);
+			// Sits right of the tree (placed from the tree, which the form's scaling may have moved).
+			mCurrPage.Location = new System.Drawing.Point(tvOptions.Right + 8, tvOptions.Top);
 			
 			SuspendLayout();
 			Controls.Add(mCurrPage);

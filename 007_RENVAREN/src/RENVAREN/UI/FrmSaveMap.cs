@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using RENVAREN.Display;
 
 namespace RENVAREN.UI
 {
@@ -58,8 +59,23 @@ namespace RENVAREN.UI
 				case ".gif": format = ImageFormat.Gif; break;
 				default: format = ImageFormat.Png; break;
 			}
-			using (Bitmap bmp = mManager.Map.GetBitmap(new Rectangle(0, 0, width, height)))
+			using (Bitmap bmp = mManager.Map.GetBitmap(new Rectangle(0, 0, width, height)) ?? CartesianBitmap(width, height))
 				bmp.Save(path, format);
+		}
+
+		/// <summary>A Cartesian map has no bitmap of its own: its view is drawn as printing draws it.</summary>
+		private Bitmap CartesianBitmap(int width, int height)
+		{
+			Transform t = new TransformCartesian(mManager.Map.CoordinateTransform.CoordinateUnit);
+			t.CopyFrom(mManager.Map.CoordinateTransform);
+			t.SetDevice(0, 0, width, height);
+			Bitmap bmp = new Bitmap(width, height);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.White);
+				mManager.Map.RenderMap(g, t.MapRect, t);
+			}
+			return bmp;
 		}
 	}
 }
