@@ -1,6 +1,9 @@
 // Stand-in for the HealthCheck.Domain web service (the server side of VellaNia.Exposer.VellaniaServRef.IHealthCheckDomain),
-// which can't be had. It answers every operation of the client's contract over SOAP and keeps what it is sent in memory:
-// writes store their arguments, deletes remove equal ones, reads return what is stored of the type asked for.
+// which can't be had. It answers every operation of the client's contract over SOAP and keeps in memory, each subject
+// apart, what its writes send: reference bindings, OM outages (AddOMNewOutage numbers them), switch operations
+// (AddSwitchOperation numbers them; DeleteSwitchOperation takes that number as text), application settings (read as
+// "name=value"), alerts, and the accounts with the tokens their sign-ins issue. A read answers only from its own subject;
+// reads of anything else answer empty, and other writes are taken without being kept.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,9 +34,15 @@ namespace HealthCheckServer
         static readonly string[] Reads = { "Get", "Is", "Check", "Ping", "Search", "Customer", "Download", "Security" };
         static readonly string[] Removes = { "Delete", "Remove", "Clear", "Revert", "Reject", "UserAlertUnsubscribe" };
 
-        readonly Dictionary<Type, List<object>> store = new Dictionary<Type, List<object>>();
         readonly Dictionary<string, string> passwords = new Dictionary<string, string>();
         readonly HashSet<string> locked = new HashSet<string>();
+        readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+        readonly List<ReferenceBinding> bindings = new List<ReferenceBinding>();
+        readonly Dictionary<int, Outage> outages = new Dictionary<int, Outage>();
+        readonly Dictionary<string, List<SwitchOrder>> switchOperations = new Dictionary<string, List<SwitchOrder>>();
+        readonly Dictionary<string, string> settings = new Dictionary<string, string>();
+        readonly List<Alert> alerts = new List<Alert>();
+        int lastId;
 
         /// <summary>Opens the service on the address (http://host:port/path) over BasicHttpBinding.</summary>
         public static ServiceHost Start(HealthCheckService service, Uri address)
@@ -70,79 +79,94 @@ namespace HealthCheckServer
                 }
             }
             object result;
-            try { result = Invoke(op, ps, args, m.ReturnType); }
+            try { result = Invoke(op, args, m.ReturnType); }
             catch (Exception ex) { return Fault(request, ex.Message); }
             return Message.CreateMessage(request.Version, action + "Response", new Result(op, m.ReturnType, result));
         }
 
-        object Invoke(string op, ParameterInfo[] ps, object[] args, Type ret)
+        object Invoke(string op, object[] args, Type ret)
         {
             switch (op)
             {
                 case "DoLogin":
                 case "IsValidUser":
-                    string pw;
-                    return passwords.TryGetValue((string)args[0], out pw) && pw == (string)args[1] && !locked.Contains((string)args[0]) ? new User() : null;
+                    string pw, user = (string)args[0];
+                    if (!passwords.TryGetValue(user, out pw) || pw != (string)args[1] || locked.Contains(user))
+                        return null;
+                    var signedIn = new SignedIn { Token = Guid.NewGuid().ToString("N") };
+                    tokens[signedIn.Token] = user;
+                    return signedIn;
                 case "CheckUser":
                     return passwords.ContainsKey((string)args[0]) ? new User() : null;
                 case "SetUserLock":
                     if (!passwords.ContainsKey((string)args[0])) throw new ArgumentException("No user " + args[0]);
                     if ((bool)args[1]) locked.Add((string)args[0]); else locked.Remove((string)args[0]);
                     return null;
+                case "IsTokenValid":
+                    return args[0] != null && tokens.ContainsKey((string)args[0]);
+                case "GetUserFromToken":
+                    return args[0] != null && tokens.ContainsKey((string)args[0]) ? new User() : null;
+                case "SaveReferenceBindings":
+                    bindings.AddRange((List<ReferenceBinding>)args[0] ?? new List<ReferenceBinding>());
+                    return null;
+                case "DeleteReferenceBindings":
+                    foreach (ReferenceBinding b in (List<ReferenceBinding>)args[0] ?? new List<ReferenceBinding>())
+                    {
+                        int at = bindings.FindIndex(x => Xml(x) == Xml(b));
+                        if (at >= 0) bindings.RemoveAt(at);
+                    }
+                    return null;
+                case "GetReferenceBindings":
+                    return bindings.ToList();
+                case "AddOMNewOutage":
+                    outages[++lastId] = (Outage)args[1];
+                    return lastId;
+                case "GetOMOutageForID":
+                    Outage outage;
+                    return outages.TryGetValue((int)args[1], out outage) ? outage : null;
+                case "DeleteOutage":
+                    return outages.Remove(outages.FirstOrDefault(x => Xml(x.Value) == Xml(args[0])).Key);
+                case "GetOMAllOutages":
+                case "GetOmOutagesAndFuturePlanned":
+                    return outages.Values.ToList();
+                case "GetCurrentOutages":
+                case "GetNumberOfOutages":
+                    return outages.Count;
+                case "AddSwitchOperation":
+                    switchOperations[(++lastId).ToString()] = (List<SwitchOrder>)args[0] ?? new List<SwitchOrder>();
+                    return lastId;
+                case "DeleteSwitchOperation":
+                    switchOperations.Remove((string)args[0] ?? "");
+                    return null;
+                case "GetPendingSwitchOperations":
+                    return switchOperations.Values.SelectMany(x => x).ToList();
+                case "AddUpdateApplicationSetting":
+                    settings[(string)args[0]] = (string)args[1];
+                    return null;
+                case "GetAppSettings":
+                    return settings.Select(x => x.Key + "=" + x.Value).ToList();
+                case "UpdateAlert":
+                    alerts.RemoveAll(x => Xml(x) == Xml(args[0]));
+                    alerts.Add((Alert)args[0]);
+                    return null;
+                case "GetAllAlerts":
+                case "GetAllAlertsForApplication":
+                    return alerts.ToList();
             }
-            // The caller's own User (usr, loggedIn) says who asks; it is not data.
-            var items = new List<object>();
-            for (int i = 0; i < ps.Length; i++)
-                if (args[i] != null && ps[i].Name != "usr" && ps[i].Name != "loggedIn")
-                    items.AddRange(args[i] is IList && !args[i].GetType().IsArray ? ((IList)args[i]).Cast<object>() : new[] { args[i] });
-            int changed = 0;
-            if (Removes.Any(op.StartsWith))
-                foreach (object item in items)
-                {
-                    List<object> list = Items(item.GetType());
-                    int at = list.FindIndex(x => Xml(x) == Xml(item));
-                    if (at >= 0) { list.RemoveAt(at); changed++; }
-                }
-            else if (!Reads.Any(op.StartsWith))
-                foreach (object item in items) { Items(item.GetType()).Add(item); changed++; }
-            else
-                changed = items.Count(item => Items(item.GetType()).Any(x => Xml(x) == Xml(item)));
-            return Answer(ret, changed, items);
-        }
-
-        object Answer(Type ret, int changed, List<object> items)
-        {
+            // Nothing else is kept: a read or a delete answers empty (false, 0, no items); another write is taken
+            // (true) and answers with what it was sent where that is of the type it returns.
+            bool taken = !Reads.Any(op.StartsWith) && !Removes.Any(op.StartsWith);
             if (ret == typeof(void)) return null;
-            if (ret == typeof(bool)) return changed > 0;
-            if (ret == typeof(int) || ret == typeof(int?))
-                return items.Count > 0 ? Items(items[0].GetType()).Count : changed;
-            if (ret == typeof(string)) return string.Join(",", Items(typeof(string)));
-            if (ret.IsGenericType && ret.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                var list = (IList)Activator.CreateInstance(ret);
-                foreach (object x in Items(ret.GetGenericArguments()[0])) list.Add(x);
-                return list;
-            }
-            if (ret.IsGenericType && ret.GetGenericTypeDefinition() == typeof(Dictionary<,>))
-            {
-                var merged = (IDictionary)Activator.CreateInstance(ret);
-                foreach (IDictionary d in Items(ret)) foreach (DictionaryEntry e in d) merged[e.Key] = e.Value;
-                return merged;
-            }
-            // One value (a record, a date, a number): the latest stored.
-            List<object> stored = Items(ret);
-            return stored.Count > 0 ? stored[stored.Count - 1] : (ret.IsValueType ? Activator.CreateInstance(ret) : null);
-        }
-
-        List<object> Items(Type t)
-        {
-            List<object> list;
-            if (!store.TryGetValue(t, out list)) store[t] = list = new List<object>();
-            return list;
+            if (ret == typeof(bool)) return taken;
+            object sent = taken ? args.FirstOrDefault(ret.IsInstanceOfType) : null;
+            if (sent != null) return sent;
+            if (ret == typeof(string)) return "";
+            return ret.IsValueType || typeof(IEnumerable).IsAssignableFrom(ret) ? Activator.CreateInstance(ret) : null;
         }
 
         static string Xml(object o)
         {
+            if (o == null) return "";
             var sw = new StringWriter();
             using (var w = XmlWriter.Create(sw)) new DataContractSerializer(o.GetType()).WriteObject(w, o);
             return sw.ToString();
@@ -151,6 +175,13 @@ namespace HealthCheckServer
         static Message Fault(Message request, string reason)
         {
             return Message.CreateMessage(request.Version, MessageFault.CreateFault(FaultCode.CreateSenderFaultCode(null), reason), null);
+        }
+
+        /// <summary>The User a sign-in answers with, carrying the token it issued (the client's User has no members and drops it).</summary>
+        [DataContract(Name = "User", Namespace = "http://schemas.datacontract.org/2004/07/HealthCheck.Domain.Common")]
+        class SignedIn
+        {
+            [DataMember] public string Token;
         }
 
         /// <summary>Writes XResponse/XResult as the client's DataContractSerializer reads it.</summary>
@@ -167,7 +198,7 @@ namespace HealthCheckServer
             {
                 w.WriteStartElement(op + "Response", Ns);
                 if (type != typeof(void))
-                    new DataContractSerializer(type, op + "Result", Ns).WriteObject(w, value);
+                    new DataContractSerializer(value is SignedIn ? typeof(SignedIn) : type, op + "Result", Ns).WriteObject(w, value);
                 w.WriteEndElement();
             }
         }

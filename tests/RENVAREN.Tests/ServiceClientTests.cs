@@ -55,5 +55,25 @@ namespace RENVAREN.Tests
             Assert.Single(args.Result);
             host.Close();
         }
+
+        [Fact]
+        public void ReadsAnswerFromWhatTheirOwnSubjectStored()
+        {
+            var service = new HealthCheckService();
+            service.AddAccount("ops", "pw");
+            var client = Open(service, out ServiceHost host);
+            User usr = client.DoLogin("ops", "pw");
+            client.AddUpdateApplicationSetting("tok-123", "on", usr);
+            int? outage = client.AddOMNewOutage(usr, new Outage(), new List<int>(), "ops@example.org");
+            int so = client.AddSwitchOperation(new List<SwitchOrder> { new SwitchOrder() }, usr);
+            Assert.Equal(new List<string> { "tok-123=on" }, client.GetAppSettings(usr));
+            Assert.Equal(1, client.GetCurrentOutages(usr));
+            Assert.NotNull(client.GetOMOutageForID(usr, outage.Value));
+            Assert.Null(client.GetOMOutageForID(usr, outage.Value + 999));   // an id picks its item or nothing
+            client.DeleteSwitchOperation(so.ToString(), usr);
+            Assert.Empty(client.GetPendingSwitchOperations(usr));
+            Assert.False(client.IsTokenValid("tok-123"));   // a setting's text is no token a sign-in issued
+            host.Close();
+        }
     }
 }
