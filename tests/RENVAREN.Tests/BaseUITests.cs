@@ -111,6 +111,32 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void SimpleLoadDialogShowsAndWritesBackThePerPhaseLoad()
+		{
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load);
+			load.IsDetailed = false;
+			load.PhElementValue = PhaseType.A;
+			load.Loading = new ComplexSet(new Complex(10, 2), Complex.Zero, Complex.Zero);
+			load.PvQv = new ComplexSet(new Complex(2, 2), new Complex(2, 2), new Complex(2, 2));
+			string shownP = null, shownQ = null;
+			int loadType = -1, messages;
+			bool ok = Edit(load, find =>
+			{
+				shownP = find("txtPA").Text;
+				shownQ = find("txtQA").Text;
+				loadType = ((Telerik.WinControls.UI.RadDropDownList)find("cmbLoadType")).SelectedIndex;
+				find("txtPA").Text = "45";
+				find("txtQA").Text = "9";
+			}, out messages);
+
+			Assert.True(ok);
+			Assert.Equal("10", shownP);
+			Assert.Equal("2", shownQ);
+			Assert.Equal(2, loadType);	// constant impedance: the six exponents read as 2
+			Assert.Equal(new Complex(45, 9), load.Loading[0]);
+		}
+
+		[Fact]
 		public void TransformerDialogShowsAndWritesBackValues()
 		{
 			ProtectionRef damage = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);

@@ -152,6 +152,20 @@ namespace RENVAREN
 			set { mPvQv = value; }
 		}
 
+		// Per phase, as the load dialog edits them: kW and kVAr, and the exponents of P and Q.
+		public double LoadingPA { get { return mLoading.A.Re; } set { mLoading.A = new Complex(value, mLoading.A.Im); } }
+		public double LoadingPB { get { return mLoading.B.Re; } set { mLoading.B = new Complex(value, mLoading.B.Im); } }
+		public double LoadingPC { get { return mLoading.C.Re; } set { mLoading.C = new Complex(value, mLoading.C.Im); } }
+		public double LoadingQA { get { return mLoading.A.Im; } set { mLoading.A = new Complex(mLoading.A.Re, value); } }
+		public double LoadingQB { get { return mLoading.B.Im; } set { mLoading.B = new Complex(mLoading.B.Re, value); } }
+		public double LoadingQC { get { return mLoading.C.Im; } set { mLoading.C = new Complex(mLoading.C.Re, value); } }
+		public double PVA { get { return mPvQv.A.Re; } set { mPvQv.A = new Complex(value, mPvQv.A.Im); } }
+		public double PVB { get { return mPvQv.B.Re; } set { mPvQv.B = new Complex(value, mPvQv.B.Im); } }
+		public double PVC { get { return mPvQv.C.Re; } set { mPvQv.C = new Complex(value, mPvQv.C.Im); } }
+		public double QVA { get { return mPvQv.A.Im; } set { mPvQv.A = new Complex(mPvQv.A.Re, value); } }
+		public double QVB { get { return mPvQv.B.Im; } set { mPvQv.B = new Complex(mPvQv.B.Re, value); } }
+		public double QVC { get { return mPvQv.C.Im; } set { mPvQv.C = new Complex(mPvQv.C.Re, value); } }
+
 		public bool IsPhaseToPhase
 		{
 			get { return mPhaseToPhase; }
