@@ -208,6 +208,31 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void CombineLoadsTakesTheLoadsCreateLoadsMadeWithItsDefaultSeason()
+		{
+			Add(mSys.NewReference(ReferenceType.LoadCategory));
+			List<string> messages = new List<string>();
+			System.Windows.Forms.Timer create = new System.Windows.Forms.Timer { Interval = 100 };
+			create.Tick += delegate
+			{
+				FrmCreateLoads f = System.Windows.Forms.Application.OpenForms.OfType<FrmCreateLoads>().FirstOrDefault(o => o.Visible);
+				if (f == null)
+					return;
+				create.Stop();
+				((System.Windows.Forms.Button)f.AcceptButton).PerformClick();
+			};
+			using (create)
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages, "FrmExceptionInfo"))
+			{
+				create.Start();
+				mManager.MainForm.DoCommand("cmdToolsCreateLoad");
+				mManager.MainForm.DoCommand("cmdToolsExtraCombineLoads");
+			}
+			Assert.Equal("Replaced 0 loads with 0 combined loads.", messages.Last());
+			Assert.Equal(12, ((DetailedLoad)n3.ContainsElmt(ElementType.Load)).Loads[0].Season.NumMonths());
+		}
+
+		[Fact]
 		public void MoveLayerMovesSelectedNodesAndUndoMovesThemBack()
 		{
 			DessLayer other = (DessLayer)Add(mSys.NewReference(ReferenceType.Layer));

@@ -43,7 +43,13 @@ namespace RENVAREN.Detailed
 	/// <summary>Per-phase loading of a load for one season, in LoadUnit, times Scaling.</summary>
 	public class LoadSet : ICloneable
 	{
-		private Season mSeason;
+		/// <summary>
+		/// The season of a load set given none (its dialog on a system without seasons, Create Loads'
+		/// "(none)"): the whole year. Not one of a system's references: its ID 0 reads back as none.
+		/// </summary>
+		private static readonly Season sYear = new Season { Description = "Year", Months = MonthType.All };
+
+		private Season mSeason = sYear;
 		private LoadUnit mUnit = LoadUnit.PeakKW;
 		private FloatSet mLoading = new FloatSet(0, 0, 0);
 		private float mScaling = 1;
@@ -52,7 +58,7 @@ namespace RENVAREN.Detailed
 		{
 		}
 
-		public Season Season { get { return mSeason; } set { mSeason = value; } }
+		public Season Season { get { return mSeason; } set { mSeason = value ?? sYear; } }
 		public LoadUnit LoadUnit { get { return mUnit; } set { mUnit = value; } }
 		public FloatSet Loading { get { return mLoading; } set { mLoading = value; } }
 		public float LoadingA { get { return mLoading[0]; } set { mLoading[0] = value; } }
