@@ -142,7 +142,8 @@ namespace Telerik.WinControls.UI
             get { return combo.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
             set { combo.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
-        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
+        /// <summary>An index outside the items (e.g. 0 of an empty list) selects nothing.</summary>
+        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value >= 0 && value < combo.Items.Count ? value : -1; } }
         public RadListDataItem SelectedItem { get { return combo.SelectedItem as RadListDataItem; } set { combo.SelectedItem = value; } }
         /// <summary>The selected item's Value; setting selects the first item with that value.</summary>
         public object SelectedValue { get { return SelectedItem?.Value; } set { SelectedIndex = Items.IndexOfValue(value); } }

@@ -137,6 +137,36 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void LoadDialogWithoutCategoriesOrSeasonsAddsALoadSet()
+		{
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load);
+			load.PhElementValue = PhaseType.A;
+			int messages;
+			bool ok = Edit(load, find =>
+			{
+				Timer loadSet = new Timer { Interval = 100 };
+				loadSet.Tick += delegate
+				{
+					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "FrmLoadSet");
+					if (f == null)
+						return;
+					loadSet.Stop();
+					f.Controls.Find("txtLoadingA", true)[0].Text = "25";
+					((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
+				};
+				using (loadSet)
+				{
+					loadSet.Start();
+					((Button)find("btnAddLoadSet")).PerformClick();
+				}
+			}, out messages);
+
+			Assert.True(ok);
+			Assert.Equal(0, messages);
+			Assert.Equal(25f, load.Loads.Cast<LoadSet>().Single().LoadingA);
+		}
+
+		[Fact]
 		public void TransformerDialogShowsAndWritesBackValues()
 		{
 			ProtectionRef damage = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);
