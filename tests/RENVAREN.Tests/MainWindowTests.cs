@@ -119,6 +119,42 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void SystemPropertiesStayOpenUntilEachPhaseHasANameOfItsOwn()
+		{
+			mManager.OpenSystem(SampleFile("phases"));
+			int messages = 0;
+			Timer boxes = new Timer { Interval = 50 }, valid = null;
+			boxes.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToArray())
+				{
+					messages++;
+					box.DialogResult = DialogResult.OK;
+				}
+			};
+			boxes.Start();
+			using (boxes)
+			using (WhenShown<FrmSystemProperties>(d =>
+			{
+				TextBox[] names = d.Controls.OfType<TextBox>().ToArray();
+				names[1].Text = names[0].Text;
+				((Button)d.AcceptButton).PerformClick();
+				// Still open once the refusal is handled: the names are put right and OK pressed again.
+				valid = WhenShown<FrmSystemProperties>(d2 =>
+				{
+					names[1].Text = "y";
+					((Button)d2.AcceptButton).PerformClick();
+				});
+			}))
+				mManager.MainForm.DoCommand("cmdEditSystemProperties");
+			valid?.Dispose();
+
+			Assert.Equal(1, messages);
+			Assert.NotNull(mManager.System);
+			Assert.Equal("y", mManager.System.PhaseB);
+		}
+
+		[Fact]
 		public void FileOpenLoadsTheSystemOntoTheMap()
 		{
 			string path = SampleFile("open");

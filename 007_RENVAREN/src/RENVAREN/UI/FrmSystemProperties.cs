@@ -56,7 +56,9 @@ namespace RENVAREN.UI
 			cboUnit = new ComboBox { Name = "cboUnit", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 102), Width = 155 };
 			Controls.Add(cboUnit);
 
-			Button ok = new Button { Name = "btnOK", Text = "OK", Location = new Point(110, 150), DialogResult = DialogResult.OK };
+			// OK closes the form from its Click handler, once the values are valid (under Mono a button's
+			// own DialogResult closes the form even when the handler sets it back to None).
+			Button ok = new Button { Name = "btnOK", Text = "OK", Location = new Point(110, 150) };
 			Button cancel = new Button { Name = "btnCancel", Text = "Cancel", Location = new Point(190, 150), DialogResult = DialogResult.Cancel };
 			ok.Click += btnOK_Click;
 			Controls.Add(ok);
@@ -81,13 +83,13 @@ namespace RENVAREN.UI
 			if (a.Length == 0 || b.Length == 0 || c.Length == 0 || a == b || b == c || a == c)
 			{
 				MessageBox.Show(this, "Each phase needs a name of its own.", "System Properties");
-				DialogResult = DialogResult.None;
 				return;
 			}
 			mNewSettings.A = a;
 			mNewSettings.B = b;
 			mNewSettings.C = c;
 			mNewSettings.MapUnit = (CoordinateUnit)cboUnit.SelectedItem;
+			DialogResult = DialogResult.OK;
 		}
 	}
 }
