@@ -342,27 +342,34 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
-		public void PhaseBalancingMovesASpurOffTheLoadedPhase()
+		public void PhaseBalancingMovesSpursOffTheLoadedPhase()
 		{
-			// Two single-phase spurs on phase A with 150 kW each.
-			foreach (int i in new[] { 0, 1 })
+			// Trunk n1 - n2 - n3 - n4 (Z0 = 3 Z1) with a phase A spur of 150 + j50 kW at n2, n3 and n4,
+			// run on the system as it is built (no connectivity set by hand).
+			mCond.ZeroImp = new Complex(0.9, 1.2);
+			Node n4 = AddNode();
+			AddLine(n3, n4);
+			foreach (Node at in new[] { n2, n3, n4 })
 			{
 				Node spur = AddNode();
-				AddLine(n3, spur).PhLine = Phasing.A;
-				Load load = AddLoad(spur, 150, 0);
+				AddLine(at, spur).PhLine = Phasing.A;
+				Load load = AddLoad(spur, 150, 50);
+				load.Loading = new ComplexSet(new Complex(150, 50), Complex.Zero, Complex.Zero);
 				load.PhElement = Phasing.A;
 			}
-			// The spurs are found on the system as the editor keeps it, with its connectivity set.
-			mSys.SetRadialConnectivity();
 			PhaseBalancingAnalysis pb = Setup(new PhaseBalancingAnalysis());
-			pb.MaxChanges = 1;
 			Results res = pb.Run();
 
-			DataRow change = res.Data.Tables["PhasingChange"].Rows[0];
-			Assert.True((bool)change["IsSpur"]);
-			Assert.Equal(n3.ID, (int)change["NodeID"]);
-			Assert.NotEqual("A", (string)change["NewPhaseA"]);
-			Assert.True(Convert.ToDouble(change["IncrRealSavings"]) > 0);
+			// The farthest spurs move first: n4's to B, then n3's to C; the n2 spur stays on A.
+			DataTable changes = res.Data.Tables["PhasingChange"];
+			Assert.Equal(2, changes.Rows.Count);
+			Assert.Equal(new object[] { n4.ID, "B" }, new[] { changes.Rows[0]["NodeID"], changes.Rows[0]["NewPhaseA"] });
+			Assert.Equal(new object[] { n3.ID, "C" }, new[] { changes.Rows[1]["NodeID"], changes.Rows[1]["NewPhaseA"] });
+			Assert.True((bool)changes.Rows[0]["IsSpur"]);
+			float saved = Convert.ToSingle(changes.Rows[1]["TotalRealSavings"]);
+			float left = Convert.ToSingle(changes.Rows[1]["RealLosses"]);
+			Assert.InRange(saved, 2.4, 2.8);
+			Assert.InRange(saved + left, 4.5, 5.5);
 		}
 
 		[Fact]

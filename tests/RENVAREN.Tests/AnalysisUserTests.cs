@@ -145,7 +145,6 @@ namespace RENVAREN.Tests
 					// Two spurs on phase A: moving one off it cuts the losses.
 					AddSpur(4);
 					AddSpur(5);
-					mSys.SetRadialConnectivity();
 				}
 				if (type == typeof(UserOptimizationAnalysis))
 				{

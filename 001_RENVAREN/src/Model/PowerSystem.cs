@@ -202,7 +202,8 @@ namespace RENVAREN
 		/// <summary>
 		/// Deep-copies references, nodes, lines and elements into destSystem through its factories;
 		/// links are rebound by ID. Objects whose links are missing, and transformer winding lines
-		/// (rebuilt when their transformer is added), are not copied.
+		/// (rebuilt when their transformer is added), are not copied. The copy comes out with its
+		/// radial connectivity set (analyses read DownPhases on it before they radialize).
 		/// </summary>
 		public virtual void CopyTo(PowerSystem destSystem)
 		{
@@ -225,6 +226,7 @@ namespace RENVAREN
 				for (int t = 1; t <= Math.Min(mElements.NumTypes, destSystem.Elements.NumTypes); t++)
 					foreach (Element e in mElements.Values(t))
 						AddCopy(destSystem, e);
+				destSystem.SetRadialConnectivity();
 			}
 			finally
 			{
