@@ -349,6 +349,30 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ARelaySettingKeepsItsConditionsInTheFile()
+		{
+			ProtectionRef relayRef = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);
+			relayRef.Type = ProtectionType.Relay;
+			mSys.References.Add(relayRef);
+			Protection relay = (Protection)AddElement(ElementType.Protection, n3);
+			relay.ProtectionRef = relayRef;
+			// As the relay setting dialog (004 FrmRelaySetting) sets a phase lockout curve.
+			TCElementSetting setting = new TCElementSetting("Inverse");
+			setting.SetCondition("Phasing", "Phase");
+			setting.SetCondition("Type", "Inverse Time");
+			setting.SetCondition("Operation", "Lockout");
+			relay.Settings.Add(setting);
+			DetailedSystem read = new DetailedSystem();
+			read.Load(mSys.ToCompressedByteArray(new ErrorCollection()), "memory");
+
+			// FrmCoordination draws a relay's curves from its settings filtered so.
+			Protection p = (Protection)read.Elements[ElementType.Protection, relay.ID];
+			TCElementSettingCollection drawn = p.Settings.Filter("Phasing", "Phase").Filter("Operation", "Lockout");
+			Assert.Single(drawn);
+			Assert.Equal("Inverse Time", drawn[0].GetCondition("Type"));
+		}
+
+		[Fact]
 		public void DescriptorsListBaseDataFirstAndFillReadOnlyCollectionsInPlace()
 		{
 			ObjectDescriptor d = mSys.Descriptor.GetDescriptor(mLoad);

@@ -327,6 +327,25 @@ namespace RENVAREN.Detailed
 				mConditions[name] = value;
 		}
 
+		/// <summary>The conditions as name=value pairs joined by ';', as the system file keeps them.</summary>
+		public string Conditions
+		{
+			get
+			{
+				List<string> pairs = new List<string>();
+				foreach (KeyValuePair<string, string> c in mConditions)
+					pairs.Add(c.Key + "=" + c.Value);
+				return string.Join(";", pairs.ToArray());
+			}
+			set
+			{
+				mConditions.Clear();
+				foreach (string pair in (value ?? "").Split(';'))
+					if (pair.IndexOf('=') > 0)
+						mConditions[pair.Substring(0, pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
+			}
+		}
+
 		internal TCElementSetting Clone()
 		{
 			TCElementSetting s = (TCElementSetting)MemberwiseClone();
