@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using RENVAREN;
+using RENVAREN.Analysis.User.ArcFlash;
+using RENVAREN.Detailed;
 using RENVAREN.Display;
 using RENVAREN.UI;
 using RENVAREN.User;
@@ -255,6 +257,74 @@ namespace RENVAREN.Tests
 				.Where(i => i.Name.StartsWith("cmdAnalysis_")).Select(i => ((ButtonItem)i).Text).ToArray();
 			Assert.Contains("Load Flow...", items);
 			Assert.True(items.Length > 5);
+		}
+
+		[Fact]
+		public void ArcFlashOpensItsReportWhenTheFormCompletes()
+		{
+			// 11 kV: source n1 - 1 km - n2 (fuse) - 1 km - n3, the node chosen for the study.
+			mManager.NewSystem();
+			UserSystem sys = mManager.System;
+			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
+			layer.Voltage = 11000;
+			sys.References.Add(layer);
+			Conductor cond = (Conductor)sys.NewReference(ReferenceType.Conductor);
+			cond.PositiveImp = cond.ZeroImp = new Complex(0.3, 0.4);
+			sys.References.Add(cond);
+			DessNode[] n = new DessNode[3];
+			for (int i = 0; i < 3; i++)
+			{
+				n[i] = (DessNode)sys.NewNode();
+				n[i].LayerRef = layer;
+				n[i].MapPoint = new MapPoint(new DPoint(10 * i, 0));
+				sys.Nodes.Add(n[i]);
+				if (i == 0)
+					continue;
+				DessLine line = (DessLine)sys.NewLine();
+				line.Node1 = n[i - 1];
+				line.Node2 = n[i];
+				line.Length = 1000;
+				line.PhLine = PhaseType.ABC;
+				line.ConductorRef = cond;
+				line.MapLine = new MapLine(new DPointCollection(n[i - 1].MapPoint.Point, n[i].MapPoint.Point));
+				sys.Lines.Add(line);
+			}
+			Element source = sys.NewElement(ElementType.Source);
+			source.ParentNode = n[0];
+			((Source)source).Voltage = 11000;
+			sys.Elements.Add(source);
+			ProtectionRef fuseRef = (ProtectionRef)sys.NewReference(ReferenceType.ProtectionRef);
+			TCElement melt = new TCElement { Name = "Melt", Type = TCElementType.Single };
+			melt.Curves.Add(new TCCurve());
+			melt.Curves[0].Points.AddRange(new[] { new PointF(100, 100), new PointF(100000, 0.01f) });
+			fuseRef.CurveElements.Add(melt);
+			sys.References.Add(fuseRef);
+			Protection fuse = (Protection)sys.NewElement(ElementType.Protection);
+			fuse.ParentNode = n[1];
+			fuse.ProtectionRef = fuseRef;
+			fuse.Settings.Add(new TCElementSetting("Melt"));
+			sys.Elements.Add(fuse);
+			sys.Select(new DessObjectCollection { n[2] }, false);
+
+			Func<Form, string, Telerik.WinControls.UI.RadButton> button = (f, name) => (Telerik.WinControls.UI.RadButton)f.Controls.Find(name, true)[0];
+			// An error building the report shows in the exception window: closed, so the test ends.
+			using (WhenShown<FrmExceptionInfo>(d => d.Close()))
+			using (WhenShown<FrmDessData>(d =>
+			{
+				button(d, "btnGetData").PerformClick();
+				button(d, "btnOK").PerformClick();
+			}))
+			using (WhenShown<FrmArcFlash>(d =>
+			{
+				button(d, "btnGetData").PerformClick();
+				button(d, "btnOK").PerformClick();
+			}))
+				mManager.MainForm.DoCommand("cmdArcFlash");
+
+			// The report's window (its HTML built and written), as the analyses' reports are shown.
+			Form report = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Arc Flash Report");
+			Assert.NotNull(report);
+			report.Close();
 		}
 
 		[Fact]

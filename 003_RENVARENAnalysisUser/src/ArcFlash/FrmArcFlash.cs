@@ -140,23 +140,23 @@ namespace RENVAREN.Analysis.User.ArcFlash {
       DataTable table = new DataTable("ArcFlash");
       data.Tables.Add(table);
       table.Columns.Add("Node");
-      table.Columns.Add("ID");
-      table.Columns.Add("Voltage");
-      table.Columns.Add("Grounded");
-      table.Columns.Add("WorkingDist");
+      table.Columns.Add("ID", typeof(int));
+      table.Columns.Add("Voltage", typeof(int));
+      table.Columns.Add("Grounded", typeof(bool));
+      table.Columns.Add("WorkingDist", typeof(float));
       table.Columns.Add("IsEmperical");
       table.Columns.Add("EquipmentType");
       table.Columns.Add("ConductorGap");
       table.Columns.Add("ArcLocation");
-      table.Columns.Add("MaxFault");
-      table.Columns.Add("HighArcCurrent");
-      table.Columns.Add("HighEnergy");
-      table.Columns.Add("MinFault");
-      table.Columns.Add("LowArcCurrent");
-      table.Columns.Add("LowEnergy");
-      table.Columns.Add("MaxEnergy");
-      table.Columns.Add("MaxBoundary");
-      table.Columns.Add("MaxPPELevel");
+      table.Columns.Add("MaxFault", typeof(float));
+      table.Columns.Add("HighArcCurrent", typeof(float));
+      table.Columns.Add("HighEnergy", typeof(float));
+      table.Columns.Add("MinFault", typeof(float));
+      table.Columns.Add("LowArcCurrent", typeof(float));
+      table.Columns.Add("LowEnergy", typeof(float));
+      table.Columns.Add("MaxEnergy", typeof(float));
+      table.Columns.Add("MaxBoundary", typeof(float));
+      table.Columns.Add("MaxPPELevel", typeof(int));
 
       foreach (var ndat in NodeData) {
         Boolean isOk = true;

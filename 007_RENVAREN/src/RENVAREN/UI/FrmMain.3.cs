@@ -737,6 +737,11 @@ namespace RENVAREN.UI
                     case "cmdArcFlash":
                         FrmArcFlash frmArcFlash = new FrmArcFlash(this.Manager.System, this);
                         frmArcFlash.ShowDialog(this);
+                        if (frmArcFlash.AnalysisComplete)
+                        {
+                            frmArcFlash.Report.Manager = this.Manager.DialogManager;
+                            frmArcFlash.Report.ShowReport();
+                        }
                         break;
 
                     case "cmdExportToMultispeak3":
