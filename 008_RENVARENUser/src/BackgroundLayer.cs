@@ -36,6 +36,7 @@ namespace RENVAREN.User
 				mPath = value;
 				mMapLayer.Name = System.IO.Path.GetFileNameWithoutExtension(mPath);
 				Load(null);
+				Changed();
 			}
 		}
 
@@ -79,7 +80,8 @@ namespace RENVAREN.User
 
 		/// <summary>
 		/// Reads the map file again into an emptied layer. A missing or unreadable file leaves the
-		/// layer empty and Invalid; no path leaves it Empty.
+		/// layer empty and Invalid; no path leaves it Empty. Raises no change event: the Layers pane
+		/// reloads its maps on every refresh.
 		/// </summary>
 		public void Load(ProgressTracker progress)
 		{
@@ -99,7 +101,6 @@ namespace RENVAREN.User
 					mStatus = BackgroundLayerStatus.Invalid;
 				}
 			}
-			Changed();
 		}
 
 		public BackgroundLayer Clone()

@@ -208,6 +208,12 @@ namespace RENVAREN.User
 
 		public bool IsValid() { return Match != null && Match.IsValid() && PointVisibility != null; }
 
+		/// <summary>The nodes the type matches, as the Layers pane lists it: "Name = Pole 5", or "All nodes".</summary>
+		public override string ToString()
+		{
+			return string.IsNullOrEmpty(Match.PropertyName) ? "All nodes" : Match.PropertyName + " = " + Match.Value;
+		}
+
 		public object Clone()
 		{
 			PointVisibilitySpec r = (PointVisibilitySpec)MemberwiseClone();

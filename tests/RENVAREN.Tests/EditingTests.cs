@@ -419,6 +419,17 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void NodeTypeDialogOffersEachVisibilityOnce()
+		{
+			using (FrmNodeType f = new FrmNodeType(null))
+			{
+				f.Manager = mManager;
+				System.Windows.Forms.ComboBox visibility = (System.Windows.Forms.ComboBox)Field(f, "cmbVisibility");
+				Assert.Equal(new[] { "On", "Off", "Zoom" }, visibility.Items.Cast<object>().Select(visibility.GetItemText));
+			}
+		}
+
+		[Fact]
 		public void ShowLoopsSelectsTheNodesAndLinesOfALoop()
 		{
 			DessLine tie = AddLine(n1, n3);

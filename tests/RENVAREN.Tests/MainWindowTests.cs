@@ -86,6 +86,22 @@ namespace RENVAREN.Tests
 			return timer;
 		}
 
+		/// <summary>Runs a command of the Layers pane by its item's name, as a click on its toolbar or menu does.</summary>
+		private void LayersPane(string command)
+		{
+			Control pane = mManager.MainForm.Controls.Find("ctrlLayer", true)[0];
+			pane.GetType().GetMethod("DoCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { command });
+		}
+
+		/// <summary>The map as it shows on the screen.</summary>
+		private Bitmap OnScreen()
+		{
+			Map map = mManager.Map;
+			Bitmap bmp = new Bitmap(map.Width, map.Height);
+			map.DrawToBitmap(bmp, new Rectangle(0, 0, map.Width, map.Height));
+			return bmp;
+		}
+
 		[Fact]
 		public void MainWindowShowsMapMenusAndPanes()
 		{
@@ -209,6 +225,48 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void NodeTypeSetOffInTheLayersPaneHidesTheNodeAtOnce()
+		{
+			mManager.OpenSystem(SampleFile("nodetype"));
+			DessNode node = mManager.System.Nodes.Values.Cast<DessNode>().First(n => n.MapPoint.Point.X > 5);
+			Point at = mManager.Map.GetLocationForCoordinates(node.MapPoint.Point);
+			// Dark pixels of the node's symbol above and below its line
+			Func<Bitmap, bool> symbol = bmp => Enumerable.Range(-6, 13).Any(dx => new[] { -5, -4, -3, 3, 4, 5 }
+				.Any(dy => bmp.GetPixel(at.X + dx, at.Y + dy).GetBrightness() < 0.5f));
+			using (Bitmap before = OnScreen())
+				Assert.True(symbol(before));
+
+			using (WhenShown<FrmNodeType>(d =>
+			{
+				d.Controls.OfType<Button>().First(b => b.Text == "Add").PerformClick();
+				TextBox[] boxes = d.Controls.OfType<TextBox>().ToArray();
+				boxes[0].Text = "ID";
+				boxes[1].Text = node.ID.ToString();
+				d.Controls.OfType<ComboBox>().First().SelectedItem = LayerVisibility.Off;
+				((Button)d.AcceptButton).PerformClick();
+			}))
+				LayersPane("cmdEditTypes");
+
+			Assert.Single(mManager.System.PointVisibilitySpecs);
+			using (Bitmap after = OnScreen())
+				Assert.False(symbol(after));
+		}
+
+		[Fact]
+		public void LayersPaneListsANodeTypeByWhatItMatches()
+		{
+			mManager.OpenSystem(SampleFile("nodetypes"));
+			PointVisibilitySpec spec = new PointVisibilitySpec();
+			spec.Match.PropertyName = "Name";
+			spec.Match.Value = "Pole 5";
+			mManager.System.PointVisibilitySpecs.Add(spec);
+
+			TreeView tree = (TreeView)mManager.MainForm.Controls.Find("treeLayers", true)[0];
+			TreeNode types = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Node Types");
+			Assert.Equal("Name = Pole 5", Assert.Single(types.Nodes.Cast<TreeNode>()).Text);
+		}
+
+		[Fact]
 		public void MapToolsDrawALineAndDragANodeUndoably()
 		{
 			mManager.OpenSystem(SampleFile("tools"));
@@ -281,6 +339,29 @@ namespace RENVAREN.Tests
 			}))
 				mManager.MainForm.DoCommand("cmdToolsOptions");
 			Assert.Equal(2, whole);
+		}
+
+		[Fact]
+		public void BackgroundMapAddedInTheLayersPaneIsDrawn()
+		{
+			mManager.OpenSystem(SampleFile("background"));
+			string dxf = Path.Combine(mDir, "plan.dxf");
+			File.WriteAllLines(dxf, new[] { "0", "SECTION", "2", "ENTITIES", "0", "LINE", "8", "0", "62", "1",
+				"10", "-100", "20", "-100", "11", "100", "21", "100", "0", "ENDSEC", "0", "EOF" });   // a red line across the view
+			using (WhenShown<RENVAREN.BaseUI.FrmBaseEdit>(d =>
+			{
+				d.Controls.Find("txtPath", true)[0].Text = dxf;
+				((Telerik.WinControls.UI.RadButton)d.Controls.Find("okButton", true)[0]).PerformClick();
+			}))
+				LayersPane("cmdAddBackground");
+
+			Assert.Equal(BackgroundLayerStatus.Loaded, mManager.System.BackgroundMaps[0].Status);
+			using (Bitmap bmp = OnScreen())
+				Assert.Contains(Enumerable.Range(0, bmp.Width * bmp.Height), i =>
+				{
+					Color c = bmp.GetPixel(i % bmp.Width, i / bmp.Width);
+					return c.R > 200 && c.G < 80 && c.B < 80;
+				});
 		}
 
 		[Fact]

@@ -21,6 +21,7 @@ namespace RENVAREN.UI
 		private ListBox lstTypes = new ListBox();
 		private TextBox txtProperty = new TextBox(), txtValue = new TextBox(), txtMin = new TextBox(), txtMax = new TextBox();
 		private ComboBox cmbVisibility = new ComboBox();
+		private EnumDescriptor mVisibility;
 		private bool mLoading;
 
 		public FrmNodeType(object spec)
@@ -46,8 +47,9 @@ namespace RENVAREN.UI
 				Controls.Add(boxes[i]);
 			}
 			cmbVisibility.DropDownStyle = ComboBoxStyle.DropDownList;
-			foreach (LayerVisibility v in Enum.GetValues(typeof(LayerVisibility)))
-				cmbVisibility.Items.Add(v);
+			// The visibilities are filled in with the manager, each once, under its first name.
+			cmbVisibility.FormattingEnabled = true;
+			cmbVisibility.Format += delegate(object s, ListControlConvertEventArgs e) { e.Value = mVisibility.ValueDisplay((Enum)e.ListItem); };
 			cmbVisibility.SelectedIndexChanged += delegate { StoreSelected(); };
 			AddButton("Add", 12, 224, delegate { AddType(); });
 			AddButton("Delete", 96, 224, delegate { DeleteType(); });
@@ -76,6 +78,8 @@ namespace RENVAREN.UI
 			set
 			{
 				mManager = value;
+				mVisibility = mManager.System.Descriptor.GetEnumDescriptor(typeof(LayerVisibility));
+				cmbVisibility.Items.AddRange(mVisibility.Values.ToArray());
 				mSpecs.Clear();
 				lstTypes.Items.Clear();
 				foreach (PointVisibilitySpec spec in mManager.System.PointVisibilitySpecs)
@@ -89,10 +93,9 @@ namespace RENVAREN.UI
 			}
 		}
 
-		private static string Describe(PointVisibilitySpec spec)
+		private string Describe(PointVisibilitySpec spec)
 		{
-			string match = string.IsNullOrEmpty(spec.Match.PropertyName) ? "All nodes" : spec.Match.PropertyName + " = " + spec.Match.Value;
-			return match + " (" + spec.PointVisibility.Visibility + ")";
+			return spec + " (" + mVisibility.ValueDisplay(spec.PointVisibility.Visibility) + ")";
 		}
 
 		private PointVisibilitySpec Selected
@@ -156,7 +159,7 @@ namespace RENVAREN.UI
 					return;
 				}
 			mManager.CommandManager.Do(new EditNodeVisibilitiesCommand(mSpecs, mManager));
-			mManager.Map.RenderMap(true);
+			mManager.Map.Redraw();
 			DialogResult = DialogResult.OK;
 			Close();
 		}

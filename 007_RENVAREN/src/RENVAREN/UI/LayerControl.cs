@@ -264,7 +264,7 @@ namespace RENVAREN.UI
             
             if (mManager != null && mManager.System != null && mManager.Map != null)
             {
-                mManager.Map.RenderMap(true);
+                mManager.Map.Redraw();
             }
         }
 
