@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using RENVAREN.UI;
+using RENVAREN.User;
+using VellaNia_Host.Controls.DESS_Reports.Meters;
 using VellaNia_Host.Switching;
 using Xunit;
 
@@ -53,6 +55,27 @@ namespace RENVAREN.Tests
 			return null;
 		}
 
+		/// <summary>The caption of the first window that 'run' shows besides the main window (closed), or null.</summary>
+		private string FirstWindowShownBy(Action run)
+		{
+			string caption = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != mManager.MainForm);
+					if (box == null)
+						return;
+					timer.Stop();
+					caption = box.Text;
+					box.Close();
+				};
+				timer.Start();
+				run();
+			}
+			return caption;
+		}
+
 		[Fact]
 		public void SwitchingOrderIsRefusedOnceTheBetaHasExpired()
 		{
@@ -62,24 +85,56 @@ namespace RENVAREN.Tests
 			ToolStripItem item = Find(mManager.MainForm, "cmdToolsSwitchingOrder");
 			Assert.Equal("mnuTools", item.OwnerItem.Name);
 
-			string refusal = null;
-			using (Timer timer = new Timer { Interval = 100 })
-			{
-				timer.Tick += delegate
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Operations Plugin");
-					if (box == null)
-						return;
-					timer.Stop();
-					refusal = box.Text;
-					box.Close();
-				};
-				timer.Start();
-				item.PerformClick();
-			}
-
-			Assert.Equal("Operations Plugin", refusal);
+			Assert.Equal("Operations Plugin", FirstWindowShownBy(item.PerformClick));
 			Assert.Empty(Application.OpenForms.OfType<FrmSwitchingOrder>());
+		}
+
+		/// <summary>The host's Operations command (cmdModuleOperations) runs RunOperations: refused the same way.</summary>
+		[Fact]
+		public void OperationsModuleIsRefusedOnceTheBetaHasExpired()
+		{
+			mManager.NewSystem();
+			Assert.Equal("Operations Plugin", FirstWindowShownBy(() => OperationsPlugins.RunOperations(mManager)));
+			Assert.Empty(Application.OpenForms.OfType<FrmSwitchingOrder>());
+		}
+
+		/// <summary>Behind the expiry check, the switching-order window opens (its designer reads its icon resource).</summary>
+		[Fact]
+		public void SwitchingOrderWindowOpensOnTheSystem()
+		{
+			mManager.NewSystem();
+			using (FrmSwitchingOrder window = new FrmSwitchingOrder(mManager))
+			{
+				window.Show(mManager.MainForm);
+				Assert.True(window.Visible);
+				Assert.NotNull(window.Icon);
+			}
+		}
+
+		/// <summary>The host's Meter Report (cmdReportMeter) shows ReportMeterData's rows: one a meter.</summary>
+		[Fact]
+		public void MeterReportHasARowForEachMeter()
+		{
+			UserSystem sys = new UserSystem();
+			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
+			sys.References.Add(layer);
+			DessNode node = (DessNode)sys.NewNode();
+			node.LayerRef = layer;
+			node.MapPoint = new RENVAREN.Display.MapPoint(new RENVAREN.Display.DPoint(0, 0));
+			sys.Nodes.Add(node);
+			Meter meter = (Meter)sys.NewElement(ElementType.Meter);
+			meter.ParentNode = node;
+			meter.MeterNumber = "M-17";
+			sys.Elements.Add(meter);
+
+			Type type = typeof(OperationsPlugins).Assembly.GetType("VellaNia_Host.Controls.DESS_Reports.Meters.ReportMeterData");
+			// Its own constructor only asks (with WPF's message box, which Mono lacks) whether to list the
+			// selected meters alone, when meters are selected; it is made here through BaseReport's.
+			BaseReport report = (BaseReport)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+			typeof(BaseReport).GetConstructors().Single().Invoke(report, new object[] { sys, null });
+			MeterDataItem row = (MeterDataItem)report.GetBindingData(false).DataSet1.Single();
+			Assert.Equal("M-17", row.MeterNumber);
+			Assert.Equal(node.ID.ToString(), row.ParentNodeID);
 		}
 
 		[Fact]

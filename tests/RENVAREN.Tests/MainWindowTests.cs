@@ -167,6 +167,46 @@ namespace RENVAREN.Tests
 			Assert.Empty(mManager.Map.Layers.Cast<object>());
 		}
 
+		/// <summary>The WPF host's ribbon names for editor jobs, through DoCommand: each opens its job's dialog.</summary>
+		[Theory]
+		[InlineData("cmdToolbarOpenAs", "Open System")]
+		[InlineData("cmdToolbarSaveAs", "Save System")]
+		[InlineData("cmdModuleEsriImport", "Select ESRI Database")]
+		[InlineData("cmdModuleLoadImport", "Interval Load Import")]
+		public void RibbonCommandsOpenTheDialogsOfTheirJobs(string command, string title)
+		{
+			mManager.OpenSystem(SampleFile("ribbon"));
+			string shown = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != mManager.MainForm);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					shown = dialog.Text;
+					dialog.Close();
+				};
+				timer.Start();
+				mManager.MainForm.DoCommand(command);
+			}
+			Assert.Equal(title, shown);
+		}
+
+		[Fact]
+		public void LinesWithoutAConductorAreSelected()
+		{
+			mManager.OpenSystem(SampleFile("noref"));
+			DessLine line = mManager.System.Lines.Values.Cast<DessLine>().Single();
+			mManager.MainForm.DoCommand("cmdToolsShowLinesNoReferences");
+			Assert.Equal(new DessObject[] { line }, mManager.System.SelectedObjects.Cast<DessObject>());
+
+			line.ConductorRef = mManager.System.References.Values(ReferenceType.Conductor).Cast<Conductor>().First();
+			mManager.MainForm.DoCommand("cmdToolsShowLinesNoReferences");
+			Assert.Empty(mManager.System.SelectedObjects);
+		}
+
 		[Fact]
 		public void RecentFilesListTheLatestFirstAndReopen()
 		{

@@ -42,6 +42,9 @@ namespace RENVAREN.User
 		protected virtual BindingDataSet GetData() { return null; }
 		protected virtual BindingDataSet GetData2() { return null; }
 
+		/// <summary>The report's rows for a table view (the host's report pages): the first set, or the second (null where there is none).</summary>
+		public BindingDataSet GetBindingData(bool second) { return second ? GetData2() : GetData(); }
+
 		/// <summary>The report's HTML body, without the page around it.</summary>
 		public string ReportBody()
 		{

@@ -42,6 +42,32 @@ namespace VellaNia_Host.MainWindowControls
 
             // Handle Keyboard Shortcuts
             this.KeyDown += new System.Windows.Input.KeyEventHandler(this.MainWindow_KeyDown);
+
+            // The open result's reports and themes (the editor's cmdReport_* and cmdTheme_* commands) in
+            // the Reports and Theme drop-downs; closing the result takes them out again.
+            DessViewModel.Dess.DESSManager.ResultOpened += (s, e) => FillResultMenus();
+            DessViewModel.Dess.DESSManager.ResultClosing += (s, e) => FillResultMenus();
+        }
+
+        private void FillResultMenus()
+        {
+            FillResultMenu(mnuReportMenu, "mnuReport", "cmdReport_");
+            FillResultMenu(mnuTheme, "mnuTheme", "cmdTheme_");
+        }
+
+        /// <summary>The drop-down gets one item per command of the editor's menu whose name has the prefix; each runs its command.</summary>
+        private void FillResultMenu(ItemsControl menu, string editorMenu, string prefix)
+        {
+            foreach (MenuItem old in menu.Items.OfType<MenuItem>().Where(i => i.Name.StartsWith(prefix)).ToList())
+                menu.Items.Remove(old);
+            foreach (DevComponents.DotNetBar.BaseItem command in DessViewModel.Dess.DESSManager.UserCommands[editorMenu].ButtonItem.SubItems)
+                if (command.Name.StartsWith(prefix))
+                {
+                    RadMenuItem item = new RadMenuItem { Name = command.Name, Header = command.Text };
+                    item.Click += (s, e) => DessViewModel.CallCommand(DessViewModel.DefaultCommand, item.Name);
+                    item.Click += FileMenuButton_Click;
+                    menu.Items.Add(item);
+                }
         }
 
 

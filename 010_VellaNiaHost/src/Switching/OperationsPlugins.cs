@@ -85,11 +85,14 @@ namespace VellaNia_Host.Switching
         }
 
         /// <summary>
-        /// Opens the window directly, without the expiry check. Any exception from creating or
-        /// showing the form is replaced by a generic message.
+        /// Opens the window directly (the host's Operations command), behind the same expiry check as
+        /// the menu command. Any exception from creating or showing the form is replaced by a generic
+        /// message.
         /// </summary>
         public static void RunOperations(Manager manager)
         {
+            if (!new OperationsPlugins { mManager = manager }.DateCheck())
+                return;
             try
             {
                 FrmSwitchingOrder so = new FrmSwitchingOrder(manager);

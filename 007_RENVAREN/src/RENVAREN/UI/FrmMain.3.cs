@@ -332,10 +332,17 @@ namespace RENVAREN.UI
                         break;
                     case "cmdFileOpen":
                     case "cmdToolbarOpen":
+                    case "cmdToolbarOpenAs":
                         FileOpen();
                         break;
                     case "cmdFileImport":
                         FileImport();
+                        break;
+                    case "cmdModuleEsriImport":
+                        ESRI_Import.ImportESRI.ImportData(mManager);
+                        break;
+                    case "cmdModuleLoadImport":
+                        LoadImport.LoadImportPlugin.RunLoadImport(mManager);
                         break;
                     case "cmdFileClose":
                         if (CanClose())
@@ -357,6 +364,7 @@ namespace RENVAREN.UI
                         FileSave(false);
                         break;
                     case "cmdFileSaveAs":
+                    case "cmdToolbarSaveAs":
                         FileSave(true);
                         break;
                     case "cmdFileSaveResult":
@@ -603,6 +611,14 @@ namespace RENVAREN.UI
                         Cleanup.FrmCopyConductorData fCopyCondInfo = new Cleanup.FrmCopyConductorData(mManager);
                         fCopyCondInfo.ShowDialog(mManager.MainForm);
                         Map.RenderMap(true);
+                        break;
+                    case "cmdToolsShowLinesNoReferences":
+                        // The lines that have no conductor reference are selected.
+                        DessObjectCollection noReference = new DessObjectCollection();
+                        foreach (Line line in ((PowerSystem)mManager.System).Lines.Values)
+                            if (line.ConductorRef == null)
+                                noReference.Add(line);
+                        mManager.System.Select(noReference, false);
                         break;
                     case "cmdEditFeederNames":
                         FrmFeederNames frmFeederNames = new FrmFeederNames(mManager);

@@ -1,7 +1,11 @@
 using System;
 using RENVAREN.Analysis.User;
+using RENVAREN.User;
 using VellaNia_Host.Controls;
+using VellaNia_Host.Controls.DESS_Reports.Generic;
+using VellaNia_Host.Controls.DESS_Reports.Meters;
 using VellaNia_Host.Helper;
+using VellaNia_Host.Switching;
 
 namespace VellaNia_Host.MainWindowControls.DessHelpers
 {
@@ -50,7 +54,30 @@ namespace VellaNia_Host.MainWindowControls.DessHelpers
                 SelectCursorChosen = true;
                 base.DoDessCommand(cmd);
             }
+            else if (cmd.StartsWith("cmdReport_"))
+                ShowResultReport(Dess.DESSManager.UserCommands[cmd].Tag as string);
+            else if (cmd.Equals("cmdReportMeter"))
+                DessReportFactory.ShowReport(new ReportMeterData(Dess.DESSManager.System).GetBindingData(false), "Meter Data", "Meter Data");
+            else if (cmd.Equals("cmdModuleOperations"))
+                OperationsPlugins.RunOperations(Dess.DESSManager);
             else base.DoDessCommand(cmd);
+        }
+
+        /// <summary>
+        /// A report of the open result in the host's report window, picked by its name (a single fault's
+        /// names stand as "Short ..."); a report with a second table (the summary of fault currents, the
+        /// line losses energy) shows it in a second window under its title.
+        /// </summary>
+        private void ShowResultReport(string name)
+        {
+            UserResults results = Dess.DESSManager.Results;
+            BaseReport report = results.GetReport(name);
+            report.Manager = Dess.DESSManager.DialogManager;
+            string codeName = results is UserSingleFaultResults ? "Short " + name : name;
+            DessReportFactory.ShowReport(report.GetBindingData(false), name == "Energy" ? "Load Energy" : name, codeName);
+            BaseReport.BindingDataSet second = report.GetBindingData(true);
+            if (second != null)
+                DessReportFactory.ShowReport(second, second.ReportTitle, codeName);
         }
 
         /// <summary>

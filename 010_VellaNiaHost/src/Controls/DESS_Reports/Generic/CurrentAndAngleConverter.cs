@@ -11,7 +11,7 @@ namespace VellaNia_Host.Controls.DESS_Reports.Generic
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            RENVAREN.User.BaseReport.CurrentWithAngle val = value as RENVAREN.User.BaseReport.CurrentWithAngle;
+            RENVAREN.Analysis.User.CurrentWithAngle val = value as RENVAREN.Analysis.User.CurrentWithAngle;
             // Null or any other type shows as an empty cell rather than failing.
             if (val == null)
                 return "";
