@@ -93,6 +93,21 @@ namespace RENVAREN.User
         }
 
 
+        /// <summary>
+        /// Whether the single-line diagram shows the node: it holds a source, switch, power transformer,
+        /// regulator or protection device (the others are walked through, their distribution transformers
+        /// counted into the group of the node above).
+        /// </summary>
+        public bool IncludeInSLD
+        {
+            get
+            {
+                return ContainsElmt(new int[] { (int)ElementType.Source, (int)ElementType.Switch, (int)ElementType.PowerTransformer,
+                    (int)ElementType.Regulator, (int)ElementType.Protection }) != null;
+            }
+        }
+
+
         public MapPoint MapPoint
         {
             get { return mMapPoint; }

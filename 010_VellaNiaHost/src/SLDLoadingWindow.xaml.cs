@@ -158,7 +158,7 @@ namespace VellaNia_Host
             worker = sender as BackgroundWorker;
 
             
-            foreach (Element ele in (mManager.System as PowerSystem).Elements.Values(ElementCategory.SOURCE))
+            foreach (Element ele in (mManager.System as PowerSystem).Elements.Values(ElementType.Source))
             {
                 if (worker.CancellationPending)
                 {
@@ -313,7 +313,7 @@ namespace VellaNia_Host
                         worker.ReportProgress(Convert.ToInt32(progressPercent));
                     }
                 }
-                else if (node.Elements.Count > 0 && node.Elements.ContainsType(ElementCategory.TRANSFORMER))
+                else if (node.Elements.Count > 0 && node.Elements.ContainsType(ElementType.DistributionTransformer))
                 {
                     // The entry for parent always exists here, because every SLDNode is added to
                     // transCount before GetSubNodes recurses into it.
@@ -354,9 +354,9 @@ namespace VellaNia_Host
             // The walk stops at a node whose first switch element is described as "Open". The node
             // itself is still kept, but none of its neighbours are returned.
             DessObjectCollection testForSwitch = startNode.Elements;
-            if (testForSwitch.ContainsType(ElementCategory.SWITCH))
+            if (testForSwitch.ContainsType(ElementType.Switch))
             {
-                Element ele = testForSwitch.GetFirstOccurance(ElementCategory.SWITCH);
+                Element ele = testForSwitch.GetFirstOccurance(ElementType.Switch);
                 if (ele.Description == "Open")
                     return;
             }
@@ -450,7 +450,7 @@ namespace VellaNia_Host
         {
             base.Children.CollectionChanged += Children_CollectionChanged;
             // Every node starts in the standard display mode.
-            this.CurrentDisplayMode = Telerik.Windows.Controls.Diagrams.Extensions.ViewModels.ItemDisplayMode.Standard;
+            this.CurrentDisplayMode = ItemDisplayMode.Standard;
         }
         #endregion
 
@@ -618,11 +618,11 @@ namespace VellaNia_Host
             DessObjectCollection elements = (DessObjectCollection)value;
             // A source element takes precedence over a switch element when a node holds both; the
             // value must be a DessObjectCollection or the cast throws.
-            Element ele = elements.GetFirstOccurance(ElementCategory.SOURCE);
+            Element ele = elements.GetFirstOccurance(ElementType.Source);
             if (ele != null)
                 return this.SourceBrush;  //source
 
-            ele = elements.GetFirstOccurance(ElementCategory.SWITCH);
+            ele = elements.GetFirstOccurance(ElementType.Switch);
             if (ele != null)
                 return this.SwitchBrush;
 

@@ -111,6 +111,11 @@ namespace RENVAREN
 					return obj;
 			return null;
 		}
+
+		public Element GetFirstOccurance(ElementType type)
+		{
+			return (Element)GetFirstOccurance((int)type);
+		}
 	}
 
 	public class DessObjectEventArgs : EventArgs

@@ -60,6 +60,8 @@ namespace VellaNia_Host.MainWindowControls.DessHelpers
                 DessReportFactory.ShowReport(new ReportMeterData(Dess.DESSManager.System).GetBindingData(false), "Meter Data", "Meter Data");
             else if (cmd.Equals("cmdModuleOperations"))
                 OperationsPlugins.RunOperations(Dess.DESSManager);
+            else if (cmd.Equals("cmdToolsSingleLineDiagram") && Dess.DESSManager.System != null)
+                new SLDLoadingWindow(Dess.DESSManager).Show();
             else base.DoDessCommand(cmd);
         }
 
