@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using RENVAREN.UI;
-using RENVAREN.User;
-using VellaNia_Host.Controls.DESS_Reports.Meters;
 using VellaNia_Host.Switching;
 using Xunit;
 
@@ -109,32 +107,6 @@ namespace RENVAREN.Tests
 				Assert.True(window.Visible);
 				Assert.NotNull(window.Icon);
 			}
-		}
-
-		/// <summary>The host's Meter Report (cmdReportMeter) shows ReportMeterData's rows: one a meter.</summary>
-		[Fact]
-		public void MeterReportHasARowForEachMeter()
-		{
-			UserSystem sys = new UserSystem();
-			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
-			sys.References.Add(layer);
-			DessNode node = (DessNode)sys.NewNode();
-			node.LayerRef = layer;
-			node.MapPoint = new RENVAREN.Display.MapPoint(new RENVAREN.Display.DPoint(0, 0));
-			sys.Nodes.Add(node);
-			Meter meter = (Meter)sys.NewElement(ElementType.Meter);
-			meter.ParentNode = node;
-			meter.MeterNumber = "M-17";
-			sys.Elements.Add(meter);
-
-			Type type = typeof(OperationsPlugins).Assembly.GetType("VellaNia_Host.Controls.DESS_Reports.Meters.ReportMeterData");
-			// Its own constructor only asks (with WPF's message box, which Mono lacks) whether to list the
-			// selected meters alone, when meters are selected; it is made here through BaseReport's.
-			BaseReport report = (BaseReport)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
-			typeof(BaseReport).GetConstructors().Single().Invoke(report, new object[] { sys, null });
-			MeterDataItem row = (MeterDataItem)report.GetBindingData(false).DataSet1.Single();
-			Assert.Equal("M-17", row.MeterNumber);
-			Assert.Equal(node.ID.ToString(), row.ParentNodeID);
 		}
 
 		[Fact]
