@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace RENVAREN.UI
@@ -34,18 +33,15 @@ namespace RENVAREN.UI
 			KeyDown += delegate { Close(); };
 		}
 
-		/// <summary>
-		/// Shows the window for the given time, then closes it; returns once it is closed. It runs
-		/// on a thread of its own while the main window is built, so it paints once and runs no
-		/// message loop: a loop would also raise the application's idle handlers (command updates)
-		/// on this thread, before the main window is complete.
-		/// </summary>
+		/// <summary>Shows the window for the given time, then closes it; returns once it is closed.</summary>
 		public void TimedShow(int milliseconds)
 		{
-			Show();
-			Refresh();
-			Thread.Sleep(milliseconds);
-			Close();
+			using (Timer timer = new Timer { Interval = milliseconds })
+			{
+				timer.Tick += delegate { timer.Stop(); Close(); };
+				timer.Start();
+				ShowDialog();
+			}
 		}
 	}
 }

@@ -117,10 +117,9 @@ namespace RENVAREN.UI
             {
                 if (visible)
                 {
-                    // The splash screen runs on its own thread so it can show for its timed 3000
-                    // ms while the main form is being built here.
-                    mThread = new Thread(new ThreadStart(ShowSplash));
-                    mThread.Start();
+                    // The splash screen shows on this (the UI) thread for its timed 3000 ms before
+                    // the main form is built here: libgdiplus cannot lay out text on two threads at once.
+                    ShowSplash();
                 }
 
                 // StartProtectionTimer must have run before a Manager is built. Application.Exit
