@@ -72,7 +72,7 @@ namespace RENVAREN.User
 
 			try
 			{
-				mSystemConn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+mSystemPath+";");
+				mSystemConn = OleDbConnections.Create(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+mSystemPath+";");
 			}
 			catch
 			{
@@ -102,7 +102,7 @@ namespace RENVAREN.User
 
 			try
 			{
-				mReferenceConn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+mReferencePath+";");
+				mReferenceConn = OleDbConnections.Create(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+mReferencePath+";");
 			}
 			catch
 			{

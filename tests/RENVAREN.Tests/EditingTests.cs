@@ -520,6 +520,8 @@ namespace RENVAREN.Tests
 			List<string> messages = new List<string>();
 			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages))
 				new RENVAREN.UI.LoadImport.ImportIntervalLoads().ImportLoadData(mSys, Path.Combine(dir, "settings.xml"), dir, new RENVAREN.Util.ProgressTracker());
+			GC.Collect();		// what the failed open left is finalized, and the program goes on
+			GC.WaitForPendingFinalizers();
 			File.Delete(dir + "\\meters.mdb");
 			Directory.Delete(dir, true);
 			Assert.Contains(messages, m => m.StartsWith("Could not open data in file"));
@@ -533,8 +535,28 @@ namespace RENVAREN.Tests
 			System.Windows.Forms.Application.DoEvents();
 			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages, "FrmSelectDatabase"))
 				RENVAREN.UI.ESRI_Import.ImportESRI.ImportData(mManager);
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			Assert.Contains(messages, m => m.StartsWith("Could not open database"));
 			Assert.Equal(3, mSys.Nodes.Count);
+		}
+
+		[Fact]
+		public void TablePickerReportsATableItCannotReadAndGivesNone()
+		{
+			List<string> messages = new List<string>();
+			using (FrmSelectTable f = new FrmSelectTable())
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages))
+			{
+				((System.Windows.Forms.TextBox)Field(f, "txtPath")).Text = Path.Combine(Path.GetTempPath(), "poles.mdb");
+				System.Windows.Forms.ListBox tables = (System.Windows.Forms.ListBox)Field(f, "lstTables");
+				tables.SelectedIndex = tables.Items.Add("Poles");
+				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				Assert.Null(f.Table);
+			}
+			Assert.Contains(messages, m => m.StartsWith("Could not read the table"));
 		}
 
 		[Fact]

@@ -215,6 +215,8 @@ namespace RENVAREN.Tests
 		public void OldFileThatCannotBeOpenedIsAFatalError()
 		{
 			ErrorCollection errors = new UserSystem().Load(Path.Combine(Path.GetTempPath(), "missing.dss"));
+			GC.Collect();		// what the failed open left is finalized, and the program goes on
+			GC.WaitForPendingFinalizers();
 			Assert.Equal(ErrorType.FatalError, errors.MaxSeverity);
 		}
 	}

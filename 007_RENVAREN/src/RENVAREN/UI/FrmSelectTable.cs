@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using RENVAREN.User;
 
 namespace RENVAREN.UI
 {
@@ -83,7 +84,7 @@ namespace RENVAREN.UI
 			}
 			try
 			{
-				using (OleDbConnection conn = new OleDbConnection(ConnectionString(dlg.FileName)))
+				using (OleDbConnection conn = OleDbConnections.Create(ConnectionString(dlg.FileName)))
 				{
 					conn.Open();
 					foreach (DataRow row in conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
@@ -103,7 +104,7 @@ namespace RENVAREN.UI
 			try
 			{
 				DataTable table = new DataTable(lstTables.SelectedItem.ToString());
-				using (OleDbConnection conn = new OleDbConnection(ConnectionString(txtPath.Text)))
+				using (OleDbConnection conn = OleDbConnections.Create(ConnectionString(txtPath.Text)))
 				using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM [" + table.TableName + "]", conn))
 					adapter.Fill(table);
 				Table = table;

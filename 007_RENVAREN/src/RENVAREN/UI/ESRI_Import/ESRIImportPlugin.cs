@@ -370,7 +370,7 @@ namespace RENVAREN.UI.ESRI_Import
                     builder.DataSource = dbPath;
                     // Building the connection does not open the file, so this catch only sees
                     // malformed connection strings; open failures surface later in the reader.
-                    conn = new OleDbConnection(builder.ConnectionString);
+                    conn = OleDbConnections.Create(builder.ConnectionString);
                 }
                 catch
                 {

@@ -126,7 +126,7 @@ namespace RENVAREN.UI.LoadImport
 
 				try
 				{
-					conn = new OleDbConnection(connStr);
+					conn = OleDbConnections.Create(connStr);
 					conn.Open();
 				}
 				catch
