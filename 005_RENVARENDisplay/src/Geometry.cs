@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace RENVAREN.Display
 {
@@ -70,6 +71,20 @@ namespace RENVAREN.Display
 		public override string ToString()
 		{
 			return String.Format("({0},{1})", X, Y);
+		}
+
+		/// <summary>
+		/// "x,y" in the invariant culture, the form in which system files hold map points
+		/// </summary>
+		internal string ToText()
+		{
+			return X.ToString("R", CultureInfo.InvariantCulture) + "," + Y.ToString("R", CultureInfo.InvariantCulture);
+		}
+
+		internal static DPoint FromText(string text)
+		{
+			string[] xy = text.Split(',');
+			return new DPoint(double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture));
 		}
 	}
 

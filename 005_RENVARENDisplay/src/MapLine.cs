@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace RENVAREN.Display
@@ -36,6 +37,28 @@ namespace RENVAREN.Display
 				DRectangle before = Envelope;
 				mPoints = value ?? new DPointCollection();
 				OnGeometryChanged(DRectangle.CombineEnvelopes(before, Envelope));
+			}
+		}
+
+		/// <summary>
+		/// The points as "x,y x,y ..." text: system files hold them so (FrmTranslateMap finds them
+		/// there), and ImportXml reads them through the descriptors as it reads any text property
+		/// </summary>
+		public string coordinates
+		{
+			get
+			{
+				List<string> pts = new List<string>();
+				foreach (DPoint pt in mPoints)
+					pts.Add(pt.ToText());
+				return string.Join(" ", pts.ToArray());
+			}
+			set
+			{
+				DPointCollection pts = new DPointCollection();
+				foreach (string pt in value.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+					pts.Add(DPoint.FromText(pt));
+				Points = pts;
 			}
 		}
 

@@ -37,6 +37,16 @@ namespace RENVAREN.Display
 		}
 
 		/// <summary>
+		/// The point as "x,y" text: system files hold it so (FrmTranslateMap finds it there), and
+		/// ImportXml reads it through the descriptors as it reads any text property
+		/// </summary>
+		public string coordinate
+		{
+			get { return mPt.ToText(); }
+			set { Point = DPoint.FromText(value.Trim()); }
+		}
+
+		/// <summary>
 		/// The style, or null to use the layer's default
 		/// </summary>
 		public PointStyle Style

@@ -80,20 +80,30 @@ namespace RENVAREN.Tests
 		[Fact]
 		public void ImportXmlMergesASecondFileIntoTheOpenSystem()
 		{
-			// (ImportXml reads no map line points, so the file holds nodes and an element.)
-			mSys.Lines.Remove(mSys.Lines.Values.Cast<Line>().First().ID);
-			Element source = mSys.NewElement(ElementType.Source);
-			source.ParentNode = n1;
-			mSys.Elements.Add(source);
+			// The file holds the two nodes, the bent line between them and a load; the open system
+			// has its own file.
+			DessLine line = (DessLine)mSys.Lines.Values.Cast<Line>().First();
+			line.MapLine.Points = new DPointCollection(new[] { new DPoint(1, 2), new DPoint(3, 4), new DPoint(5, 2) });
+			Element load = mSys.NewElement(ElementType.Load);
+			load.ParentNode = n1;
+			mSys.Elements.Add(load);
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
 			try
 			{
 				mSys.Save(file);
+				mSys.FileName = "open.dss.xml";
 				new ImportXml().SystemFromXml(file, mSys);
 				Assert.Equal(4, mSys.Nodes.Count);
-				DessNode parent = (DessNode)mSys.Elements.Values(ElementType.Source).Cast<Element>().Last().ParentNode;
+				Assert.Equal(2, mSys.Lines.Count);
+				DessNode parent = (DessNode)mSys.Elements.Values(ElementType.Load).Cast<Element>().Last().ParentNode;
 				Assert.Equal("Pump", parent.Name);
 				Assert.NotSame(n1, parent);
+				Assert.Equal(new DPoint(1, 2), parent.MapPoint.Point);
+				DessLine merged = mSys.Lines.Values.Cast<DessLine>().Single(l => l != line);
+				Assert.Same(parent, merged.Node1);
+				Assert.Equal(new[] { new DPoint(1, 2), new DPoint(3, 4), new DPoint(5, 2) }, merged.MapLine.Points);
+				Assert.Equal(new DPoint(5, 2), ((DessNode)merged.Node2).MapPoint.Point);
+				Assert.Equal("open.dss.xml", mSys.FileName);
 				Assert.Equal(2, mSys.References.Count(ReferenceType.Layer));	// the file's layer, no placeholder for the node's link
 				Assert.Same(mSys.References[ReferenceType.Layer, parent.LayerRef.ID], parent.LayerRef);
 			}

@@ -73,7 +73,9 @@ namespace RENVAREN.Detailed
 			w.WriteStartDocument();
 			w.WriteStartElement("System");
 			w.WriteStartElement("SystemData");
-			WriteProperties(w, this, Descriptor.GetDescriptor("SystemData"), errors, 0);
+			// The open system's file and unsaved state are not data: Import Data reads SystemData
+			// into the open system, which would take them.
+			WriteProperties(w, this, Descriptor.GetDescriptor("SystemData"), errors, 0, "FileName", "IsDirty");
 			w.WriteEndElement();
 			foreach (int t in ReferenceOrder())
 				foreach (Reference r in Sorted(References.Values(t)))
@@ -115,13 +117,13 @@ namespace RENVAREN.Detailed
 			w.WriteEndElement();
 		}
 
-		private void WriteProperties(XmlWriter w, object obj, ObjectDescriptor d, ErrorCollection errors, int depth, string skip = null)
+		private void WriteProperties(XmlWriter w, object obj, ObjectDescriptor d, ErrorCollection errors, int depth, params string[] skip)
 		{
 			if (d == null || depth > 8)
 				return;
 			foreach (PropertyDescriptor p in d.GetProperties())
 			{
-				if (p.Name == skip)
+				if (Array.IndexOf(skip, p.Name) >= 0)
 					continue;
 				object value;
 				try { value = p.GetValue(obj); }
@@ -241,26 +243,16 @@ namespace RENVAREN.Detailed
 		}
 
 		/// <summary>
-		/// A map object as &lt;TypeName&gt;&lt;coordinate&gt;x,y&lt;/coordinate&gt; (a point) or
-		/// &lt;coordinates&gt;x,y x,y ...&lt;/coordinates&gt; (a line), then its other properties.
+		/// A map object inside an element of its type's name, its properties as any object's, the
+		/// geometry by its text property: &lt;MapPoint&gt;&lt;coordinate&gt;x,y&lt;/coordinate&gt;... or
+		/// &lt;MapLine&gt;&lt;coordinates&gt;x,y x,y ...&lt;/coordinates&gt;..., as FrmTranslateMap finds
+		/// them and ImportXml reads them (not Point or Points, which it cannot read from text).
 		/// </summary>
 		private void WriteGeometry(XmlWriter w, object value, ObjectDescriptor d, ErrorCollection errors, int depth)
 		{
-			System.Reflection.PropertyInfo geometry = GeometryProperty(value.GetType());
-			object g = geometry.GetValue(value, null);
 			w.WriteStartElement(value.GetType().Name);
-			if (geometry.Name == "Point")
-				w.WriteElementString("coordinate", PointText(g));
-			else
-			{
-				List<string> points = new List<string>();
-				if (g != null)
-					foreach (object pt in (IEnumerable)g)
-						points.Add(PointText(pt));
-				w.WriteElementString("coordinates", string.Join(" ", points.ToArray()));
-			}
 			mWritePath.Add(value);
-			WriteProperties(w, value, Descriptor.GetDescriptor(value), errors, depth + 1, geometry.Name);
+			WriteProperties(w, value, Descriptor.GetDescriptor(value), errors, depth + 1, GeometryProperty(value.GetType()).Name);
 			mWritePath.RemoveAt(mWritePath.Count - 1);
 			w.WriteEndElement();
 		}
@@ -272,21 +264,6 @@ namespace RENVAREN.Detailed
 			if (inner == null)
 				return null;
 			object value = Activator.CreateInstance(type, true);
-			System.Reflection.PropertyInfo geometry = GeometryProperty(type);
-			foreach (XmlNode n in inner.ChildNodes)
-			{
-				if (n.Name == "coordinate" && n.InnerText.Trim() != "")
-					geometry.SetValue(value, ParsePoint(geometry.PropertyType, n.InnerText.Trim()), null);
-				else if (n.Name == "coordinates")
-				{
-					object points = Activator.CreateInstance(geometry.PropertyType);
-					Type item = PointItemType(geometry.PropertyType);
-					System.Reflection.MethodInfo add = geometry.PropertyType.GetMethod("Add", new Type[] { item });
-					foreach (string pt in n.InnerText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-						add.Invoke(points, new object[] { ParsePoint(item, pt) });
-					geometry.SetValue(value, points, null);
-				}
-			}
 			ReadProperties(inner, value, Descriptor.GetDescriptor(type), links, errors);
 			return value;
 		}
