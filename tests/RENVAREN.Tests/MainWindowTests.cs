@@ -29,8 +29,7 @@ namespace RENVAREN.Tests
 		public MainWindowTests()
 		{
 			Directory.CreateDirectory(mDir);
-			// As EditorApp builds it, but without the splash screen: that one is drawn on a thread of its
-			// own, and libgdiplus (text through Pango) is not safe for two threads drawing at once.
+			// As EditorApp builds it, but without the splash screen (it stays modal for its three seconds).
 			mManager = new Manager(false);
 			// Built without the hourly licence re-check running (only a licensed start sets it going), the
 			// Manager asks the application to exit; the quit request that leaves in this thread's queue
