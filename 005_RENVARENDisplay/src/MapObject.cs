@@ -224,9 +224,23 @@ namespace RENVAREN.Display
 			MaximumZoom = float.MaxValue;
 		}
 
-		public LayerVisibility Visibility { get; set; }
-		public float MinimumZoom { get; set; }
-		public float MaximumZoom { get; set; }
+		private LayerVisibility mVisibility;
+		private float mMinimumZoom, mMaximumZoom;
+
+		/// <summary>
+		/// Raised when the visibility or a zoom limit changes
+		/// </summary>
+		public event EventHandler Changed;
+
+		public LayerVisibility Visibility { get { return mVisibility; } set { mVisibility = value; OnChanged(); } }
+		public float MinimumZoom { get { return mMinimumZoom; } set { mMinimumZoom = value; OnChanged(); } }
+		public float MaximumZoom { get { return mMaximumZoom; } set { mMaximumZoom = value; OnChanged(); } }
+
+		private void OnChanged()
+		{
+			if (Changed != null)
+				Changed(this, EventArgs.Empty);
+		}
 
 		/// <summary>
 		/// True when a point with this visibility is shown at the given zoom

@@ -234,7 +234,7 @@ namespace RENVAREN.User
 	{
 		public event EventHandler OnPropertyChanged;
 
-		private void Changed()
+		protected void Changed()
 		{
 			if (OnPropertyChanged != null)
 				OnPropertyChanged(this, EventArgs.Empty);
@@ -252,7 +252,16 @@ namespace RENVAREN.User
 
 	public class LabelStyleRuleCollection : RuleCollection<LabelStyleRule> { }
 
-	public class PointVisibilitySpecCollection : RuleCollection<PointVisibilitySpec> { }
+	/// <summary>A node type's visibility edited in place (the Layers pane's On, Off and Zoom) is a change too.</summary>
+	public class PointVisibilitySpecCollection : RuleCollection<PointVisibilitySpec>
+	{
+		private void Spec_Changed(object sender, EventArgs e) { Changed(); }
+
+		protected override void InsertItem(int index, PointVisibilitySpec item) { item.PointVisibility.Changed += Spec_Changed; base.InsertItem(index, item); }
+		protected override void RemoveItem(int index) { this[index].PointVisibility.Changed -= Spec_Changed; base.RemoveItem(index); }
+		protected override void SetItem(int index, PointVisibilitySpec item) { this[index].PointVisibility.Changed -= Spec_Changed; item.PointVisibility.Changed += Spec_Changed; base.SetItem(index, item); }
+		protected override void ClearItems() { foreach (PointVisibilitySpec spec in this) spec.PointVisibility.Changed -= Spec_Changed; base.ClearItems(); }
+	}
 
 	/// <summary>The system's feeder naming rules; none are defined yet.</summary>
 	public class FeederRules

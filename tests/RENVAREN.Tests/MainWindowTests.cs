@@ -330,6 +330,43 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void NodeTypeOffAndOnInTheLayersPaneShowOnTheMapAndUndo()
+		{
+			mManager.OpenSystem(SampleFile("nodetype"));
+			DessNode node = mManager.System.Nodes.Values.Cast<DessNode>().First(n => n.MapPoint.Point.X > 5);
+			Point at = mManager.Map.GetLocationForCoordinates(node.MapPoint.Point);
+			Func<bool> symbol = () =>
+			{
+				using (Bitmap bmp = OnScreen())
+					return Enumerable.Range(-6, 13).Any(dx => new[] { -5, -4, -3, 3, 4, 5 }
+						.Any(dy => bmp.GetPixel(at.X + dx, at.Y + dy).GetBrightness() < 0.5f));
+			};
+			PointVisibilitySpec spec = new PointVisibilitySpec();
+			spec.Match.PropertyName = "ID";
+			spec.Match.Value = node.ID.ToString();
+			mManager.System.PointVisibilitySpecs.Add(spec);
+			TreeView tree = (TreeView)mManager.MainForm.Controls.Find("treeLayers", true)[0];
+			Func<TreeNode> type = () => tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Node Types").Nodes[0];
+			mManager.System.IsDirty = false;
+			Assert.True(symbol());
+
+			tree.SelectedNode = type();
+			LayersPane("cmdNodeVisibilityOff");
+			Assert.False(symbol());
+			Assert.Equal(4, type().ImageIndex);
+			Assert.True(mManager.System.IsDirty);
+
+			mManager.CommandManager.Undo();
+			Assert.True(symbol());
+			tree.SelectedNode = type();
+			LayersPane("cmdNodeVisibilityOff");
+			tree.SelectedNode = type();
+			LayersPane("cmdNodeVisibilityOn");
+			Assert.True(symbol());
+			Assert.Equal(2, type().ImageIndex);
+		}
+
+		[Fact]
 		public void LayersPaneListsANodeTypeByWhatItMatches()
 		{
 			mManager.OpenSystem(SampleFile("nodetypes"));
