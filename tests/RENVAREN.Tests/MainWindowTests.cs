@@ -103,6 +103,14 @@ namespace RENVAREN.Tests
 			return bmp;
 		}
 
+		/// <summary>Whether the map on the screen shows a node's symbol at 'at': dark pixels above and below its line.</summary>
+		private bool NodeDrawn(Point at)
+		{
+			using (Bitmap bmp = OnScreen())
+				return Enumerable.Range(-6, 13).Any(dx => new[] { -5, -4, -3, 3, 4, 5 }
+					.Any(dy => bmp.GetPixel(at.X + dx, at.Y + dy).GetBrightness() < 0.5f));
+		}
+
 		[Fact]
 		public void MainWindowShowsMapMenusAndPanes()
 		{
@@ -307,11 +315,7 @@ namespace RENVAREN.Tests
 			mManager.OpenSystem(SampleFile("nodetype"));
 			DessNode node = mManager.System.Nodes.Values.Cast<DessNode>().First(n => n.MapPoint.Point.X > 5);
 			Point at = mManager.Map.GetLocationForCoordinates(node.MapPoint.Point);
-			// Dark pixels of the node's symbol above and below its line
-			Func<Bitmap, bool> symbol = bmp => Enumerable.Range(-6, 13).Any(dx => new[] { -5, -4, -3, 3, 4, 5 }
-				.Any(dy => bmp.GetPixel(at.X + dx, at.Y + dy).GetBrightness() < 0.5f));
-			using (Bitmap before = OnScreen())
-				Assert.True(symbol(before));
+			Assert.True(NodeDrawn(at));
 
 			using (WhenShown<FrmNodeType>(d =>
 			{
@@ -325,8 +329,7 @@ namespace RENVAREN.Tests
 				LayersPane("cmdEditTypes");
 
 			Assert.Single(mManager.System.PointVisibilitySpecs);
-			using (Bitmap after = OnScreen())
-				Assert.False(symbol(after));
+			Assert.False(NodeDrawn(at));
 		}
 
 		[Fact]
@@ -335,12 +338,6 @@ namespace RENVAREN.Tests
 			mManager.OpenSystem(SampleFile("nodetype"));
 			DessNode node = mManager.System.Nodes.Values.Cast<DessNode>().First(n => n.MapPoint.Point.X > 5);
 			Point at = mManager.Map.GetLocationForCoordinates(node.MapPoint.Point);
-			Func<bool> symbol = () =>
-			{
-				using (Bitmap bmp = OnScreen())
-					return Enumerable.Range(-6, 13).Any(dx => new[] { -5, -4, -3, 3, 4, 5 }
-						.Any(dy => bmp.GetPixel(at.X + dx, at.Y + dy).GetBrightness() < 0.5f));
-			};
 			PointVisibilitySpec spec = new PointVisibilitySpec();
 			spec.Match.PropertyName = "ID";
 			spec.Match.Value = node.ID.ToString();
@@ -348,21 +345,21 @@ namespace RENVAREN.Tests
 			TreeView tree = (TreeView)mManager.MainForm.Controls.Find("treeLayers", true)[0];
 			Func<TreeNode> type = () => tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Node Types").Nodes[0];
 			mManager.System.IsDirty = false;
-			Assert.True(symbol());
+			Assert.True(NodeDrawn(at));
 
 			tree.SelectedNode = type();
 			LayersPane("cmdNodeVisibilityOff");
-			Assert.False(symbol());
+			Assert.False(NodeDrawn(at));
 			Assert.Equal(4, type().ImageIndex);
 			Assert.True(mManager.System.IsDirty);
 
 			mManager.CommandManager.Undo();
-			Assert.True(symbol());
+			Assert.True(NodeDrawn(at));
 			tree.SelectedNode = type();
 			LayersPane("cmdNodeVisibilityOff");
 			tree.SelectedNode = type();
 			LayersPane("cmdNodeVisibilityOn");
-			Assert.True(symbol());
+			Assert.True(NodeDrawn(at));
 			Assert.Equal(2, type().ImageIndex);
 		}
 
