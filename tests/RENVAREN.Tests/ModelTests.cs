@@ -166,6 +166,7 @@ namespace RENVAREN.Tests
 		{
 			Season summer = (Season)mSys.NewReference(ReferenceType.Season);
 			summer.Months = MonthType.June | MonthType.July;
+			summer.DayTemperature = 20;
 			mSys.References.Add(summer);
 			Week week = (Week)mSys.NewReference(ReferenceType.Week);
 			week.Days = DayType.Foreach;
@@ -180,6 +181,7 @@ namespace RENVAREN.Tests
 			ch.PowerFactor = 0.8f;
 			ch.PV = 1;
 			ch.QV = 2;
+			ch.DayFactor = 1;
 			cat.Characteristics.Add(ch);
 			mSys.References.Add(cat);
 			mLoad.Category = cat;
@@ -195,6 +197,14 @@ namespace RENVAREN.Tests
 			Assert.Equal(37.5, mLoad.Loading[0].Im, 3);
 			Assert.Equal(new Complex(1, 2), mLoad.PvQv[0]);
 			Assert.Equal(Complex.Zero, mLoad.Loading[1]);
+
+			// 10° above the season's day temperature, at a day factor of 1 % a degree.
+			mSys.SetLoading(12, week.ID, summer.ID, 30, 1);
+			Assert.Equal(55, mLoad.Loading[0].Re, 3);
+			// A set with no season has no base temperature: no correction.
+			set.Season = null;
+			mSys.SetLoading(12, week.ID, summer.ID, 30, 1);
+			Assert.Equal(50, mLoad.Loading[0].Re, 3);
 		}
 
 		[Fact]

@@ -155,7 +155,7 @@ namespace RENVAREN.Detailed
 				{
 					HourShape shape = new HourShape(dl.Category, hour, months, days);
 					float tempFactor = 1;
-					if (shape.Characteristics != null && set.Season != null)
+					if (shape.Characteristics != null && set.Season.ID != 0)
 					{
 						bool day = hour > 9 && hour < 22;
 						float baseTemp = day ? set.Season.DayTemperature : set.Season.NightTemperature;
