@@ -148,7 +148,7 @@ namespace RENVAREN.Detailed
 					continue;
 				LoadSet set = null;
 				foreach (LoadSet s in dl.Loads)
-					if (Matches(s.Season, null, months, days) && (set == null || (s.Season != null && s.Season.ID == seasonID)))
+					if (Matches(s.Season, null, months, days) && (set == null || s.Season.ID == seasonID))
 						set = s;
 				ComplexSet loading = ComplexSet.Zero, pvqv = ComplexSet.Zero;
 				if (set != null)
@@ -163,7 +163,7 @@ namespace RENVAREN.Detailed
 						tempFactor = 1 + factor * (temperature - baseTemp) / 100;
 					}
 					double phaseVolts = dl.IsPhaseToPhase ? dl.ParentNode.NomVoltage : dl.ParentNode.NomVoltage / ComplexSet.SQRT3;
-					float hours = (set.Season == null ? 12 : Math.Max(1, set.Season.NumMonths())) * 730f;
+					float hours = Math.Max(1, set.Season.NumMonths()) * 730f;
 					for (int i = 0; i < 3; i++)
 					{
 						if (!dl.PhElement[i])
