@@ -259,6 +259,10 @@ namespace RENVAREN.Detailed
 							upper = curve;
 					}
 				
+					// Outside the range of the set's dials, the nearest curve is used as is.
+					if( exactMatch == null && (lower == null || upper == null) )
+						exactMatch = (lower != null) ? lower : upper;
+
 					if( exactMatch != null )
 					{
 						points = exactMatch.Points;
