@@ -114,6 +114,9 @@ namespace RENVAREN.Analysis
 				// the caller gets null instead of an exception.
 				string mesg = string.Format("Unexpected error in analysis - {0}", e.Message);
 				Errors.Add(new Error(ErrorCode.UnexpectedException, mesg, ErrorType.Internal, e));
+				if (mLog != null)
+					mLog.Close();
+				mLog = null;
 				return null;
 			}
 		}
@@ -303,6 +306,8 @@ namespace RENVAREN.Analysis
 				node2 = AddNodeLike(node, reactor.PhElement);
 				(node.Lines[0] as Line).SwitchEndNode(node, node2);
 				AddNewLine(LineType.Reactor, node2, node, reactor.PhElement);
+				if (ph != 0)
+					AddNewLine(LineType.Bypass, node2, node, ph);
 			}
 
 			// center-tapped transformer with 2 secondaries
