@@ -140,9 +140,9 @@ namespace RENVAREN.Analysis
 
 
 			ComplexMatrix Z = FormUndergroundImpedanceMatrix(new InstCondInfo[]{condA, condB, condC, condNeutral});
-			// Neutral rows start at 6 because the underground matrix holds three phases, then
+			// Neutral rows start at 3 because the underground matrix holds three phases, then
 			// three cable neutrals (rows 3-5), then the separate neutral (row 6).
-			CalculateImpedances(Z, 6, lp);			
+			CalculateImpedances(Z, 3, lp);			
 			// Only the phase cables are passed; the separate neutral does not enter the
 			// underground capacitance matrix.
 			lp.Cabc = FormUndergroundCapacitanceMatrix(new InstUGCondInfo[]{condA, condB, condC});
@@ -487,7 +487,7 @@ namespace RENVAREN.Analysis
 				lp.MutualCapacitance = (lp.Cabc[0, 1] + lp.Cabc[0, 2] + lp.Cabc[1, 2])/3;
 				// Shunt power in kvar per km: 2*pi*f*C*V^2/3/1000 with V the line-to-line voltage,
 				// so V^2/3 is the square of the phase voltage.
-				lp.ShuntPower = 2*Math.PI*mFreq*(lp.SelfCapacitance - 2*lp.MutualCapacitance) * mVoltage * mVoltage / 3 / 1000;
+				lp.ShuntPower = 2*Math.PI*mFreq*(lp.SelfCapacitance - lp.MutualCapacitance) * mVoltage * mVoltage / 3 / 1000;
 			}
 			else if(lp.Cabc.Rows == 2)
 			{
