@@ -354,11 +354,20 @@ namespace RENVAREN.Analysis
             unit.SetIdentity();
             Complex[,] iArr = unit.mData;
 
-            // There is no pivot search or row swap. A zero on the diagonal at step i divides by
-            // zero, so this only works for matrices whose diagonal stays non-zero during
-            // elimination.
+            // A zero on the diagonal at step i is replaced by swapping in a later row that holds
+            // a non-zero entry in that column.
             for ( i = 0; i < mColumns; i++ )
             {
+                // Find a row with a non-zero entry in this column and swap it into place
+                int p = i;
+                while ( p < mRows - 1 && mData[p, i] == Complex.Zero ) p++;
+                if ( p != i )
+                    for ( j = 0; j < mColumns; j++ )
+                    {
+                        Complex t = mData[i, j]; mData[i, j] = mData[p, j]; mData[p, j] = t;
+                        t = iArr[i, j]; iArr[i, j] = iArr[p, j]; iArr[p, j] = t;
+                    }
+
                 // Scale the row to give us 1 in the appropriate column
                 scale = mData[i, i];
                 for ( j = 0; j < mColumns; j++ )
