@@ -335,10 +335,27 @@ namespace RENVAREN.Analysis
             unit.SetIdentity();
             var iArr = unit.mData;
 
-            // There is no pivoting. A zero diagonal at step i divides by zero, and for doubles
-            // that gives Infinity or NaN rather than an exception.
+            // A zero diagonal at step i is replaced by swapping in a later row that is nonzero in
+            // that column. If there is none, the division is by zero, and for doubles that gives
+            // Infinity or NaN rather than an exception.
             for ( i = 0; i < mColumns; i++ )
             {
+                if ( mData[i, i] == 0 )
+                {
+                    for ( k = i + 1; k < mRows; k++ )
+                    {
+                        if ( mData[k, i] != 0 )
+                        {
+                            for ( j = 0; j < mColumns; j++ )
+                            {
+                                double t = mData[i, j]; mData[i, j] = mData[k, j]; mData[k, j] = t;
+                                t = iArr[i, j]; iArr[i, j] = iArr[k, j]; iArr[k, j] = t;
+                            }
+                            break;
+                        }
+                    }
+                }
+
                 // Scale the row to give us 1 in the appropriate column
                 scale = mData[i, i];
                 for ( j = 0; j < mColumns; j++ )
