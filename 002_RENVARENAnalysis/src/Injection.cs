@@ -82,6 +82,8 @@ namespace RENVAREN.Analysis
           double phaseChange =
                         Complex.Arg(mRecentInjections[mRecentInjections.Count - 1][p]) -
                         Complex.Arg(tempCurrent[p]);
+          if (phaseChange > Math.PI) phaseChange -= 2 * Math.PI;
+          else if (phaseChange < -Math.PI) phaseChange += 2 * Math.PI;
           if (Math.Abs(phaseChange) > Math.PI/ 2) phaseFlip = true;
         }
       }
@@ -165,21 +167,24 @@ namespace RENVAREN.Analysis
         if (IsPhaseToPhase)
         {
           ComplexSet currPhase = ComplexSet.Zero;
-          if (load.PhElement[0] && load.ParentNode.PhConnected[1] && load.ParentNode.PhConnected[0])
+          if (load.PhElement[0] && load.ParentNode.PhConnected[1] && load.ParentNode.PhConnected[0]
+              && voltage[1] != voltage[0])
           {
             powerPh = PhaseLoad(voltage[1] - voltage[0], nomVoltage,
                                  load.Loading[0] * 1000, load.PvQv[0]);
             mPower[0] += powerPh;
             currPhase[0] = Complex.Conj(powerPh / (voltage[1] - voltage[0]));
           }
-          if (load.PhElement[1] && load.ParentNode.PhConnected[2] && load.ParentNode.PhConnected[1])
+          if (load.PhElement[1] && load.ParentNode.PhConnected[2] && load.ParentNode.PhConnected[1]
+              && voltage[2] != voltage[1])
           {
             powerPh = PhaseLoad(voltage[2] - voltage[1], nomVoltage,
                                  load.Loading[1] * 1000, load.PvQv[1]);
             mPower[1] += powerPh;
             currPhase[1] = Complex.Conj(powerPh / (voltage[2] - voltage[1]));
           }
-          if (load.PhElement[2] && load.ParentNode.PhConnected[0] && load.ParentNode.PhConnected[2])
+          if (load.PhElement[2] && load.ParentNode.PhConnected[0] && load.ParentNode.PhConnected[2]
+              && voltage[0] != voltage[2])
           {
             powerPh = PhaseLoad(voltage[0] - voltage[2], nomVoltage,
                                  load.Loading[2] * 1000, load.PvQv[2]);
@@ -612,11 +617,14 @@ namespace RENVAREN.Analysis
       }
       #endregion
       // Actual Injected Current
-      Current[0] = Complex.Conj(power * 333.3333 / mNode.Voltage[0]);
-      // 333.3333 is 1000/3: the three-phase kVA split across three phases in volt-amperes. A zero
-      // phase voltage is not guarded here.
-      Current[1] = Complex.Conj(power * 333.3333 / mNode.Voltage[1]);
-      Current[2] = Complex.Conj(power * 333.3333 / mNode.Voltage[2]);
+      if (mNode.Voltage[0] != Complex.Zero)
+        Current[0] = Complex.Conj(power * 333.3333 / mNode.Voltage[0]);
+      // 333.3333 is 1000/3: the three-phase kVA split across three phases in volt-amperes. A phase
+      // with zero voltage keeps its previous current.
+      if (mNode.Voltage[1] != Complex.Zero)
+        Current[1] = Complex.Conj(power * 333.3333 / mNode.Voltage[1]);
+      if (mNode.Voltage[2] != Complex.Zero)
+        Current[2] = Complex.Conj(power * 333.3333 / mNode.Voltage[2]);
     }
   }
 
