@@ -87,6 +87,7 @@ namespace RENVAREN.Analysis
                 // lines and elements to the load flow types.
                 value.CopyTo(sysL);
                 base.System = sysL;
+                this.AnalysisSources = null;
             }
         }
 
