@@ -69,7 +69,7 @@ namespace RENVAREN.Analysis
       // Despite the name this is a per-unit magnitude, since the voltage was divided by the phase
       // nominal voltage above.
       voltMagInKV = Complex.Abs(regAnalogue);
-      oldSetting = this.TapPosition;
+      oldSetting = (this.DoubleSecondary && this.IsTertiaryVoltRegulation) ? this.TapPositionTertiary : this.TapPosition;
       newSetting = oldSetting; 
       // Outside setting plus or minus deadband the tap moves one step; inside, it stays put. The
       // step sign depends on which side the tap is on and on the flow direction.
@@ -93,8 +93,8 @@ namespace RENVAREN.Analysis
       newSetting = newSetting < this.MinimumTap ? this.MinimumTap : newSetting;
       if (this.DoubleSecondary && this.IsTertiaryVoltRegulation)
       {
-        // With tertiary regulation only the tertiary tap is compared and set, while oldSetting was
-        // read from TapPosition, so the recorded change is measured from the main tap.
+        // With tertiary regulation only the tertiary tap is compared and set, and oldSetting was
+        // read from TapPositionTertiary, so the recorded change is measured from the tertiary tap.
         if (newSetting != this.TapPositionTertiary)
         {
           this.TapPositionTertiary = newSetting;
