@@ -30,6 +30,7 @@ namespace RENVAREN.Analysis
       if (!this.IsAutomatic || this.ParentNode.PhConnected == PhaseType.None) return false;
       foreach (Line line in this.ParentNode.Lines)
         if (line.Type == LineType.Normal) { normalLine = line; break; }
+      if (normalLine == null) return false;
 
       // The regulated voltage is read at the down node of the first normal line off the parent
       // node.
