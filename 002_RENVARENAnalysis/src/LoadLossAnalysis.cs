@@ -113,9 +113,9 @@ namespace RENVAREN.Analysis
             Complex p1 = new Complex(kvln, 0);
             ComplexSet power = ComplexSet.Zero;
 
-            if (mLossNode.PhConnected[0]) power[0] = p1;
-            if (mLossNode.PhConnected[1]) power[1] = p1;
-            if (mLossNode.PhConnected[2]) power[2] = p1;
+            if (load.PhElement[0]) power[0] = p1;
+            if (load.PhElement[1]) power[1] = p1;
+            if (load.PhElement[2]) power[2] = p1;
 
             load.Loading = power;
             mSystem.Elements.Add(load);
