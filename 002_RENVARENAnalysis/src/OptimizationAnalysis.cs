@@ -134,6 +134,11 @@ namespace RENVAREN.Analysis
 			Results results = base.RunAnalysis(progress.SetSubTask("Initial Load Flow", 1, 7));
 
 			// find all initially opened switches
+			iInitialOpenSwitches.Clear();
+			iFinalOpenSwitches.Clear();
+			iChangedLines[0].Clear();
+			iChangedLines[1].Clear();
+			iChangedLines[2].Clear();
 			FindOpenSwitches(iInitialOpenSwitches);
 
             if (mAlgorithm == OptimizationAlgorithm.HillClimbing)
@@ -522,11 +527,18 @@ namespace RENVAREN.Analysis
 
 			// seclect an open switch at random
 			ArrayList open = new ArrayList(OpenPointInfo.Values);
+
+			bool anyFree = false;
+			foreach (OpenInfo o in open)
+				if (!mFixedOpenNodes.ContainsKey(o.Node1.ID) && !mFixedOpenNodes.ContainsKey(o.Node2.ID))
+					anyFree = true;
+			if (!anyFree)
+				return null;
             
 			do
 			{
-				// Picks again until neither end is fixed open; if every open point is fixed, this
-				// loop never ends.
+				// Picks again until neither end is fixed open; at least one such open point
+				// exists here.
 				oinfo = (OpenInfo)open[ran.Next(0, OpenPointInfo.Count)];
 				origNode = oinfo.Node1;
 			} while (mFixedOpenNodes.ContainsKey(origNode.ID) || mFixedOpenNodes.ContainsKey(oinfo.Node2.ID));
