@@ -647,8 +647,8 @@ namespace RENVAREN
                         outFile.Write((int)((float)newRow[6] + (float)newRow[8]));
                         outFile.Write((int)((float)newRow[10]));
                         outFile.Write((int)(float)newRow[12]);
-                        // Requires a mismatch node; when there is none this dereference throws.
-                        outFile.Write(mAnalysis.MismatchNode.ID);
+                        // Writes the mismatch node ID, or zero when there is no mismatch node.
+                        outFile.Write(mAnalysis.MismatchNode == null ? 0 : mAnalysis.MismatchNode.ID);
                         outFile.Write((float)mAnalysis.MismatchPower);
                         outFile.Write((float)mAnalysis.MismatchPower);
                     }
