@@ -343,7 +343,7 @@ namespace RENVAREN.Analysis
 			SCResult res = pfa.mResults[n.ID] as SCResult;
 			// Uses the low-voltage node's nominal voltage so the base current matches the
 			// secondary side.
-			r = NodeCalculations(node, n.NomVoltage, res, mData.Tables["NodeLV"], pfa);
+			r = NodeCalculations(node, n.NomVoltage, res, mData.Tables["NodeLV"], mAnalysis);
 
 			return r;
 		}
