@@ -52,6 +52,10 @@ namespace RENVAREN.Analysis
 
         public static bool operator ==(SpecificPeriod a, SpecificPeriod b)
         {
+            if (object.ReferenceEquals(a, b))
+                return true;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                return false;
             return a.mYearPeriod == b.mYearPeriod && a.mHour == b.mHour;
         }
 
