@@ -280,6 +280,7 @@ namespace RENVAREN.Analysis
             // NodeData.Values.
             foreach (YearlyLoadFlowAnalysis.NodeItem node_data in mAnalysis.NodeData.Values)
             {
+                data_min = null; data_max = null;
                 row = table.NewRow();
                 // Indexes in this row are positions, so they must follow the column order in
                 // CreateTables exactly. Inserting or moving a column there shifts every value
@@ -377,6 +378,7 @@ namespace RENVAREN.Analysis
             table = mData.Tables["Line"];
             foreach (YearlyLoadFlowAnalysis.LineItem line_data in mAnalysis.LineData.Values)
             {
+                data_min_float = null; data_max_float = null;
                 // Only elements of type LINE get a row. Elements of any other type in LineData are
                 // not written to the Line table.
                 if (line_data.Line.Type != LineType.Normal)
