@@ -280,11 +280,11 @@ namespace RENVAREN.Analysis.User.ArcFlash {
       if (displayedNodeId > 0) {
         DessNodeArcData targetDat = NodeData.Where(xx => xx.Node.ID == displayedNodeId).FirstOrDefault();
         if (targetDat != null) {
-          targetDat.Voltage = Convert.ToInt32(txtVoltage.Text);
-          targetDat.MinArcFault = float.Parse(txtMinCurrent.Text);
-          targetDat.MaxArcFault = float.Parse(txtMaxCurrent.Text);
-          targetDat.MinArcClearing = float.Parse(txtMinClearing.Text);
-          targetDat.MaxArcClearing = float.Parse(txtMaxClearing.Text);
+          targetDat.Voltage = (txtVoltage.Text == "") ? 0 : Convert.ToInt32(txtVoltage.Text);
+          targetDat.MinArcFault = (txtMinCurrent.Text == "") ? 0 : float.Parse(txtMinCurrent.Text);
+          targetDat.MaxArcFault = (txtMaxCurrent.Text == "") ? 0 : float.Parse(txtMaxCurrent.Text);
+          targetDat.MinArcClearing = (txtMinClearing.Text == "") ? 0 : float.Parse(txtMinClearing.Text);
+          targetDat.MaxArcClearing = (txtMaxClearing.Text == "") ? 0 : float.Parse(txtMaxClearing.Text);
         }
       }
     }
@@ -561,12 +561,12 @@ namespace RENVAREN.Analysis.User.ArcFlash {
       if (displayedNodeId > 0) {
         DessNodeArcData lastDat = NodeData.Where(xx => xx.Node.ID == displayedNodeId).FirstOrDefault();
         if (lastDat != null) {
-          lastDat.Voltage = Convert.ToInt32(txtVoltage.Text);
+          lastDat.Voltage = (txtVoltage.Text == "") ? 0 : Convert.ToInt32(txtVoltage.Text);
           lastDat.Grounded = chkGrounded.Checked;
-          lastDat.MinArcFault = float.Parse(txtMinCurrent.Text);
-          lastDat.MaxArcFault = float.Parse(txtMaxCurrent.Text);
-          lastDat.MinArcClearing = float.Parse(txtMinClearing.Text);
-          lastDat.MaxArcClearing = float.Parse(txtMaxClearing.Text);
+          lastDat.MinArcFault = (txtMinCurrent.Text == "") ? 0 : float.Parse(txtMinCurrent.Text);
+          lastDat.MaxArcFault = (txtMaxCurrent.Text == "") ? 0 : float.Parse(txtMaxCurrent.Text);
+          lastDat.MinArcClearing = (txtMinClearing.Text == "") ? 0 : float.Parse(txtMinClearing.Text);
+          lastDat.MaxArcClearing = (txtMaxClearing.Text == "") ? 0 : float.Parse(txtMaxClearing.Text);
         }
       }
 
@@ -588,7 +588,7 @@ namespace RENVAREN.Analysis.User.ArcFlash {
       // Delete, Left and Right.
       e.SuppressKeyPress = true;
       bool containsdecimal = ((RadTextBox)sender).Text.Contains<Char>('.');
-      if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) || (e.KeyCode == Keys.Decimal && !containsdecimal) || e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) {
+      if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) || ((e.KeyCode == Keys.Decimal || e.KeyCode == Keys.OemPeriod) && !containsdecimal) || e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) {
         e.SuppressKeyPress = false;
       }
     }
