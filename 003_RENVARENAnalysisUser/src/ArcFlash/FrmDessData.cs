@@ -418,6 +418,8 @@ namespace RENVAREN.Analysis.User.ArcFlash
 		{
 			RadListElement element = (RadListElement)sender;
 			DessNode node = (element.SelectedValue as RENVAREN.User.DessNode);
+			if (node == null)
+				return;
 
 			DessNodeArcData data = NodeData.FirstOrDefault(xx => xx.Node.ID == node.ID);
 			if (data != null)
@@ -450,7 +452,15 @@ namespace RENVAREN.Analysis.User.ArcFlash
 		private void btnRemove_Click(object sender, System.EventArgs e)
 		{
 			if (lstNodes.SelectedIndex >= 0)
+			{
+				DessNode node = (lstNodes.SelectedValue as RENVAREN.User.DessNode);
+				if (node != null)
+				{
+					NodeData.RemoveAll(xx => xx.Node.ID == node.ID);
+					_openTimes.Remove(node.ID);
+				}
 				lstNodes.Items.RemoveAt(lstNodes.SelectedIndex);
+			}
 		}
 
 		private void txtOpeningTime_KeyDown(object sender, KeyEventArgs e)
@@ -462,7 +472,7 @@ namespace RENVAREN.Analysis.User.ArcFlash
 
 			if (((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) ||
 				(e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) ||
-				(e.KeyCode == Keys.Decimal && !isCommaPresent) ||
+				((e.KeyCode == Keys.Decimal || e.KeyCode == Keys.OemPeriod) && !isCommaPresent) ||
 				e.KeyCode == Keys.Back ||
 				e.KeyCode == Keys.Delete ||
 				e.KeyCode == Keys.Left) || e.KeyCode == Keys.Right)
