@@ -208,7 +208,7 @@ namespace RENVAREN.Analysis.User
 			/// <param name="fullYear">True if a full year analysis</param>
 			public TableData(DataRowView row,Node node,bool fullYear)
 			{
-				Name = ((node as RenvarenNode).Name);
+				Name = ((node as RenvarenNode)?.Name);
 				ID = (node.ID);
 				Order = (int)row["Order"];
 				Layer = (node.LayerRef.Description);
