@@ -164,8 +164,9 @@ namespace RENVAREN.Analysis.User
                 id = (int)row["Node2"];
                 var node2 = System.Nodes[id] as RenvarenNode;
                 string node2Name = node2 == null ? id.ToString() : node2.Label;
+                if (line == null) { continue; }
                 // ignore unselected lines
-                if (selectedOnly && line.MapLine.Selected == false) { continue; }
+                if (selectedOnly && (line.MapLine == null || line.MapLine.Selected == false)) { continue; }
                 //ignore lines with less than two phases
 
                 if (line.PhConnected.NumPhases() < 2) { continue; }
@@ -218,7 +219,7 @@ namespace RENVAREN.Analysis.User
                 var line = System.Lines[id] as RenvarenLine;
                 // ignore lines with less than two phases
                 if (line == null || line.PhConnected.NumPhases() < 2 ||
-                    showSelected && !line.MapLine.Selected) { continue; }
+                    showSelected && (line.MapLine == null || !line.MapLine.Selected)) { continue; }
 
                 float currA = (float)row["CurrA"];
                 float currB = (float)row["CurrB"];
