@@ -79,7 +79,7 @@ namespace RENVAREN.Analysis.User
                 
 
                 // ignore unselected lines
-                if (selectedOnly && line.MapLine.Selected == false) { continue; }
+                if (line == null || (selectedOnly && line.MapLine.Selected == false)) { continue; }
 
 
                 // Each line takes four table rows that share one shade, so the shading alternates
