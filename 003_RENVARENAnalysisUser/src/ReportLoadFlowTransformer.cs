@@ -202,9 +202,9 @@ namespace RENVAREN.Analysis.User
 
 				Power = (float)row["PA"] + (float)row["PB"] + (float)row["PC"];
 				Current = (float)row["CurrA"] + (float)row["CurrB"] + (float)row["CurrC"];
-				// Loading here is the sum of the three phase percentages, so a balanced 50% on
-				// each phase shows as 150.
-				Loading = (float)row["LoadingA"] + (float)row["LoadingB"] + (float)row["LoadingC"];
+				// Loading here is the heaviest-loaded phase percentage, so a balanced 50% on
+				// each phase shows as 50.
+				Loading = Math.Max((float)row["LoadingA"], Math.Max((float)row["LoadingB"], (float)row["LoadingC"]));
 				Losses = (float)row["LossPA"] + (float)row["LossPB"] + (float)row["LossPC"];
 
 				ToolTip = "HV Node: " + ID + 
@@ -212,7 +212,7 @@ namespace RENVAREN.Analysis.User
 					"\nSize: " + ((primNode.ContainsElmt(ElementType.PowerTransformer) as PowerTransformer).Size) + 
 					" kVA\nTap Position: " + tapPos + "\nPower: " + power + "\nHV Current: " +
 					String.Format("{0:#,###.##} A", (float)row["CurrA"] + (float)row["CurrB"] + (float)row["CurrC"]) +
-					"\nLoading: " + String.Format("{0:#,###.##}%", (float)row["LoadingA"] + (float)row["LoadingB"] + (float)row["LoadingC"]) +
+					"\nLoading: " + String.Format("{0:#,###.##}%", Loading) +
 					"\nLosses: " + losses + "\nShunt Losses: " + String.Format("{0:#,###.###} kW", row["ShuntLoss"]);
 			}
 
