@@ -424,9 +424,8 @@ namespace RENVAREN.Analysis.User
         protected override BindingDataSet GetData2()
         {
             DataTable table = Data.Tables["Node"].Copy();
-            // The summary set exports the NodeLV table itself rather than the filtered copy. The
-            // copy is used only to drive the node loop.
-            return new TableDataSet(GetChartData(table), Data.Tables["NodeLV"], "Fault Currents Summary");
+            // The summary set exports the filtered copy, so only the reported nodes appear.
+            return new TableDataSet(GetChartData(table), table, "Fault Currents Summary");
         }
 
         private IList<BindingDataItem> GetChartData(DataTable table)
