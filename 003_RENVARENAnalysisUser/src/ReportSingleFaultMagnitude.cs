@@ -143,6 +143,7 @@ namespace RENVAREN.Analysis.User {
             DataView lineData = new DataView( table, "", "ID", DataViewRowState.CurrentRows );
             
             // REMOVE IF USING SELECTIONS ONLY
+            bool showSelected = false;
             if ( ( int )this.System.SelectedObjects.Count > 0 ) showSelected = MessageBox.Show( null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes;
 
             // The loop runs backward because rows are removed from the table while the view over
