@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.Util;
 using RENVAREN.User;
 using RENVAREN.Detailed;
@@ -91,8 +92,8 @@ namespace RENVAREN.Analysis.User
         }
 
         /// <summary>
-        /// CSV items in the same ID order. Every found line is assumed to be a DessLine when its
-        /// Name is read.
+        /// CSV items in the same ID order. Lines that are not DessLines are skipped, as in the
+        /// HTML path.
         /// </summary>
         IList<BindingDataItem> FormatData()
         {
@@ -106,7 +107,7 @@ namespace RENVAREN.Analysis.User
             foreach (DataRowView row in view)
             {
                 Line line = System.Lines[(int)row["ID"]];
-                if (line != null)
+                if (line is DessLine)
                     items.Add(new TableData(row, line));
             }
 
@@ -171,7 +172,9 @@ namespace RENVAREN.Analysis.User
 
                 public override string ToString()
                 {
-                    return Max + "," + Min + "," + Average;
+                    return Max.ToString(CultureInfo.InvariantCulture) + "," +
+                        Min.ToString(CultureInfo.InvariantCulture) + "," +
+                        Average.ToString(CultureInfo.InvariantCulture);
                 }
             }
         }
