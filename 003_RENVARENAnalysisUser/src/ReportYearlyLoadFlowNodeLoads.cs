@@ -88,8 +88,8 @@ namespace RENVAREN.Analysis.User
         }
 
         /// <summary>
-        /// CSV items in ascending ID order. Every found node is assumed to be a DessNode when its
-        /// Name is read.
+        /// CSV items in ascending ID order. Nodes that are not DessNodes are skipped, as in
+        /// CreateReport.
         /// </summary>
         IList<BindingDataItem> FormatData()
         {
@@ -103,7 +103,7 @@ namespace RENVAREN.Analysis.User
             foreach (DataRowView row in view)
             {
                 Node node = System.Nodes[(int)row["ID"]];
-                if (node != null)
+                if (node is DessNode)
                     items.Add(new TableData(row, node));
             }
 
