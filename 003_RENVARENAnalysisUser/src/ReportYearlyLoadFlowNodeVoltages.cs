@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.Util;
 using RENVAREN.User;
 using RENVAREN.Detailed;
@@ -121,7 +122,7 @@ namespace RENVAREN.Analysis.User
             foreach (DataRowView row in view)
             {
                 Node node = System.Nodes[(int)row["ID"]];
-                if (node != null)
+                if (node is DessNode)
                     items.Add(new TableData(row, node));
             }
 
@@ -217,12 +218,14 @@ namespace RENVAREN.Analysis.User
                 }
 
                 /// <summary>
-                /// This uses current-culture float formatting, so with a comma decimal separator a
-                /// value can spill into extra CSV fields.
+                /// This uses invariant-culture float formatting, so a value never spills into
+                /// extra CSV fields.
                 /// </summary>
                 public override string ToString()
                 {
-                    return Max + "," + Min + "," + Average;
+                    return Max.ToString(CultureInfo.InvariantCulture) + "," +
+                        Min.ToString(CultureInfo.InvariantCulture) + "," +
+                        Average.ToString(CultureInfo.InvariantCulture);
                 }
             }
         }
