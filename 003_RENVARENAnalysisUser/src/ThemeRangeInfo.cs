@@ -38,7 +38,7 @@ namespace RENVAREN.Analysis.User
       {
         mDescriptions.Add("");
         mStyles.Add(null);
-        mBoundaries.Add(0);
+        mBoundaries.Add(0.0);
       }
 
       // With zero ranges there is no catch-all entry. FromIni relies on this before it sets the
@@ -84,7 +84,7 @@ namespace RENVAREN.Analysis.User
           {
             mDescriptions.Add("");
             mStyles.Add(null);
-            mBoundaries.Add(0);
+            mBoundaries.Add(0.0);
           }
         }
 
@@ -173,8 +173,7 @@ namespace RENVAREN.Analysis.User
       if (index < 0 || index >= mNumRanges)
         throw new ArgumentOutOfRangeException("index", index, "Invalid index");
 
-      // This unboxes a double, so a boundary still holding its initial int 0 throws
-      // InvalidCastException here.
+      // This unboxes a double; every boundary, including the initial 0, is stored as a double.
       return (double)mBoundaries[index];
     }
 
@@ -315,7 +314,7 @@ namespace RENVAREN.Analysis.User
       for (int i=0; i<mNumRanges; i++)
       {
         ini.SaveSetting (path+".Description"+i, mDescriptions[i] as String);
-        ini.SaveSetting (path+".Style"+i, mStyles[i].ToString());
+        ini.SaveSetting (path+".Style"+i, mStyles[i] == null ? "" : mStyles[i].ToString());
         ini.SaveSetting (path+".UpperBound"+i, mBoundaries[i].ToString());
       }
 
