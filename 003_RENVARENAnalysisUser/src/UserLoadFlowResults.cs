@@ -307,8 +307,8 @@ namespace RENVAREN.Analysis.User
 					// all phases are zero, the label is null.
 					float voltmin = 0;
 					if ((float)row["VoltA"]!=0) voltmin = (float)row["VoltA"];
-					if ((float)row["VoltB"] < voltmin && (float)row["VoltB"]!=0)voltmin = (float)row["VoltB"];
-					if ((float)row["VoltC"] < voltmin && (float)row["VoltC"]!=0)voltmin = (float)row["VoltC"];
+					if (((float)row["VoltB"] < voltmin || voltmin==0) && (float)row["VoltB"]!=0)voltmin = (float)row["VoltB"];
+					if (((float)row["VoltC"] < voltmin || voltmin==0) && (float)row["VoltC"]!=0)voltmin = (float)row["VoltC"];
 					if (voltmin!=0) return string.Format("{0:0.#} V",voltmin);
 					break;
 
@@ -340,8 +340,8 @@ namespace RENVAREN.Analysis.User
 					// Phase-phase values below 0.1 V are treated as absent when finding the
 					// minimum.
 					if ((float)row["VoltAB"]>=.1) voltminp = (float)row["VoltAB"];
-					if ((float)row["VoltBC"] < voltminp && (float)row["VoltBC"]>=.1)voltminp = (float)row["VoltBC"];
-					if ((float)row["VoltAC"] < voltminp && (float)row["VoltAC"]>=.1)voltminp = (float)row["VoltAC"];
+					if (((float)row["VoltBC"] < voltminp || voltminp==0) && (float)row["VoltBC"]>=.1)voltminp = (float)row["VoltBC"];
+					if (((float)row["VoltAC"] < voltminp || voltminp==0) && (float)row["VoltAC"]>=.1)voltminp = (float)row["VoltAC"];
 					if (voltminp!=0) return string.Format("{0:0.#} V",voltminp);
 					break;
 
