@@ -165,8 +165,8 @@ namespace RENVAREN.BaseUI
                     }
                     else
                     {
-                        mOrig.Add((o as ICloneable).Clone());
-                        mNew.Add((o as ICloneable).Clone());
+                        mOrig.Add(o is ICloneable ? (o as ICloneable).Clone() : o);
+                        mNew.Add(o is ICloneable ? (o as ICloneable).Clone() : o);
                     }
                 }
 
@@ -348,6 +348,18 @@ namespace RENVAREN.BaseUI
                     catch
                     {
                         ValidateFail(i, String.Format(BaseRes.InvalidValue_0, (mControls[i] as RadTextBox).Text));
+                        return false;
+                    }
+                }
+                if(mControls[i] is System.Windows.Forms.TextBox)
+                {
+                    try
+                    {
+                        Convert.ChangeType((mControls[i] as System.Windows.Forms.TextBox).Text, mProperties[i].Type);
+                    }
+                    catch
+                    {
+                        ValidateFail(i, String.Format(BaseRes.InvalidValue_0, (mControls[i] as System.Windows.Forms.TextBox).Text));
                         return false;
                     }
                 }
