@@ -243,7 +243,7 @@ namespace RENVAREN.BaseUI
 			this.txtRealVal.Size = new System.Drawing.Size(72, 20);
 			this.txtRealVal.TabIndex = 8;
 			this.txtRealVal.TabStop = false;
-			this.txtRealVal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRealVal_KeyPress);
+			this.txtRealVal.KeyUp += (s, ev) => this.txtRealVal_KeyPress(s, null);
 			// 
 			// label5
 			// 
@@ -270,7 +270,7 @@ namespace RENVAREN.BaseUI
 			this.txtReactiveVal.Size = new System.Drawing.Size(72, 20);
 			this.txtReactiveVal.TabIndex = 14;
 			this.txtReactiveVal.TabStop = false;
-			this.txtReactiveVal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtReactiveVal_KeyPress);
+			this.txtReactiveVal.KeyUp += (s, ev) => this.txtReactiveVal_KeyPress(s, null);
 			// 
 			// label7
 			// 
