@@ -511,16 +511,16 @@ namespace RENVAREN.BaseUI
 					if (((DessObject)element).SubType == 5)
 					{
 						Load existingLoad = element as Load;
-						if (existingLoad.IsUnmetered)
+						if (existingLoad.IsUnmetered && (object)existingLoad != (object)load)
 						{
 							unmeteredLoadCount++;
 						}
 					}
 				}
 
-				// An existing load is already counted in the node's elements, so one unmetered
-				// load (itself) is allowed; a new load is not yet counted, so none is allowed.
-				if(!mIsNew && unmeteredLoadCount > 1)
+				// The load being edited is not counted, so no other unmetered load on the node is
+				// allowed.
+				if(!mIsNew && unmeteredLoadCount > 0)
 				{
 					System.Windows.Forms.MessageBox.Show("Only one unmetered load can be attached.");
 					return false;
