@@ -93,8 +93,12 @@ namespace RENVAREN.BaseUI {
             // because a single total could not restore them.
             if (CanCombine())
                 chkIndividual_CheckedChanged(null, null);
-            else
+            else {
+                chkIndividual.ToggleStateChanged -= new Telerik.WinControls.UI.StateChangedEventHandler(this.chkIndividual_CheckedChanged);
                 chkIndividual.Checked = true;
+                chkIndividual.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.chkIndividual_CheckedChanged);
+                ShowTextBoxes();
+            }
             EnableCheckbox();
             txtScaling.Text = mLoadSet.Scaling.ToString();
         }
