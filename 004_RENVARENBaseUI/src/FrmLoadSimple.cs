@@ -136,8 +136,8 @@ namespace RENVAREN.BaseUI {
         }
 
         /// <summary>
-        /// Stored IsUnmetered flags are counted, not the checkbox. An existing load may already be
-        /// counted itself, so it allows one. A new load allows none.
+        /// Stored IsUnmetered flags are counted, not the checkbox. This load itself is not counted,
+        /// so no other load on the node may already be unmetered.
         /// </summary>
         protected override bool OnValidate() {
             Load load = mObject as Load;
@@ -147,13 +147,13 @@ namespace RENVAREN.BaseUI {
                     if (el.SubType == (int)ElementType.Load) 
                     { 
                         Load tempload = el as Load;
-                        if (tempload.IsUnmetered) 
+                        if (tempload.IsUnmetered && !ReferenceEquals(tempload, load)) 
                         { 
                             nunmetered++; 
                         }
                     }
                 }
-                if (!mIsNew && nunmetered > 1)
+                if (!mIsNew && nunmetered > 0)
                 {
                     MessageBox.Show("Only one unmetered load can be attached.");
                     return false;
