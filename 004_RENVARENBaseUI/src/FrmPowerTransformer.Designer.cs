@@ -1351,7 +1351,7 @@ namespace RENVAREN.BaseUI
 
         private void cmboWinding_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-
+            EnableControls();
         }
     }
 }
