@@ -127,7 +127,7 @@ namespace RENVAREN.BaseUI
             timeDialText.Visible = tc != null && !tc.TimeDial.DiscreteValues;
             timeDialCombo.Visible = tc != null && tc.TimeDial.DiscreteValues;
             timeDialCombo.Items.Clear();
-            if (timeDialCombo.Visible)
+            if (tc != null && tc.TimeDial.DiscreteValues)
             {
                 foreach (float td in tc.TimeDial.AllowedValues)
                     timeDialCombo.Items.Add(new RadListDataItem(td.ToString(), td));
@@ -148,6 +148,61 @@ namespace RENVAREN.BaseUI
 
         private void okButton_Click(object sender, EventArgs e)
         {
+            if (curveCombo.Items.Count == 0)
+            {
+                MessageBox.Show(BaseRes.ReferenceDataNoCurveElmtValid, BaseRes.DataError);
+                cancelButton.PerformClick();
+                return;
+            }
+
+            int lower = Extract.IntegerValue(ctLowerValueText.Text);
+            if (lower < 0.1 || lower > 20)
+            {
+                MessageBox.Show(BaseRes.LowerPartOfCTValid, BaseRes.DataError);
+                ctLowerValueText.Focus();
+                return;
+            }
+            int upper = Extract.IntegerValue(ctUpperValueText.Text);
+            // The ratio is capped at 1000 using integer division. For example, 600 and 5 give 120,
+            // which passes, while 6000 and 5 give 1200, which is rejected.
+            if (upper < lower || (upper/lower) > 1000)
+            {
+                MessageBox.Show(BaseRes.UpperPartOfCTValid + ((float)(upper * lower)).ToString(), BaseRes.DataError);
+                ctUpperValueText.Focus();
+                return;
+            }
+            float TS = Extract.FloatValue(tapSettingText.Text);
+            if (TS < 0.01f || TS > 1000)
+            {
+                MessageBox.Show(BaseRes.TapSettingMustBeValid, BaseRes.DataError);
+                tapSettingText.Focus();
+                return;
+            }
+
+            // Only one of the two time dial controls is visible at a time, and the hidden one is
+            // ignored.
+            float TD = mSetting.TimeDial;
+            if (timeDialText.Visible)
+            {
+                TD = Extract.FloatValue(timeDialText.Text);
+                if (TD < 0.01 || TD > 100)
+                {
+                    MessageBox.Show(BaseRes.TimeDialMustBeValid, BaseRes.DataError);
+                    timeDialText.Focus();
+                    return;
+                }
+            }
+            if (timeDialCombo.Visible)
+            {
+                if (timeDialCombo.SelectedIndex < 0)
+                {
+                    MessageBox.Show(BaseRes.TimeDialMustBeValid, BaseRes.DataError);
+                    timeDialCombo.Focus();
+                    return;
+                }
+                TD = (float)timeDialCombo.SelectedValue;
+            }
+
             if (instGroundRadio.IsChecked || invTimeGroundRadio.IsChecked)
                 mSetting.SetCondition("Phasing", "Ground");
             else
@@ -163,57 +218,12 @@ namespace RENVAREN.BaseUI
             else
                 mSetting.SetCondition("Operation", "Lockout");
 
-            if (curveCombo.Items.Count == 0)
-            {
-                MessageBox.Show(BaseRes.ReferenceDataNoCurveElmtValid, BaseRes.DataError);
-                cancelButton.PerformClick();
-                return;
-            }
             mSetting.ElementName = (curveCombo.SelectedValue as TCElement).Name;
-
-            int lower = Extract.IntegerValue(ctLowerValueText.Text);
-            if (lower < 0.1 || lower > 20)
-            {
-                MessageBox.Show(BaseRes.LowerPartOfCTValid, BaseRes.DataError);
-                ctLowerValueText.Focus();
-                return;
-            }
             mSetting.RelayRating = lower;
-            int upper = Extract.IntegerValue(ctUpperValueText.Text);
-            // The ratio is capped at 1000 using integer division. For example, 600 and 5 give 120,
-            // which passes, while 6000 and 5 give 1200, which is rejected.
-            if (upper < lower || (upper/lower) > 1000)
-            {
-                MessageBox.Show(BaseRes.UpperPartOfCTValid + ((float)(upper * lower)).ToString(), BaseRes.DataError);
-                ctUpperValueText.Focus();
-                return;
-            }
             // Float division keeps non-integer ratios. For example, 1000 and 15 give about 66.67.
             mSetting.CTRatio = (float)upper / (float)lower;
-            float TS = Extract.FloatValue(tapSettingText.Text);
-            if (TS < 0.01f || TS > 1000)
-            {
-                MessageBox.Show(BaseRes.TapSettingMustBeValid, BaseRes.DataError);
-                tapSettingText.Focus();
-                return;
-            }
             mSetting.CurrentTap = TS;
-
-            // Only one of the two time dial controls is visible at a time, and the hidden one is
-            // ignored.
-            if (timeDialText.Visible)
-            {
-                float TD = Extract.FloatValue(timeDialText.Text);
-                if (TD < 0.01 || TD > 100)
-                {
-                    MessageBox.Show(BaseRes.TimeDialMustBeValid, BaseRes.DataError);
-                    timeDialText.Focus();
-                    return;
-                }
-                mSetting.TimeDial = TD;
-            }
-            if (timeDialCombo.Visible)
-                mSetting.TimeDial = (float)timeDialCombo.SelectedValue;
+            mSetting.TimeDial = TD;
 
             DialogResult = DialogResult.OK;
             this.Close();
