@@ -191,6 +191,7 @@ namespace RENVAREN.BaseUI
 
 			if (this.radSpecific.IsChecked)
 			{
+				this.mVariable.DiscreteValues = true;
 				// Clear any pending entry when entering specific-values mode.
 				this.txtNewValue.Text = "";
 				SetList();
