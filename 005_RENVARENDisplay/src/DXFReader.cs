@@ -206,7 +206,10 @@ namespace RENVAREN.Display
         {
             PointStyle style = new PointStyle();
             style.Color = GetColor(point, context);
-            MapPoint p = new MapPoint(ToDPoint(point.Position), style);
+            DPointCollection pts = new DPointCollection();
+            pts.Add(ToDPoint(point.Position));
+            TransformPoints(pts, context);
+            MapPoint p = new MapPoint(pts[0], style);
             mLayer.Add(p);
         }
         
@@ -339,13 +342,15 @@ namespace RENVAREN.Display
         private void CreateLine(DxfCircle circle, List<DxfInsert> context)
         {
             DPointCollection pts = new DPointCollection();
-            // Arc angles are used in radians directly, and the loop assumes start < end. If the
-            // end angle is smaller than the start, only the single end point is produced.
+            // Arc angles are used in radians directly. If the end angle is smaller than the
+            // start, the arc crosses angle zero and the end is raised by 2π.
             if (circle is DxfArc)
             {
                 double inc = Math.PI * 2 / circleResolution;
                 double start = (circle as DxfArc).StartAngle;
                 double end = (circle as DxfArc).EndAngle;
+                if (end < start)
+                    end += Math.PI * 2;
                 for (double cur = start; cur < end; cur += inc)
                     pts.Add(new DPoint(Math.Cos(cur) * circle.Radius + circle.Center.X, Math.Sin(cur) * circle.Radius + circle.Center.Y));
                 // The exact end point is added because stepping by 6 degrees usually stops short
@@ -382,7 +387,10 @@ namespace RENVAREN.Display
                 double i = ellipse.StartParameter;
                 // A partial ellipse is sampled on the unit circle from the start parameter to the
                 // end parameter, with the exact end appended after the loop.
-                for (i = ellipse.StartParameter; i < ellipse.EndParameter; i += Math.PI * 2 / circleResolution)
+                double endParam = ellipse.EndParameter;
+                if (endParam < ellipse.StartParameter)
+                    endParam += Math.PI * 2;
+                for (i = ellipse.StartParameter; i < endParam; i += Math.PI * 2 / circleResolution)
                     pts.Add(new DPoint(Math.Cos(i), Math.Sin(i)));
                 pts.Add(new DPoint(Math.Cos(ellipse.EndParameter), Math.Sin(ellipse.EndParameter)));
             }
@@ -435,10 +443,10 @@ namespace RENVAREN.Display
                     List<DxfHatch.BoundaryPath.Polyline.Vertex> verts = path.PolylineData.Vertices;
                     for (int i = 0; i < verts.Count; i++)
                     {
-                        // Only a positive bulge becomes an arc here, while polylines also accept
-                        // negative bulges. The last vertex always takes its bulge toward vertex 0,
-                        // because a boundary is closed.
-                        if (verts[i].Bulge > 0)
+                        // Any nonzero bulge becomes an arc here, positive or negative. The last
+                        // vertex always takes its bulge toward vertex 0, because a boundary is
+                        // closed.
+                        if (verts[i].Bulge != 0)
                             if (i == verts.Count - 1)
                                 AddBulgePoints(poly1, verts[i].Bulge, ToDPoint(verts[i]), ToDPoint(verts[0]));
                             else
@@ -493,7 +501,7 @@ namespace RENVAREN.Display
             double tol = SquareDist(ToDPoint(solid.Points[0]), ToDPoint(solid.Points[1])) / 1000;
             for (int i = 1; i < solid.Points.Count; i++)
             {
-                DPoint p = ToDPoint(solid.Points[i]);
+                DPoint p = ToDPoint(solid.Points[(i >= 2 && solid.Points.Count == 4) ? 5 - i : i]);
                 bool match = false;
                 for (int j = 0; j < pts.Count; j++)
                     if (SquareDist(p, pts[j]) < tol)
@@ -600,11 +608,11 @@ namespace RENVAREN.Display
                 {
                     System.Text.RegularExpressions.Match m = expr.Match(val);
                     if (m.Value.Contains("+"))
-                        val = val.Replace(m.Value, "\\u" + m.Value.Substring(3, 4));
+                        val = val.Replace(m.Value, ((char)Convert.ToInt32(m.Value.Substring(3, 4), 16)).ToString());
                     else
                     {
                         int c = int.Parse(m.Value.Substring(2, 4));
-                        val = val.Replace(m.Value, "\\u" + c.ToString("0000"));
+                        val = val.Replace(m.Value, ((char)Convert.ToInt32(c.ToString("0000"), 16)).ToString());
                     }
                 }
                 //remove any other codes
