@@ -63,10 +63,11 @@ namespace RENVAREN.Display
 				udSize.Value = mStyle.Size;
 				colorEditor.Value = mStyle.Color;
 				// Each flag is tested on its own, so combined styles tick several boxes.
-				chkBold.Checked = ((mStyle.Style & FontStyle.Bold) != 0);
-				chkItalic.Checked = ((mStyle.Style & FontStyle.Italic) != 0);
-				chkUnderline.Checked = ((mStyle.Style & FontStyle.Underline) != 0);
-				chkStrikeout.Checked = ((mStyle.Style & FontStyle.Strikeout) != 0);
+				FontStyle style = mStyle.Style;
+				chkBold.Checked = ((style & FontStyle.Bold) != 0);
+				chkItalic.Checked = ((style & FontStyle.Italic) != 0);
+				chkUnderline.Checked = ((style & FontStyle.Underline) != 0);
+				chkStrikeout.Checked = ((style & FontStyle.Strikeout) != 0);
 			}
 
 			get { return mStyle; }
