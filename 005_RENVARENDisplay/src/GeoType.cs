@@ -118,7 +118,12 @@ namespace RENVAREN.Display
 
 		internal Brush BackgroundBrush
 		{
-			get { return mBackBrush; }
+			get
+			{
+				if(mBackBrush == null && IsBackColor)
+					mBackBrush = new SolidBrush(mBackColor);
+				return mBackBrush;
+			}
 		}
 
 		public int Priority
@@ -174,6 +179,7 @@ namespace RENVAREN.Display
 		/// <summary>
 		/// Cached pen; every setter resets it so the next GetPen rebuilds it.
 		/// </summary>
+		[NonSerialized]
 		private Pen mPen;
 		private int mAlpha;
 
@@ -321,7 +327,7 @@ namespace RENVAREN.Display
 					string[] strDashes = params2[1].Split(',');
 					dashes = new float[strDashes.Length];
 					for(int i = 0; i < strDashes.Length; i++)
-						dashes[i] = float.Parse(strDashes[i]);
+						dashes[i] = float.Parse(strDashes[i], System.Globalization.CultureInfo.InvariantCulture);
 				}
 				// And color
 				params2 = params1[3].Split(':');		
@@ -344,7 +350,7 @@ namespace RENVAREN.Display
 			if(mDashes != null)
 			{
 				foreach(float dashVal in mDashes)
-					dash += dashVal.ToString()+",";
+					dash += dashVal.ToString(System.Globalization.CultureInfo.InvariantCulture)+",";
 			}
 			dash = dash.TrimEnd(',');
 			// X formatting of a negative int gives its eight-digit two's-complement form, which
