@@ -198,7 +198,9 @@ namespace RENVAREN.Display {
             // map behind the legend completely.
             Brush back = new SolidBrush(Color.FromArgb(mBackOpacity, mMap.BackColor));
             g.FillRectangle(back, legendRect);
-            g.DrawRectangle(new Pen(Color.Black, 1F), legendRect);
+            back.Dispose();
+            using (Pen border = new Pen(Color.Black, 1F))
+                g.DrawRectangle(border, legendRect);
 
             LegendTitle title;
             LegendItem item;
@@ -257,6 +259,8 @@ namespace RENVAREN.Display {
                     g.DrawString(item.Description, mTextStyle.Font, textBrush, offsetDescription);
                 }
             }
+            titleBrush.Dispose();
+            textBrush.Dispose();
         }
 
         /// <summary>
@@ -265,7 +269,8 @@ namespace RENVAREN.Display {
         private Rectangle LegendRect() {
             // This opens a Graphics object from the map just to measure text, so it can run from
             // property setters outside of painting.
-            return LegendRect(mMap.CreateGraphics(), mMap.CoordinateTransform);
+            using (Graphics g = mMap.CreateGraphics())
+                return LegendRect(g, mMap.CoordinateTransform);
         }
         /// <summary>
         /// Rectangle description of the legend.
@@ -321,7 +326,9 @@ namespace RENVAREN.Display {
             RectangleF legendRect = LegendRect(g, mMap);
             Brush back = new SolidBrush(Color.FromArgb(mBackOpacity, mMap.BackColor));
             g.FillRectangle(back, legendRect);
-            g.DrawRectangle(new Pen(Color.Black, 1F), legendRect.Left, legendRect.Top, legendRect.Width, legendRect.Height);
+            back.Dispose();
+            using (Pen border = new Pen(Color.Black, 1F))
+                g.DrawRectangle(border, legendRect.Left, legendRect.Top, legendRect.Width, legendRect.Height);
 
             LegendTitle title;
             LegendItem item;
@@ -371,6 +378,8 @@ namespace RENVAREN.Display {
                     g.DrawString(item.Description, mTextStyle.Font, textBrush, offsetDescription);
                 }
             }
+            titleBrush.Dispose();
+            textBrush.Dispose();
         }
 
         /// <summary>
