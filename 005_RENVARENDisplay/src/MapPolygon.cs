@@ -311,7 +311,7 @@ namespace RENVAREN.Display
 					g.DrawPolygon(aPen,pts[r]);
 				}
 				// highlight it
-				if(Selected&&IntLayer!=null)
+				if(Selected&&IntLayer!=null&&pts[0]!=null)
 					g.FillPolygon(IntLayer.SelectedBrush,pts[0]);
 				return;
 			}
@@ -382,7 +382,7 @@ namespace RENVAREN.Display
 					g.DrawPolygon(aPen,pts[r]);
 				}
 				// highlight it
-				if(Selected&&IntLayer!=null)
+				if(Selected&&IntLayer!=null&&pts[0]!=null)
 					g.FillPolygon(IntLayer.SelectedBrush,pts[0]);
 				return;
 			}
