@@ -412,7 +412,7 @@ namespace RENVAREN.Display
 			endLatLon = mMap.PointedCoordinate;
 			// The lat/long path zooms to the dragged box only if both X and Y changed. A click or
 			// a straight-line drag falls back to ZoomIn.
-			if (mMap.IsLatLongVersion && startLatLon.X != endLatLon.X && startLatLon.Y != endLatLon.Y)
+			if (mMap.IsLatLongVersion && mRubberBanding && startLatLon.X != endLatLon.X && startLatLon.Y != endLatLon.Y)
 			{
 				DRectangle rect = new DRectangle(startLatLon, endLatLon);
 				mMap.SetView(rect);
