@@ -157,6 +157,8 @@ namespace RENVAREN.Display
 			string opText = "Reading " + Path.GetFileNameWithoutExtension(fileName);
 			FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 			BinaryReader reader = new BinaryReader(fs);
+			try
+			{
 
 			// get shape header information
 			ShapeHeader mainHeader = new ShapeHeader(reader);
@@ -197,8 +199,12 @@ namespace RENVAREN.Display
 				if (progress != null && num % 100 == 0)
 					progress.SetProgress(string.Format("{0} - {1} read", opText, num), (((float)fs.Position / fs.Length) * 100.0f));
 			}
-			reader.Close();
-			fs.Close();
+			}
+			finally
+			{
+				reader.Close();
+				fs.Close();
+			}
 		}
 
 		private class ShapeHeader
