@@ -1480,6 +1480,8 @@ namespace RENVAREN.Display
             xc = a / 2;
             yc = b / 2;
 
+            if (eAngle < sAngle)
+                eAngle += 360;
             increment = 2;
             if ((sAngle + increment) > eAngle)
                 increment = eAngle - sAngle;
