@@ -106,7 +106,7 @@ namespace RENVAREN.Display
 			{
 				// Scrap the font because it's only valid if the name and size specifies the same font, 
 				// changing it would mean the handle to the font we've got stored is no longer valid
-				mSize = value;
+				mSize = (value <= 0)?1:value;
 				mFont = null;
 			}
 		}
