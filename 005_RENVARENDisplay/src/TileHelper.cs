@@ -518,11 +518,13 @@ namespace RENVAREN.Display
                                 if (tile.Picture != null)
                                 {
                                     Bitmap picture = ChangeOpacity(tile.Picture, ImageOpacity/100f);
+                                    Bitmap faded = picture;
                                     // A 256-pixel tile becomes 512 pixels at zoomDiff 1.
                                     picture =
                                         ResizeBitmap(picture,
                                             (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
                                             (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
+                                    faded.Dispose();
                                     g.DrawImage(picture, GetLocationForTileIndexOverZoom(tile.X, tile.Y, zoomDiff));
 
                                     picture.Dispose();
@@ -670,9 +672,11 @@ namespace RENVAREN.Display
                                 if (tile.Picture != null)
                                 {
                                     Bitmap picture = ChangeOpacity(tile.Picture, ImageOpacity/100f);
+                                    Bitmap faded = picture;
                                     picture = ResizeBitmap(picture,
                                             (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
                                             (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
+                                    faded.Dispose();
                                     g.DrawImage(picture, GetLocationForTileIndexOverZoom(tile.X, tile.Y, zoomDiff));
 
                                     picture.Dispose();
