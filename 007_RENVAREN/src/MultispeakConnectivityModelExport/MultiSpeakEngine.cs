@@ -453,6 +453,7 @@ namespace MultispeakConnectivityModelExport
 			smallCapacitor.kvarSpecified = true;
 
 			//add the small guy to the list
+			mspList.Add(aCapacitor);
 			mspList.Add(smallCapacitor);
 
 			//Need to return parent data
@@ -498,9 +499,8 @@ namespace MultispeakConnectivityModelExport
 			childTransformer.facilityID = aTransformer.Description;
 			childTransformer.kva = aTransformer.TransRef.Size;
 			childTransformer.kvaSpecified = true;
-			// The phase count is the raw numeric value of PhElement cast to int, not the number of
-			// phases it contains.
-			childTransformer.phases = (int) aTransformer.PhElement;
+			// The phase count is the number of phases contained in PhElement.
+			childTransformer.phases = (int) aTransformer.PhElement.NumPhases();
 			childTransformer.phasesSpecified = true;
 			childTransformer.impedance = (float) aTransformer.TappedImpedance.Im;
 			childTransformer.eaEquipment = aTransformer.TransRef.Description;
@@ -590,7 +590,7 @@ namespace MultispeakConnectivityModelExport
 			childTransformer.facilityID = powerTransformer.Description;
 			childTransformer.kva = powerTransformer.Size;
 			childTransformer.kvaSpecified = true;
-			childTransformer.phases = (int)powerTransformer.PhElement;
+			childTransformer.phases = (int)powerTransformer.PhElement.NumPhases();
 			childTransformer.phasesSpecified = true;
 			childTransformer.impedance = (float)powerTransformer.PrimaryNeutralImp.Im;
 			childTransformer.nLLoss = (float) powerTransformer.Losses.Im;
@@ -636,8 +636,7 @@ namespace MultispeakConnectivityModelExport
 			mspOverCurrentDevice smallProtection = null;
 
 			// A protection type other than fuse, recloser or breaker leaves smallProtection null.
-			// The next assignment then throws, and the catch in ExportMultispeakModel reports the
-			// whole export as failed.
+			// The bank is then exported without a device list.
 			if (protection.ProtectionRef.Type == RENVAREN.Detailed.ProtectionType.Fuse)
 			{
 				smallProtection = new fuse();
@@ -651,6 +650,12 @@ namespace MultispeakConnectivityModelExport
 			{
 				smallProtection = new breaker();
 				
+			}
+
+			if (smallProtection == null)
+			{
+				mspList.Add(caBank);
+				return new ParentDetails(caBank.facilityID, GetSubType(anElement.SubType), objID);
 			}
 
 			smallProtection.objectID = protection.Description;
@@ -874,7 +879,7 @@ namespace MultispeakConnectivityModelExport
 			lineParent.ParentID = "Ln-" + aLine.ID.ToString();
 			// The noun written into child references must match the kind of conductor created
 			// above, underground or overhead.
-			lineParent.ParentType = (aLayer.Type == LayerType.Underground) ? "ugPrimary" : "ohPrimary";
+			lineParent.ParentType = (aLayer.Type == LayerType.Underground) ? "ugPrimaryLine" : "ohPrimaryLine";
 			lineParent.ParentObjectID = objID;
 
 			return lineParent;
