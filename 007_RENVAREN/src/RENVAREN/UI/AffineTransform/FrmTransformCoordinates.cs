@@ -136,6 +136,7 @@ namespace RENVAREN.UI.AffineTransform
 				mManager.Map.SupressRedraw = false;
 				mManager.Map.Redraw();
 			}
+			FrmTransformCoordinates_Closing(sender, e);
 		}
 
 		/// <summary>
