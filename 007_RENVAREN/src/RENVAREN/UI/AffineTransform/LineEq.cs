@@ -82,7 +82,7 @@ namespace RENVAREN.UI.AffineTransform
 			// y = mx + b for the two lines and solving for x
 			double x = (l2.Intercept - l1.Intercept) / (l1.Slope - l2.Slope);
 			// Slopes 2 and -1 with intercepts 1 and 4 give x = (4-1)/(2+1) = 1 and y = 3.
-			double y = l1.Slope * x + l1.Intercept;
+			double y = Math.Abs(l1.Slope) <= Math.Abs(l2.Slope) ? l1.Slope * x + l1.Intercept : l2.Slope * x + l2.Intercept;
 			return new DPoint(x, y);
 		}
 	}
