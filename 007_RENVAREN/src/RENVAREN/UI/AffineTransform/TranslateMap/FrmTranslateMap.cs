@@ -7,6 +7,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
@@ -104,8 +105,20 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             // A null resolver stops the reader from fetching external DTDs or entities while
             // loading the file.
             reader.XmlResolver = null;
-            newDoc.Load(reader);
-            reader.Close();
+            try
+            {
+                newDoc.Load(reader);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Unable to load the selected system: " + ex.Message, @"Load Error");
+                newDoc = new XmlDocument();
+                return;
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             //get the given parameters
             XPathNavigator nav = newDoc.CreateNavigator();
@@ -277,10 +290,10 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             //convert coords to floats
             PointF old = new PointF((float)Convert.ToDouble(textBoxOldX.Text), (float)Convert.ToDouble(textBoxOldY.Text));
             PointF current = new PointF((float)Convert.ToDouble(coordinates[0]), (float)Convert.ToDouble(coordinates[1]));
-            // A point at the old center maps exactly onto the typed new center, using the text as
-            // entered and skipping the trigonometry.
+            // A point at the old center maps exactly onto the typed new center, using the typed
+            // values and skipping the trigonometry.
             if (old.X == current.X && old.Y == current.Y)
-                return textBoxNewX.Text + "," + textBoxNewY.Text;
+                return Convert.ToDouble(textBoxNewX.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(textBoxNewY.Text).ToString(CultureInfo.InvariantCulture);
             //if we are not working in meters already - convert to meters for calculations
             if (coordianteUnit == "Yards")
             {
@@ -366,7 +379,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             {
                 throw new Exception("Your selected center will cause points to be rendered beyond the maximim or minimum lat/long parameters. Please enter a different center point");
             }
-            return lonMod.ToString() + "," + latMod.ToString();
+            return lonMod.ToString(CultureInfo.InvariantCulture) + "," + latMod.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Both values must parse with the current culture and lie strictly inside (-180, 180) and
@@ -491,7 +504,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
         {
             var overlayItem = new OverlayItem
             {
-                Coord = new PointF((float)Convert.ToDouble(coordinates[0]), (float)Convert.ToDouble(coordinates[1]))
+                Coord = new PointF((float)Convert.ToDouble(coordinates[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(coordinates[1], CultureInfo.InvariantCulture))
             };
             var img = new Bitmap(6, 6);
             Graphics g = Graphics.FromImage(img);
@@ -509,7 +522,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             {
                 string[] coords = coordinates[i].Split(',');
                 //set point to be added
-                var point = new PointF((float)Convert.ToDouble(coords[0]), (float)Convert.ToDouble(coords[1]));
+                var point = new PointF((float)Convert.ToDouble(coords[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(coords[1], CultureInfo.InvariantCulture));
                 //add point
                 points.Add(point);
             }
@@ -572,6 +585,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             if (e.Button != MouseButtons.Right) return;
             viewer.CoordinatePointed -= viewer_CoordinatePointed2;
             var old = viewer.GetItem("Center");
+            centerPoint = old.Coord;
             textBoxNewX.Text = old.Coord.X.ToString();
             textBoxNewY.Text = old.Coord.Y.ToString();
         }
@@ -641,8 +655,8 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
                     Filter = UserDirectoryConstants.DessFileFilter,
                     DefaultExt = "dsx"
                 };
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                    ConvertAndSaveSystem(dialog.FileName);
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                ConvertAndSaveSystem(dialog.FileName);
                 if (trnsCoord != null)
                     trnsCoord.Close();
                 Close();
@@ -708,14 +722,14 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
                     XPathNodeIterator xIter = dataPage.Current.Select("CenterX");
                     while (xIter.MoveNext())
                     {
-                        // centerPoint follows right-drag moves (set in viewer_MouseDown), so it
+                        // centerPoint follows right-drag moves (set in viewer_MouseUp), so it
                         // may differ from the text boxes.
-                        xIter.Current.SetValue(centerPoint.X.ToString());
+                        xIter.Current.SetValue(centerPoint.X.ToString(CultureInfo.InvariantCulture));
                     }
                     XPathNodeIterator yIter = dataPage.Current.Select("CenterY");
                     while (yIter.MoveNext())
                     {
-                        yIter.Current.SetValue(centerPoint.Y.ToString());
+                        yIter.Current.SetValue(centerPoint.Y.ToString(CultureInfo.InvariantCulture));
                     }
                 }
                 // The file is written as indented UTF-8 to the path chosen in the dialog. The
@@ -739,7 +753,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
         {
             string newCoords = "0,0";
             if (item != null)
-                newCoords = item.Coord.X.ToString() + "," + item.Coord.Y.ToString();
+                newCoords = item.Coord.X.ToString(CultureInfo.InvariantCulture) + "," + item.Coord.Y.ToString(CultureInfo.InvariantCulture);
             return newCoords;
         }
         /// <summary>
@@ -753,7 +767,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             {
                 foreach (PointF point in line.PointList)
                 {
-                    newCoords = newCoords + point.X.ToString() + "," + point.Y.ToString() + " ";
+                    newCoords = newCoords + point.X.ToString(CultureInfo.InvariantCulture) + "," + point.Y.ToString(CultureInfo.InvariantCulture) + " ";
                 }
 
                 newCoords = newCoords.TrimEnd(' ');
