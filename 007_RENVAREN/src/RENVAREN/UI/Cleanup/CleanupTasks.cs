@@ -131,6 +131,9 @@ namespace RENVAREN.UI.Cleanup
 				if (line1.ConductorRef != line2.ConductorRef)
 					continue; // different conductors
 
+				if (line1.MapLine == null || line2.MapLine == null)
+					continue;	// line is not on the map
+
 				// at this point we can delete the node
 				// but first we have to set up the new line;
 				DessNode tNode1 = line1.OtherNode(node) as DessNode;
@@ -296,8 +299,9 @@ namespace RENVAREN.UI.Cleanup
 				}
 				MessageBox.Show(iFixed + " switches fixed.");
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(manager.MainForm, ex.Message);
 			}
 		}
 
