@@ -275,7 +275,7 @@ namespace RENVAREN.UI.Cleanup
 			Cursor = Cursors.WaitCursor;
 			if (chkRemoveTerminal.Checked)
 				message += CleanupTasks.RemoveTerminal(mManager, RENVAREN.Util.Extract.FloatValue(txtTerminal.Text)) + Environment.NewLine;
-			if (chkRemoveSpurTrans.Checked)
+			if (chkRemoveTerminal.Checked && chkRemoveSpurTrans.Checked)
 				message += CleanupTasks.RemoveTransSpurs(mManager, RENVAREN.Util.Extract.FloatValue(txtTerminal.Text)) + Environment.NewLine;
 			if (chkRemoveNodes.Checked)
 				message += CleanupTasks.RemoveNodes(mManager) + Environment.NewLine;
