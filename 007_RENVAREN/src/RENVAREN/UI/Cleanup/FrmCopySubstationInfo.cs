@@ -279,8 +279,11 @@ namespace RENVAREN.UI.Cleanup
                     double distOneFlip = DPoint.Distance(node1Pt, linePoints[last]) + DPoint.Distance(node2Pt, linePoints[0]);
                     if (distOneFlip < distOneSame)
                         linePoints = linePoints.ReverseClone();
+                    else
+                        linePoints = linePoints.Clone() as DPointCollection;
                     linePoints[0] = node1Pt;
                     linePoints[last] = node2Pt;
+                    lNew.MapLine = new MapLine(linePoints);
 
                     //Add the line.
                     system.Lines.Add(lNew);
