@@ -117,7 +117,7 @@ namespace RENVAREN.UI
 					load.ParentNode = node;
 					load.PhElement = phasing==null?Phasing.Default:(PhaseType)Enum.Parse(typeof(PhaseType),row[phasing] as string,true);
 					string cat = row[category].ToString().ToLower();
-					load.Category = categoryTable.ContainsKey(cat)?categoryTable[cat] as LoadCategory:categoryTable[""] as LoadCategory;
+					load.Category = categoryTable[cat] != null?categoryTable[cat] as LoadCategory:categoryTable[""] as LoadCategory;
 
 					// create loadsets for the element
 					foreach(DataColumn col in loadSets.Keys)
