@@ -218,6 +218,7 @@ namespace RENVAREN.UI.ESRI_Import
             foreach(DataConfig switchConfig in (ArrayList)mReader.ConfigurationTypes["Switch"])
             {
                 dataSource = Reader.GetTable(mReader.Database, switchConfig.TableName);
+                if (dataSource == null) continue;
                 classID = (int)mReader.ClassNameToId[dataSource.TableName.ToLower()];
                 dataKey = switchConfig["ObjectIDField"].Value(null);
 
@@ -275,6 +276,7 @@ namespace RENVAREN.UI.ESRI_Import
             foreach (DataConfig transConfig in (ArrayList)mReader.ConfigurationTypes["Transformer"])
             {
                 dataSource = Reader.GetTable(mReader.Database, transConfig.TableName);
+                if (dataSource == null) continue;
                 classID = (int)mReader.ClassNameToId[dataSource.TableName.ToLower()];
                 dataKey = transConfig["ObjectIDField"].Value(null);
 
@@ -327,6 +329,7 @@ namespace RENVAREN.UI.ESRI_Import
             foreach(DataConfig meterConfig in (ArrayList)mReader.ConfigurationTypes["Meter"])
             {
                 dataSource = Reader.GetTable(mReader.Database, meterConfig.TableName);
+                if (dataSource == null) continue;
                 classID = (int)mReader.ClassNameToId[dataSource.TableName.ToLower()];
                 dataKey = meterConfig["ObjectIDField"].Value(null);
 
