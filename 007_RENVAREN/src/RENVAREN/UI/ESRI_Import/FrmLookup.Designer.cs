@@ -571,7 +571,7 @@ namespace RENVAREN.UI.ESRI_Import
                 }
 
                 // references
-                noneRef = mSystem.NewReference(3);
+                noneRef = mSystem.NewReference(subType);
                 noneRef.Description = "None (clear match)";
                 listBox.Items.Add(new RadListDataItem(noneRef.ToString(), noneRef));
                 foreach(Reference r2 in mSystem.References.Values(subType))
