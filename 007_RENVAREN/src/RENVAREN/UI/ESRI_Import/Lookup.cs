@@ -195,19 +195,22 @@ namespace RENVAREN.UI.ESRI_Import
                         switch (type)
                         {
                             case "Layer":
-                                // File values overwrite in-memory matches for the same name, so a
-                                // change made in the dialog to a name already in the file is
-                                // replaced by the stored value.
-                                lhash[name] = int.Parse(refe);
+                                // File values are only added for names not held in memory, so a
+                                // change made in the dialog to a name already in the file is kept.
+                                if (!lhash.ContainsKey(name))
+                                    lhash[name] = int.Parse(refe);
                                 break;
                             case "Conductor":
-                                chash[name] = int.Parse(refe);
+                                if (!chash.ContainsKey(name))
+                                    chash[name] = int.Parse(refe);
                                 break;
                             case "Transformer":
-                                xhash[name] = int.Parse(refe);
+                                if (!xhash.ContainsKey(name))
+                                    xhash[name] = int.Parse(refe);
                                 break;
                             case "Switch":
-                                shash[name] = int.Parse(refe);
+                                if (!shash.ContainsKey(name))
+                                    shash[name] = int.Parse(refe);
                                 break;
                         }
                     }
