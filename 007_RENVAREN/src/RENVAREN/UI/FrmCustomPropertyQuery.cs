@@ -577,6 +577,8 @@ namespace RENVAREN.UI
 			foreach(object obj in objects)
 			{
 				value = propDesc.GetValue(obj);
+				if (value == null)
+					value = string.Empty;
 				if (values.ContainsKey(value))
 					values[value] = (int)values[value]+1;
 				else
