@@ -300,12 +300,14 @@ namespace RENVAREN.UI
 		/// </summary>
 		private void rbNodes_CheckedChanged(object sender, System.EventArgs e)
 		{
-			objMatch.ObjectMatch = new ObjectMatch(typeof(RENVAREN.User.DessNode));
+			if (rbNodes.IsChecked)
+				objMatch.ObjectMatch = new ObjectMatch(typeof(RENVAREN.User.DessNode));
 		}
 
 		private void rbLines_CheckedChanged(object sender, System.EventArgs e)
 		{
-            objMatch.ObjectMatch = new ObjectMatch(typeof(RENVAREN.User.DessLine));
+            if (rbLines.IsChecked)
+                objMatch.ObjectMatch = new ObjectMatch(typeof(RENVAREN.User.DessLine));
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)
