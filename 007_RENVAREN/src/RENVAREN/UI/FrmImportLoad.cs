@@ -106,10 +106,6 @@ namespace RENVAREN.UI
                 fieldsListView.Items.Add(item);
 
             }
-            // LoadSettings runs after mFieldTypes holds every column, since it keeps saved types
-            // only for columns already listed.
-            LoadSettings();
-            UpdateFieldListView();
             // All type groups share one position. dataTypeCombo_SelectedIndexChanged shows only
             // the group for the current type.
             groupCategory.Location = groupMatch.Location;
@@ -146,6 +142,11 @@ namespace RENVAREN.UI
 
             }
             comboDefUnmetered.SelectedValue = LoadUnmetered.Metered;
+            // LoadSettings runs after mFieldTypes holds every column, since it keeps saved types
+            // only for columns already listed, and after the default combos are filled so the
+            // saved defaults can be selected.
+            LoadSettings();
+            UpdateFieldListView();
 
             // Syncs the type combo and group visibility with the current selection. With nothing
             // selected the combo is empty and every group is hidden.
@@ -1194,11 +1195,13 @@ namespace RENVAREN.UI
             if (TypeField(FieldType.Link) == "")
             {
                 MessageBox.Show(this, "You must identify one field as a link field which matches each row of data in the import table to a DESS node.", "Import Error");
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
             if (TypeField(FieldType.Load) == "")
             {
                 MessageBox.Show(this, "You must identify at least one field containing load values in order to create loads.", "Import Error");
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
             // Settings are saved before the import runs, so they are kept even if the import fails
@@ -1272,8 +1275,16 @@ namespace RENVAREN.UI
             // The default category is saved by description and resolved against the current
             // system's references.
             existing = xmlIni.GetSetting("Tools.LoadImport.DefaultCategory", "");
-            if (existing != "")
+            if (existing != "" && mManager.System.References[(int)RefType.LoadCategory, existing] != null)
                 comboDefCategory.SelectedValue = mManager.System.References[(int)RefType.LoadCategory, existing];
+            try
+            {
+                existing = xmlIni.GetSetting("Tools.LoadImport.DefaultLoadUnmetered", "Metered");
+                comboDefUnmetered.SelectedValue = Enum.Parse(typeof(LoadUnmetered), existing);
+            }
+            catch
+            {
+            }
 
         }
 
@@ -1446,19 +1457,24 @@ namespace RENVAREN.UI
                     cat = mCategoryLookup[DBNull.Value] as LoadCategory; 
                 // Unit and unmetered, like the category just above, are looked up by the cell
                 // text, and a blank cell reads as an empty string. When that text has no entry,
-                // the entry stored under DBNull.Value is used instead.
+                // the entry stored under DBNull.Value is used instead, and failing that the
+                // default combo.
                 if (unitfield == null)
                     unit = (LoadUnit)comboDefUnit.SelectedValue;
                 else if (mUnitLookup[StringFieldVal(row[unitfield])] != null)
                     unit = (LoadUnit)mUnitLookup[StringFieldVal(row[unitfield])];
-                else
+                else if (mUnitLookup[DBNull.Value] != null)
                     unit = (LoadUnit)mUnitLookup[DBNull.Value];
+                else
+                    unit = (LoadUnit)comboDefUnit.SelectedValue;
                 if (unmeteredfield == null)
                     unmetered = (LoadUnmetered)comboDefUnmetered.SelectedValue;
                 else if (mUnmeteredLookup[StringFieldVal(row[unmeteredfield])] != null)
                     unmetered = (LoadUnmetered)mUnmeteredLookup[StringFieldVal(row[unmeteredfield])];
-                else
+                else if (mUnmeteredLookup[DBNull.Value] != null)
                     unmetered = (LoadUnmetered)mUnmeteredLookup[DBNull.Value];
+                else
+                    unmetered = (LoadUnmetered)comboDefUnmetered.SelectedValue;
                 
                 load = mManager.System.NewElement((int)ElementType.Load) as DetailedLoad;
                 load.ParentNode = node;
