@@ -665,6 +665,7 @@ namespace RENVAREN.UI
 
 		private void AnalysisRun(Type type)
 		{
+            bool progressStarted = false;
             try
             {
 		        DessObjectCollection selectedObjects = mManager.System.SelectedObjects;
@@ -695,6 +696,7 @@ namespace RENVAREN.UI
                 }
 
                 ProgressTracker progress = mManager.StartProgress();
+                progressStarted = true;
                 progress.SetProgress("Initializing Analysis...", 0);
 
                 // get the results.
@@ -730,13 +732,15 @@ namespace RENVAREN.UI
                             ShowErrorList(userAnalysis.BaseAnalysis.Errors);
                     }
                 }
-                // EndProgress is only reached on success or after a failed run. An exception
-                // thrown after StartProgress skips it.
+                // EndProgress is reached here on success or after a failed run. An exception
+                // thrown after StartProgress ends it in the handler below.
                 mManager.EndProgress();
             }
             catch (Exception ex)
             {
-                String e = ex.Message;
+                if (progressStarted)
+                    mManager.EndProgress();
+                UnhandledExceptionHandler.RecoverableException(ex);
             }
 		}
 
