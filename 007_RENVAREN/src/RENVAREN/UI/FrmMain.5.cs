@@ -225,6 +225,9 @@ namespace RENVAREN.UI
         #region Rectangle
         private void map_RectangleToolComplete(object sender, RENVAREN.Display.RectangleToolEventArgs e)
         {
+            if (this.mManager.System == null || this.mManager.System.ActiveLayer == null)
+                return;
+
             // The rectangle selection is also limited to the active layer and replaces the
             // previous selection.
             RENVAREN.Display.MapObjectCollection rectObjects = map.ObjectsInRect(e.MapRect, true, this.mManager.System.ActiveLayer.MapLayer, RENVAREN.Display.MapObjectType.All);
