@@ -118,7 +118,7 @@ namespace RENVAREN.UI
 			// btnHelp
 			// 
 			this.btnHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnHelp.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnHelp.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btnHelp.Location = new System.Drawing.Point(456, 369);
 			this.btnHelp.Name = "btnHelp";
 			this.btnHelp.Size = new System.Drawing.Size(80, 28);
