@@ -1076,10 +1076,10 @@ namespace RENVAREN.UI
             wizMain.NextEnabled = false;
             try {
                 float constant = Extract.FloatValue(txtFactor.Text);
-                // The preview always multiplies the existing min and max, even in absolute mode.
+                // In relative mode the preview multiplies the existing min and max; in absolute mode it shows the new value.
                 // With min 0.8, max 1.2 and factor 1.5 the preview reads 1.2 - 1.8.
-                float minRange = constant * mMinFactor;
-                float maxRange = constant * mMaxFactor;
+                float minRange = (bool)radAbsolute.IsChecked ? constant : constant * mMinFactor;
+                float maxRange = (bool)radAbsolute.IsChecked ? constant : constant * mMaxFactor;
                 lblNewFactor.Text = string.Format("{0:#.0##} - {1:#.0##}", minRange, maxRange);
                 if (minRange > -1000 && maxRange < 1000)
                     wizMain.NextEnabled = true;
@@ -1201,8 +1201,8 @@ namespace RENVAREN.UI
         /// <summary>
         /// Applies the chosen operation to every collected load and closes the form. Both the
         /// factor and the three phase multipliers are always parsed, even though only one set is
-        /// used; a load that is not detailed, or a detailed load when the detailed box is unchecked
-        /// or its category was not chosen, falls into the per-phase branch below.
+        /// used; a load that is not detailed falls into the per-phase branch below when fixed loads
+        /// were chosen or the selection holds no detailed loads.
         /// </summary>
         private void page6Summary_CloseFromNext(object sender, Gui.Wizard.PageEventArgs e)
         {
@@ -1229,7 +1229,7 @@ namespace RENVAREN.UI
                             }
                         }
                     }		// end scaling detailed loads
-                } else {
+                } else if (!load.IsDetailed && (chkSimple.Checked || mnDetailed == 0)) {
                     // Simple loads are somewhat easier (multiplying constant as each phase)
                     ComplexSet newScaling = ComplexSet.Zero;
                     // Each phase is multiplied by its own value, e.g. phase loadings 10/20/30 with
