@@ -890,7 +890,9 @@ namespace RENVAREN.UI
                         new ArrayList(oldprops), new ArrayList(newvalues), new ArrayList(oldvalues)));
                 else
                 {
-                    // Without undo, the recorded old values are written back onto the object.
+                    // Without undo, the edited values are written onto the object. The dialog
+                    // hands back the original values first, so newvalues holds the originals and
+                    // oldvalues the edits (as the undo command above receives them).
                     for (i = 0; i < oldprops.Count; i++)
                         oldprops[i].SetValue(obj, oldvalues[i]);
                 }
