@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using RENVAREN.Util;
 using System.Xml;
+using System.Globalization;
 namespace RENVAREN.UI.ReferenceManager
 {
 	public class frmCreateReferences : RadForm
@@ -174,19 +175,19 @@ namespace RENVAREN.UI.ReferenceManager
                                 break;
 
                             case "GMR":
-                                item.GMR = float.Parse(cond.InnerText);
+                                item.GMR = float.Parse(cond.InnerText, CultureInfo.InvariantCulture);
                                 break;
 
                             case "Radius":
-                                item.radius = float.Parse(cond.InnerText);
+                                item.radius = float.Parse(cond.InnerText, CultureInfo.InvariantCulture);
                                 break;
 
                             case "Resistance":
-                                item.resistance = float.Parse(cond.InnerText);
+                                item.resistance = float.Parse(cond.InnerText, CultureInfo.InvariantCulture);
                                 break;
 
                             case "XSection":
-                                item.xSection = float.Parse(cond.InnerText);
+                                item.xSection = float.Parse(cond.InnerText, CultureInfo.InvariantCulture);
                                 break;
                         }
                     }
@@ -616,6 +617,8 @@ namespace RENVAREN.UI.ReferenceManager
 				n.Conductor = nd;
 
 				int numPhase = int.Parse(i.SubItems[4].Text);
+				this.txtSpacing.Text = i.SubItems[1].Text;
+				this.txtHeight.Text = i.SubItems[2].Text;
 
 				// Coordinates are assigned to every conductor first. The unused ones are then set
 				// to null, so that the calculation sees only the conductors that are present.
@@ -887,12 +890,11 @@ namespace RENVAREN.UI.ReferenceManager
 		}
 
 		/// <summary>
-		/// Only the phase (num -1) gets coordinates here. With num 1 the neutral is left at
-		/// whatever values InstCondInfo starts with.
+		/// num -1 places the phase and num 1 places the neutral, mirrored about the centre.
 		/// </summary>
 		private void Assign1PhaseXY(InstCondInfo installed, int num, string arrang)
 		{
-			if (num != 1)
+			if (num == -1 || num == 1)
 			{
 				if (arrang.Equals("Flat"))
 				{
