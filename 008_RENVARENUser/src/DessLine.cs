@@ -150,7 +150,7 @@ namespace RENVAREN.User
 			get 
 			{	
                 // if the mapline isn't in a layer or a map then we can't convert it to anything
-                if (MapLine.Layer == null || MapLine.Layer.Map == null)
+                if (MapLine == null || MapLine.Layer == null || MapLine.Layer.Map == null)
                     return Length;
 
                 // Distance along all the map points, in miles.
