@@ -529,7 +529,7 @@ namespace RENVAREN.User
 
         private void cmbPhasing_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-
+			cmbPhasing_SelectedIndexChanged(sender, (EventArgs)e);
         }
     }
 }
