@@ -1035,16 +1035,29 @@ namespace RENVAREN.User
 
 		private void SearchNodes(string name, string descr)
 		{
-			// Both boxes are used as case-insensitive regular expressions. An empty pattern
+			// Both boxes are used as case-insensitive regular expressions; a box that is not a
+			// valid expression is matched as literal text. An empty pattern
 			// matches every string, so a blank box does not filter. For example, "pump" matches
 			// "Main Pump 2".
-			Regex expNameFind = new Regex(name, RegexOptions.IgnoreCase);
-			Regex expDescFind = new Regex(descr, RegexOptions.IgnoreCase);
+			Regex expNameFind = FindPattern(name);
+			Regex expDescFind = FindPattern(descr);
 
 			foreach(DessNode item in mSystem.Nodes.Values)
 			{		 
 				if(expNameFind.Match(item.Name).Success && expDescFind.Match(item.Description).Success)
 					mNodesByName.Add(item);
+			}
+		}
+
+		private static Regex FindPattern(string text)
+		{
+			try
+			{
+				return new Regex(text, RegexOptions.IgnoreCase);
+			}
+			catch(ArgumentException)
+			{
+				return new Regex(Regex.Escape(text), RegexOptions.IgnoreCase);
 			}
 		}
 
@@ -1230,6 +1243,8 @@ namespace RENVAREN.User
 
 		private void radioSingle_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if ( radioSingle.ToggleState != Telerik.WinControls.Enumerations.ToggleState.On )
+				return;
 			lblFrom.Visible = false;
 			lblTo.Visible = false;
 			txtIDNode2.Visible = false;
@@ -1241,6 +1256,8 @@ namespace RENVAREN.User
 
 		private void radioRange_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if ( radioRange.ToggleState != Telerik.WinControls.Enumerations.ToggleState.On )
+				return;
 			lblFrom.Visible = true;
 			lblTo.Visible = true;
 			txtIDNode2.Visible = true;
