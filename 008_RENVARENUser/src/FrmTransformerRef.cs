@@ -954,9 +954,9 @@ namespace RENVAREN.User
         /// <summary>
         /// Builds the damage curve from the values currently on screen, not the saved ones. Damage
         /// curve, size and high voltage are swapped onto the object, the element is built, then the
-        /// saved values are put back. A parse failure on size or high voltage throws before the
-        /// restore, leaving any fields already changed on the object; the damage curve is always
-        /// assigned before either parse.
+        /// saved values are put back. The saved values are also put back when a parse of size or
+        /// high voltage or the build throws; the damage curve is always assigned before either
+        /// parse.
         /// </summary>
         public RENVAREN.Detailed.TCCurve GetCurve()
         {
@@ -964,18 +964,24 @@ namespace RENVAREN.User
             float orgSize = (mObject as TransformerRef).Size;
             int orgHighVoltage = (mObject as TransformerRef).HighVoltage;
             
-            (mObject as TransformerRef).DamageCurve = cmbDamageCurve.SelectedItem.Value as RENVAREN.Detailed.ProtectionRef;
-            (mObject as TransformerRef).Size = Single.Parse(this.txtSize.Text);
-            (mObject as TransformerRef).HighVoltage = Int32.Parse(this.txtHighVoltage.Text);
+            RENVAREN.Detailed.TCElement el;
+            try
+            {
+                (mObject as TransformerRef).DamageCurve = cmbDamageCurve.SelectedItem.Value as RENVAREN.Detailed.ProtectionRef;
+                (mObject as TransformerRef).Size = Single.Parse(this.txtSize.Text);
+                (mObject as TransformerRef).HighVoltage = Int32.Parse(this.txtHighVoltage.Text);
 
 
-            // The saved values are restored right after this call, so the shown curve never
-            // changes the object being edited. If this call throws, the screen values stay on the
-            // object.
-            RENVAREN.Detailed.TCElement el = (mObject as TransformerRef).GetTCElementForDamageCurve();
-            (mObject as TransformerRef).DamageCurve = origDamageCurve;
-            (mObject as TransformerRef).Size = orgSize;
-            (mObject as TransformerRef).HighVoltage = orgHighVoltage;
+                // The saved values are restored right after this call, so the shown curve never
+                // changes the object being edited, even if this call throws.
+                el = (mObject as TransformerRef).GetTCElementForDamageCurve();
+            }
+            finally
+            {
+                (mObject as TransformerRef).DamageCurve = origDamageCurve;
+                (mObject as TransformerRef).Size = orgSize;
+                (mObject as TransformerRef).HighVoltage = orgHighVoltage;
+            }
 
             // An element with no curves gives an empty curve rather than failing; when it has
             // several, only the first is shown.
