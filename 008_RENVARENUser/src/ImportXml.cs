@@ -103,11 +103,20 @@ namespace RENVAREN.User
 					child = sysDesc.GetDescriptor(reader.Name);
 					if(child != null)
 						{
+						bool empty = reader.IsEmptyElement;
 						if ((child.InternalType & DescObjType.DessObject) > 0)
+							{
 							ReadObjectFromXml(reader, child);
+							if (empty)
+								continue;
+							}
 
 						else if (sysDataDesc != null && child.Name == "SystemData")
+							{
 							ReadObjectPropertiesFromXml(reader, system, sysDataDesc);
+							if (empty)
+								continue;
+							}
 						}
 					}
 				reader.Read();
@@ -367,11 +376,15 @@ namespace RENVAREN.User
 					// Read into an existing curve/spectra if such a property is read-only or is a struct (ie cannot set property)
 					if (!propDesc.PropertyInfo.CanWrite || propDesc.ObjectDescriptor.Type.IsValueType)
 						{
-						// The existing instance is filled in place, because the property cannot be
-						// assigned. If it is null, o stays null and SetValue below receives null.
+						// The existing instance is filled in place; a writable struct property is
+						// then assigned the filled copy below. If it is null, o stays null and SetValue below receives null.
 						o = propDesc.PropertyInfo.GetValue(obj, null);
 						if (o != null)
-							return ReadObjectPropertiesFromXml(reader, o, propDesc.ObjectDescriptor);
+							{
+							bool filled = ReadObjectPropertiesFromXml(reader, o, propDesc.ObjectDescriptor);
+							if (!filled || !propDesc.PropertyInfo.CanWrite)
+								return filled;
+							}
 						}
 					else
                {
@@ -578,7 +591,10 @@ namespace RENVAREN.User
 			// Compares the sums of squared distances from the ends to the nodes in each
 			// orientation, and reverses the points if they run from Node2 to Node1.
 			if(orientation1 > orientation2)
+				{
 				line.MapLine.Points = lp.ReverseClone();
+				lp = line.MapLine.Points;
+				}
 
 			// Set up required DESS points of the line to start/end at nodes
 			lp[0] = end1;
