@@ -88,7 +88,7 @@ namespace RENVAREN.User
 			// settings are between operations, not between files
 			if(clearExisting)
 				{
-				foreach(string key in hash.Keys)
+				foreach(string key in new List<string>(hash.Keys))
 					hash[key] = 0;
 				}
 
