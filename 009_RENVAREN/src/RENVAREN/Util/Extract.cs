@@ -33,7 +33,7 @@ namespace RENVAREN.Util
             if (mc.Count == 0)
                 return 0;
 
-            return Single.Parse(mc[0].Value);
+            return Single.Parse(mc[0].Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
