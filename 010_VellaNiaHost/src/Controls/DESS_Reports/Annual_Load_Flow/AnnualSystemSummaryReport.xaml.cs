@@ -17,6 +17,7 @@ namespace VellaNia_Host.Controls.DESS_Reports.Annual_Load_Flow
         /// type cannot be picked twice.
         /// </summary>
         private RadButton disabledButton = null;
+        private RadButton powerButton = null;
         private RadChart chart;
 
         public event ItemDoubleClickedEventHandler ItemDoubleClicked;
@@ -79,6 +80,7 @@ namespace VellaNia_Host.Controls.DESS_Reports.Annual_Load_Flow
         private void powerBtn_Initialized(object sender, System.EventArgs e)
         {
             disabledButton = sender as RadButton;
+            powerButton = disabledButton;
         }
 
         /// <summary>
@@ -88,7 +90,10 @@ namespace VellaNia_Host.Controls.DESS_Reports.Annual_Load_Flow
         public void SetData(RENVAREN.User.BaseReport.BindingDataSet data)
         {
             reportBase.BindingData = data;
+            if (disabledButton != null) disabledButton.IsEnabled = true;
+            disabledButton = powerButton;
             SetChartType("Power");
+            chart.Rebind();
         }
     }
 
