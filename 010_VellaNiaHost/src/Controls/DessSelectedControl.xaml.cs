@@ -95,6 +95,7 @@ namespace VellaNia_Host.Controls
 		{
 			try {
 				cmdClipboard.IsEnabled = treeSel.SelectedItem != null && !(treeSel.SelectedItem is DessObject);
+				cmdEditObject.IsEnabled = mManager != null && mManager.System != null && treeSel.SelectedItem is DessObject;
 			}
 			catch (Exception er) {
                 Log(er);
@@ -161,8 +162,8 @@ namespace VellaNia_Host.Controls
 				}
                 cmdGetSelect.IsEnabled = mManager != null && mManager.System != null;
                 cmdEditObject.IsEnabled = mManager != null && mManager.System != null && treeSel.SelectedItem is DessObject;
-                // Passes null event args; the handler only reads treeSel, so this just refreshes
-                // the copy button.
+                // Passes null event args; the handler does not read them, so this just refreshes
+                // the copy and edit buttons.
                 treeSel_SelectionChanged(this, null);
             }
             catch (Exception er)
