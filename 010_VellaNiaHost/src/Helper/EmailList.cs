@@ -95,7 +95,7 @@ namespace VellaNia_Host.Helper
                 // the catch.
                 MailAddress ma = new MailAddress(eml);
                 string[] hosts = ma.Host.Split('.');
-                if (hosts.Length == 2 && hosts[0].Length > 0 && hosts[1].Length > 1)
+                if (hosts.Length >= 2 && hosts[0].Length > 0 && hosts[hosts.Length - 1].Length > 1)
                 {
                     return true;
                 }
