@@ -131,7 +131,7 @@ namespace VellaNia_Host.MainWindowControls
         {
             // Checking the header button only while this tab item is selected clears the ribbon
             // page's highlight when another tab item takes focus.
-            if (selectedTab >= 0 && selectedTab < tabs.Count())
+            if (selectedTab >= 0 && selectedTab < tabs.Count() && tabs[selectedTab] != null)
                 tabs[selectedTab].IsChecked = newValue;
 
             base.OnIsSelectedChanged(oldValue, newValue);
