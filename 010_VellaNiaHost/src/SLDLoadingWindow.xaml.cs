@@ -170,7 +170,7 @@ namespace VellaNia_Host
                     DessNode node = (DessNode)ele.ParentNode;
                     // Sources with no parent node, nodes excluded from the diagram, or nodes not
                     // selected when the selected-only option is on start no tree.
-                    if (node == null || !node.IncludeInSLD)
+                    if (node == null || !node.IncludeInSLD || this.processedNodes.Contains(node))
                         continue;
                     else if (this.showForSelected && !this.selectedObjects.Contains(node))
                         continue;
@@ -211,6 +211,8 @@ namespace VellaNia_Host
                     }
                 }
             }
+            if (worker.CancellationPending)
+                e.Cancel = true;
         }
 
         private SLDNode CreateNode(DessNode node, SLDNode parentNode)
@@ -274,6 +276,9 @@ namespace VellaNia_Host
             {
                 if (this.canceled)
                     return new ObservableCollection<HierarchicalNodeViewModel>();
+
+                if (this.processedNodes.Contains(node))
+                    continue;
 
                 // The node is marked processed before recursing, so later neighbour lookups do not
                 // find it again.
