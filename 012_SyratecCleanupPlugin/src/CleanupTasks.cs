@@ -231,6 +231,8 @@ namespace Syratec.Cleanup.Plugin
         public static void FixMultiConnectSwitches(Manager manager)
         {
             Queue<Switch> customers = new Queue<Switch>();
+            // Elements already taken off their node and replaced by clones at a new node.
+            List<Element> moved = new List<Element>();
             // Connectivity is set first so PhConnected and UpPhases are current.
             manager.System.SetRadialConnectivity();
 
@@ -247,6 +249,10 @@ namespace Syratec.Cleanup.Plugin
             while (customers.Count > 0)
             {
                 Switch customer1 = customers.Dequeue() as Switch;
+                if (moved.Contains(customer1))
+                {
+                    continue;
+                }
                 DessNode currNode = customer1.ParentNode as DessNode;
 
                 DessLine goodLine = null;
@@ -301,6 +307,7 @@ namespace Syratec.Cleanup.Plugin
 
                         newElmt.ParentNode = newNode;
 
+                        moved.Add(origElmt);
                         manager.CommandManager.Do(new AddElementCommand(origElmt, manager.System, false));
                         manager.CommandManager.Do(new AddElementCommand(newElmt, manager.System, true));
                     }
