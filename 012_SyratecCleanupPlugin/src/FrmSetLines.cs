@@ -321,12 +321,12 @@ namespace RENVAREN.UI.Cleanup
                         // all neighbours on the only side that has any, then both sides. Where
                         // several qualify, their phasings are OR-ed and the last one's conductor
                         // is used.
-                        if (up.Count == 1 && !completedTypes.ContainsKey((up[0] as Line).ConductorRef))
+                        if (up.Count == 1 && (up[0] as Line).ConductorRef != null && !completedTypes.ContainsKey((up[0] as Line).ConductorRef))
                         {
                             newType = (up[0] as Line).ConductorRef;
                             phasing = (up[0] as Line).PhLine;
                         }
-                        else if (down.Count == 1 && !completedTypes.ContainsKey((down[0] as Line).ConductorRef))
+                        else if (down.Count == 1 && (down[0] as Line).ConductorRef != null && !completedTypes.ContainsKey((down[0] as Line).ConductorRef))
                         {
                             newType = (down[0] as Line).ConductorRef;
                             phasing = (down[0] as Line).PhLine;
@@ -335,7 +335,7 @@ namespace RENVAREN.UI.Cleanup
                         {
                             foreach (Line nextLine in down)
                             {
-                                if (!completedTypes.ContainsKey(nextLine.ConductorRef))
+                                if (nextLine.ConductorRef != null && !completedTypes.ContainsKey(nextLine.ConductorRef))
                                 {
                                     phasing |= nextLine.PhLine;
                                     newType = nextLine.ConductorRef;
@@ -346,7 +346,7 @@ namespace RENVAREN.UI.Cleanup
                         {
                             foreach (Line nextLine in up)
                             {
-                                if (!completedTypes.ContainsKey(nextLine.ConductorRef))
+                                if (nextLine.ConductorRef != null && !completedTypes.ContainsKey(nextLine.ConductorRef))
                                 {
                                     phasing |= nextLine.PhLine;
                                     newType = nextLine.ConductorRef;
@@ -358,7 +358,7 @@ namespace RENVAREN.UI.Cleanup
                             phasing = 0;
                             foreach (Line nextLine in up)
                             {
-                                if (!completedTypes.ContainsKey(nextLine.ConductorRef))
+                                if (nextLine.ConductorRef != null && !completedTypes.ContainsKey(nextLine.ConductorRef))
                                 {
                                     phasing |= nextLine.PhLine;
                                     newType = nextLine.ConductorRef;
@@ -366,7 +366,7 @@ namespace RENVAREN.UI.Cleanup
                             }
                             foreach (Line nextLine in down)
                             {
-                                if (!completedTypes.ContainsKey(nextLine.ConductorRef))
+                                if (nextLine.ConductorRef != null && !completedTypes.ContainsKey(nextLine.ConductorRef))
                                 {
                                     phasing |= nextLine.PhLine;
                                     newType = nextLine.ConductorRef;
