@@ -406,5 +406,21 @@ namespace RENVAREN.Tests
 			System.Drawing.PointF p = pts[pts.Count - 1];
 			Assert.Equal(2 * 0.14 / (Math.Pow(p.X, 0.02) - 1), p.Y, 2);
 		}
+
+		[Fact]
+		public void ADiscreteSetOutsideItsDialsDrawsTheNearestCurve()
+		{
+			// Curves at dials 1 and 3; a relay without a setting draws at dial 0 (Protection.Curve).
+			TCElement el = new TCElement { Type = TCElementType.DiscreteSet };
+			foreach (float dial in new[] { 1f, 3f })
+			{
+				TCCurve c = new TCCurve { TimeDial = dial };
+				c.Points.Add(new System.Drawing.PointF(10, dial));
+				c.Points.Add(new System.Drawing.PointF(100, dial / 10));
+				el.Curves.Add(c);
+			}
+			Assert.Equal(1f, el.Points()[0].Y);
+			Assert.Equal(3f, el.Points(5)[0].Y);
+		}
 	}
 }
