@@ -396,6 +396,32 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void LineConstantsReduceCableNeutralsAndChargeAtThePositiveSequence()
+		{
+			Calculations calc = new Calculations();
+			// Three concentric-neutral cables 0.3 m apart: their neutrals are reduced out, leaving 3x3.
+			InstUGCondInfo[] cables = new InstUGCondInfo[3];
+			for (int i = 0; i < 3; i++)
+				cables[i] = new InstUGCondInfo
+				{
+					Conductor = new SimpleCondInfo { GMR = 0.005f, Resistance = 0.2f, Radius = 0.006f },
+					X = 0.3f * i, Y = -1,
+					Neutral = new ConcentricNeutral { Radius = 0.02f, Permittivity = 2.3f, NumStrands = 13 },
+				};
+			Assert.Equal(3, calc.UndergroundLineProperties(cables[0], cables[1], cables[2], null).Zabc.Rows);
+
+			// Wires of radius 1 cm on a 1 m triangle, high enough for the ground to drop out:
+			// C1 = 2 pi eps / ln(d / r) per metre, and the charging is w C1 V^2 / 3 per phase.
+			InstCondInfo[] wires = new InstCondInfo[3];
+			float[] x = { 0, 1, 0.5f }, y = { 1000, 1000, 1000.866f };
+			for (int i = 0; i < 3; i++)
+				wires[i] = new InstCondInfo { Conductor = new SimpleCondInfo { Radius = 0.01f }, X = x[i], Y = y[i] };
+			LineProperties oh = calc.OverheadLineProperties(wires[0], wires[1], wires[2], null);
+			double c1 = 2 * Math.PI * 8.85e-12 / Math.Log(1 / 0.01) * 1000;
+			Assert.InRange(oh.ShuntPower / (2 * Math.PI * 60 * c1 * 44000.0 * 44000 / 3 / 1000), 0.99, 1.01);
+		}
+
+		[Fact]
 		public void DetailedFaultDrawsTheFaultCurrentThroughTheLines()
 		{
 			DetailedFaultAnalysis df = Setup(new DetailedFaultAnalysis());
