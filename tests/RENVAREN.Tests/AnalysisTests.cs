@@ -141,6 +141,20 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void PhasesBesideASinglePhaseReactorPassItBy()
+		{
+			AddLoad(n3, 100, 50);
+			Reactor reactor = (Reactor)AddElement(ElementType.Reactor, n2);
+			reactor.PhElement = Phasing.A;
+			reactor.PositiveImp = reactor.ZeroImp = new Complex(0, 0.01);
+			Results res = Setup(new LoadFlowAnalysis()).Run();
+
+			// B and C do not go through the reactor, but still reach the load at n3.
+			double drop = (100000 * 0.6 + 50000 * 0.8) / PhaseVolts;
+			Assert.Equal(PhaseVolts - drop, F(Row(res, "Node", n3.ID), "VoltB"), 0);
+		}
+
+		[Fact]
 		public void TransformerBranchCarriesTheLoadToTheSecondary()
 		{
 			// 100 kW a phase on the 400 V side.
