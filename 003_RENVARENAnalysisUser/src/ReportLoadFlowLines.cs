@@ -79,7 +79,7 @@ namespace RENVAREN.Analysis.User
                 
 
                 // ignore unselected lines
-                if (line == null || (selectedOnly && line.MapLine.Selected == false)) { continue; }
+                if (line == null || (selectedOnly && (line.MapLine == null || line.MapLine.Selected == false))) { continue; }
 
 
                 // Each line takes four table rows that share one shade, so the shading alternates
@@ -170,7 +170,7 @@ namespace RENVAREN.Analysis.User
 
 
                 // ignore unselected lines
-                if (line == null || (showSelected && line.MapLine.Selected == false)) { continue; }
+                if (line == null || (showSelected && (line.MapLine == null || line.MapLine.Selected == false))) { continue; }
 
                 // keep track of losses for the summary at the end
                 totalLossP += (float)row["LossPA"] + (float)row["LossPB"] + (float)row["LossPC"];
@@ -323,7 +323,7 @@ namespace RENVAREN.Analysis.User
                 DataRowView row = tableView[i];
                 int id = (int)row["ID"];
                 var line = System.Lines[id] as RenvarenLine;
-                if (line != null && (!showSelected || line.MapLine.Selected))
+                if (line != null && (!showSelected || (line.MapLine != null && line.MapLine.Selected)))
                 {
                     // Column 26 is assumed to be the last, Name column, which ToCSV moves next to
                     // ID.

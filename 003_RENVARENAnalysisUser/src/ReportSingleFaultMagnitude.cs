@@ -91,7 +91,7 @@ namespace RENVAREN.Analysis.User {
 
                 // When filtering by selection, the selected flag of the map line decides whether
                 // the line is kept.
-                if ( showSelected && !( line.MapLine.Selected ) ) continue;
+                if ( showSelected && ( line.MapLine == null || !line.MapLine.Selected ) ) continue;
 
 
                 // Row Style
@@ -155,7 +155,7 @@ namespace RENVAREN.Analysis.User {
                 
                 // ONLY EXPORT DATA THAT IS PART OF THE ANALYSIS AND SELECTION (IF USING SELECT AND SELECTFLAG = TRUE)
                 
-                if ( line !=null && line.Type == LineType.Normal && ( !showSelected || line.MapLine.Selected) ) {
+                if ( line !=null && line.Type == LineType.Normal && ( !showSelected || ( line.MapLine != null && line.MapLine.Selected ) ) ) {
                     set.Add( new TableData( row, line ) );
                 } else {
                     // Removing the row from the table also drops it from the sorted view; since
