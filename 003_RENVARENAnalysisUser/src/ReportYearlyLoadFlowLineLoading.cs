@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.Util;
 using RENVAREN.User;
 using RENVAREN.Detailed;
@@ -123,8 +124,8 @@ namespace RENVAREN.Analysis.User
         }
 
         /// <summary>
-        /// Builds the CSV items from the same sorted view. Rows with no matching line are dropped,
-        /// and every found line is assumed to be a DessLine when its Name is read.
+        /// Builds the CSV items from the same sorted view. Rows with no matching DessLine are
+        /// dropped, as in the HTML path.
         /// </summary>
         IList<BindingDataItem> FormatData()
         {
@@ -138,7 +139,7 @@ namespace RENVAREN.Analysis.User
             foreach (DataRowView row in view)
             {
                 Line line = System.Lines[(int)row["ID"]];
-                if (line != null)
+                if (line is DessLine)
                     items.Add(new TableData(row, line));
             }
 
@@ -252,9 +253,9 @@ namespace RENVAREN.Analysis.User
 
                 public override string ToString()
                 {
-                    // This uses the current culture's float formatting. Where the decimal
-                    // separator is a comma, the values will split across extra CSV fields.
-                    return Max + "," + Min + "," + Average;
+                    return Max.ToString(CultureInfo.InvariantCulture) + "," +
+                        Min.ToString(CultureInfo.InvariantCulture) + "," +
+                        Average.ToString(CultureInfo.InvariantCulture);
                 }
             }
         }
