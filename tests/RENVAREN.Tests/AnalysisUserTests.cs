@@ -140,6 +140,23 @@ namespace RENVAREN.Tests
 					ini.SaveSetting("Analysis.MotorStarting.MotorIDs", motor.ID.ToString());
 					ini.Save();
 				}
+				// A phase B spur off n3 (its phase A voltage is 0), and a 1000 kVA transformer at n3
+				// carrying 150 kW on each phase: 45 % loaded.
+				DessNode spurB = null;
+				if (type == typeof(UserLoadFlowAnalysis))
+				{
+					AddLine(n3, spurB = AddNode(4)).PhLine = PhaseType.B;
+					DessLayer low = (DessLayer)Add(mSys.NewReference(ReferenceType.Layer));
+					low.Voltage = 400;
+					DessNode sec = AddNode(6);
+					sec.LayerRef = low;
+					PowerTransformer trans = (PowerTransformer)AddElement(ElementType.PowerTransformer, n3);
+					trans.SecondaryNode = sec;
+					trans.Winding = WindingType.YgYg;
+					DetailedLoad secLoad = (DetailedLoad)AddElement(ElementType.Load, sec);
+					secLoad.IsDetailed = false;
+					secLoad.Loading = new ComplexSet(new Complex(150, 0), new Complex(150, 0), new Complex(150, 0));
+				}
 				if (type == typeof(UserPhaseBalancingAnalysis))
 				{
 					// Two spurs on phase A: moving one off it cuts the losses.
@@ -179,12 +196,20 @@ namespace RENVAREN.Tests
 
 				UserResults results = analysis.Run(new ProgressTracker());
 				Assert.True(results != null, type.Name + ": " + string.Join("; ", analysis.BaseAnalysis.Errors.Cast<Error>().Select(e => e.Description + (e.Data != null && e.Data.Length > 0 ? " " + e.Data[0] : ""))));
+				if (spurB != null)
+				{
+					// Its minimum phase voltage is its one phase's, the same as its maximum.
+					Assert.NotNull(results.TextLabel("Min Phase-Neutral Voltage", spurB));
+					Assert.Equal(results.TextLabel("Max Phase-Neutral Voltage", spurB), results.TextLabel("Min Phase-Neutral Voltage", spurB));
+				}
 				foreach (string name in results.ReportNames())
 				{
 					// As UserResults.ShowReport hands the report its manager.
 					BaseReport report = results.GetReport(name);
 					report.Manager = manager;
 					Assert.Contains("<tr", report.ReportBody());
+					if (spurB != null && report is ReportLoadFlowTransformer)
+						Assert.InRange(((ReportLoadFlowTransformer.PowerTransChartData)report.GetBindingData(false).DataSet1.Single()).Loading, 40, 50);
 				}
 
 				// The results' first theme styles some of the map's nodes or lines (the others keep the system's style).
