@@ -71,7 +71,7 @@ namespace RENVAREN.UI
 			Controls.AddRange(new Control[] { lstRules, gridMatch, gridStyle, txtText,
 				new Label { Text = "Applies to:", Location = new Point(240, 15), AutoSize = true },
 				new Label { Text = "Style:", Location = new Point(240, 143), AutoSize = true } });
-			if (txtText.Visible)
+			if (mRuleType == typeof(LabelStyleRule))
 				Controls.Add(new Label { Text = "Label text:", Location = new Point(240, 361), AutoSize = true });
 
 			AddButton("Add", 12, 392, delegate { AddRule(); });
@@ -104,7 +104,7 @@ namespace RENVAREN.UI
 			object rule = Selected;
 			gridMatch.SelectedObject = rule == null ? null : rule.GetType().GetProperty("Match").GetValue(rule, null);
 			gridStyle.SelectedObject = rule == null ? null : rule.GetType().GetProperty("Style").GetValue(rule, null);
-			if (rule != null && txtText.Visible)
+			if (rule != null && mRuleType == typeof(LabelStyleRule))
 				txtText.Text = (string)rule.GetType().GetProperty("Text").GetValue(rule, null);
 		}
 
