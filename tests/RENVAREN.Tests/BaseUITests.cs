@@ -167,6 +167,53 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void SimpleLoadDialogRefusesASecondUnmeteredLoad()
+		{
+			DetailedLoad other = (DetailedLoad)AddElement(ElementType.Load);
+			other.IsUnmetered = true;
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load);
+			load.IsDetailed = false;
+			int messages;
+			bool ok = Edit(load, find => ((CheckBox)find("chkUnmetered")).Checked = true, out messages);
+
+			Assert.False(ok);
+			Assert.Equal(1, messages);
+			Assert.False(load.IsUnmetered);
+		}
+
+		[Fact]
+		public void LoadDialogKeepsAnUnbalancedLoadSet()
+		{
+			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load);
+			load.PhElementValue = PhaseType.ABC;
+			LoadSet set = new LoadSet { LoadingA = 30 };
+			load.Loads.Add(set);
+			int messages;
+			bool ok = Edit(load, find =>
+			{
+				Timer loadSet = new Timer { Interval = 100 };
+				loadSet.Tick += delegate
+				{
+					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "FrmLoadSet");
+					if (f == null)
+						return;
+					loadSet.Stop();
+					((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
+				};
+				using (loadSet)
+				{
+					loadSet.Start();
+					((ListView)find("lvLoadSet")).Items[0].Selected = true;
+					((Button)find("btnEditLoadSet")).PerformClick();
+				}
+			}, out messages);
+
+			Assert.True(ok);
+			LoadSet saved = load.Loads.Cast<LoadSet>().Single();
+			Assert.Equal(new[] { 30f, 0f, 0f }, new[] { saved.LoadingA, saved.LoadingB, saved.LoadingC });
+		}
+
+		[Fact]
 		public void TransformerDialogShowsAndWritesBackValues()
 		{
 			ProtectionRef damage = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);

@@ -25,6 +25,18 @@ namespace RENVAREN.Tests
         }
 
         [Fact]
+        public void TypedNumberReadsTheSameUnderACultureThatGroupsWithADot()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(1.5f, Extract.FloatValue("1.5 kW"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void SettingsSavedUnderADottedPathReadBackFromTheFile()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
