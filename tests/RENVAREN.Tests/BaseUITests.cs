@@ -214,6 +214,25 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void RelaySettingDialogOffersTheCurvesDiscreteTimeDials()
+		{
+			ProtectionRef relayRef = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);
+			TCElement curve = new TCElement { Name = "Inverse" };
+			curve.TimeDial.DiscreteValues = true;
+			curve.TimeDial.AllowedValues.Add(0.5f);
+			curve.TimeDial.AllowedValues.Add(1f);
+			relayRef.CurveElements.Add(curve);
+			TCElementSetting setting = new TCElementSetting("Inverse");
+			setting.TimeDial = 1;
+			using (FrmRelaySetting frm = new FrmRelaySetting(relayRef, setting, mDlg))
+			{
+				Telerik.WinControls.UI.RadDropDownList dial = (Telerik.WinControls.UI.RadDropDownList)frm.Controls.Find("timeDialCombo", true)[0];
+				Assert.Equal(2, dial.Items.Count);
+				Assert.Equal(1f, dial.SelectedValue);
+			}
+		}
+
+		[Fact]
 		public void TransformerDialogShowsAndWritesBackValues()
 		{
 			ProtectionRef damage = (ProtectionRef)mSys.NewReference(ReferenceType.ProtectionRef);
