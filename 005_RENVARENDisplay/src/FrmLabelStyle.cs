@@ -100,10 +100,11 @@ namespace RENVAREN.Display
                 this.cmbFont.SelectedValue = this.mStyle.TextStyle.Font.FontFamily;
                 this.udSize.Value = (decimal)this.mStyle.TextStyle.Size;
                 this.foreColorEditor.Value = this.mStyle.TextStyle.Color;
-                this.chkBold.Checked = (this.mStyle.TextStyle.Style & FontStyle.Bold) != 0;
-                this.chkItalic.Checked = (this.mStyle.TextStyle.Style & FontStyle.Italic) != 0;
-                this.chkUnderline.Checked = (this.mStyle.TextStyle.Style & FontStyle.Underline) != 0;
-                this.chkStrikeout.Checked = (this.mStyle.TextStyle.Style & FontStyle.Strikeout) != 0;
+                FontStyle fontStyle = this.mStyle.TextStyle.Style;
+                this.chkBold.Checked = (fontStyle & FontStyle.Bold) != 0;
+                this.chkItalic.Checked = (fontStyle & FontStyle.Italic) != 0;
+                this.chkUnderline.Checked = (fontStyle & FontStyle.Underline) != 0;
+                this.chkStrikeout.Checked = (fontStyle & FontStyle.Strikeout) != 0;
 
                 switch (this.mStyle.HorizontalPosition)
                 {
