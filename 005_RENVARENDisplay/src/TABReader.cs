@@ -1560,6 +1560,8 @@ namespace RENVAREN.Display
 
             mapReader = new BinaryReader(stream, new ASCIIEncoding());
             indexReader = new BinaryReader(streamReverse);
+            try
+            {
 
             fileHeader = new TABHeader(mapReader);
 
@@ -1586,11 +1588,14 @@ namespace RENVAREN.Display
                         progress.SetProgress(rText, (float)streamReverse.Position / (float)streamReverse.Length * 100);
                 }
             }
-
+            }
+            finally
+            {
             mapReader.Close();
             indexReader.Close();
             stream.Close();
             streamReverse.Close();
+            }
         }
     }
 }
