@@ -533,11 +533,13 @@ namespace RENVAREN.Display
                                 else // white background
                                 {
                                     Bitmap newpicture = new Bitmap(256, 256);
+                                    Bitmap blank = newpicture;
 
                                     newpicture =
                                         ResizeBitmap(newpicture,
                                             (int)Math.Floor(newpicture.Width * Math.Pow(2, zoomDiff)),
                                             (int)Math.Floor(newpicture.Height * Math.Pow(2, zoomDiff)));
+                                    blank.Dispose();
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
@@ -555,11 +557,13 @@ namespace RENVAREN.Display
                             else
                             {
                                 Bitmap picture = new Bitmap(256, 256);
+                                Bitmap blank = picture;
 
                                 picture =
                                     ResizeBitmap(picture,
                                         (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
                                         (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
+                                blank.Dispose();
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
@@ -684,11 +688,13 @@ namespace RENVAREN.Display
                                 else // white background
                                 {
                                     Bitmap newpicture = new Bitmap(256, 256);
+                                    Bitmap blank = newpicture;
 
                                     newpicture =
                                         ResizeBitmap(newpicture,
                                             (int)Math.Floor(newpicture.Width * Math.Pow(2, zoomDiff)),
                                             (int)Math.Floor(newpicture.Height * Math.Pow(2, zoomDiff)));
+                                    blank.Dispose();
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
@@ -706,11 +712,13 @@ namespace RENVAREN.Display
                             else
                             {
                                 Bitmap picture = new Bitmap(256, 256);
+                                Bitmap blank = picture;
 
                                 picture =
                                     ResizeBitmap(picture,
                                         (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
                                         (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
+                                blank.Dispose();
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
