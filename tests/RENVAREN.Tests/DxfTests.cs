@@ -41,6 +41,24 @@ namespace RENVAREN.Tests
 			Assert.Equal(20, pole.Points[1].X, 6);
 			Assert.Equal(12, pole.Points[1].Y, 6);
 			Assert.Equal(Color.Blue.ToArgb(), pole.Style.Color.ToArgb());
+
+			// An arc across 0 degrees, a point inside a block, and a square solid (corners stored 1, 2, 4, 3)
+			File.WriteAllLines(file, new[] {
+				"0", "SECTION", "2", "BLOCKS", "0", "BLOCK", "2", "MARK", "10", "0", "20", "0",
+				"0", "POINT", "10", "1", "20", "0", "0", "ENDBLK", "0", "ENDSEC",
+				"0", "SECTION", "2", "ENTITIES",
+				"0", "ARC", "10", "0", "20", "0", "40", "1", "50", "350", "51", "10",
+				"0", "INSERT", "2", "MARK", "10", "20", "20", "10",
+				"0", "SOLID", "10", "0", "20", "0", "11", "1", "21", "0", "12", "0", "22", "1", "13", "1", "23", "1",
+				"0", "ENDSEC", "0", "EOF" });
+			layer = new MapLayer();
+			MapReader.Read(file, layer);
+			objects = layer.MapObjects();
+			MapLine arc = (MapLine)objects[0];
+			Assert.True(arc.Points.Count > 3);
+			Assert.All(arc.Points, p => Assert.True(p.X > 0.98));
+			Assert.Equal(new DPoint(21, 10), ((MapPoint)objects[1]).Point);
+			Assert.Equal(new DPoint(1, 1), ((MapPolygon)objects[2]).Rings[0][2]);
 		}
 	}
 }
