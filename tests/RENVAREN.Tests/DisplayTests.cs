@@ -138,6 +138,20 @@ namespace RENVAREN.Tests
 			Assert.Equal(50, clicked.MapPoint.Y, 0);
 		}
 
+		[Fact]
+		public void TextStyleDialogKeepsEveryFontFlagAndAZeroSize()
+		{
+			FontStyle flags = FontStyle.Bold | FontStyle.Italic | FontStyle.Underline;
+			using (FrmTextStyle text = new FrmTextStyle())
+			{
+				text.Style = new TextStyle("Arial", 12, Color.Black, flags);
+				Assert.Equal(flags, text.Style.Style);
+				// The size box goes down to 0; the style must still give a font
+				((NumericUpDown)typeof(FrmTextStyle).GetField("udSize", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(text)).Value = 0;
+				Assert.True(text.Style.Font.Size > 0);
+			}
+		}
+
 		private static void WriteBigEndian(BinaryWriter w, int v)
 		{
 			byte[] b = BitConverter.GetBytes(v);
