@@ -55,7 +55,7 @@ namespace Syratec.AffineTransform.Plugin
                 throw new InvalidOperationException("No intersection for parallel lines");
 
             double x = (l2.Intercept - l1.Intercept) / (l1.Slope - l2.Slope);
-            return new DPoint(x, l1.Slope * x + l1.Intercept);
+            return new DPoint(x, Math.Abs(l1.Slope) <= Math.Abs(l2.Slope) ? l1.Slope * x + l1.Intercept : l2.Slope * x + l2.Intercept);
         }
 
     }
