@@ -127,7 +127,7 @@ namespace Syratec.Cleanup.Plugin
                     DessLine line1 = node.Lines[0] as DessLine;
                     DessLine line2 = node.Lines[1] as DessLine;
 
-                    if ((int)line1.PhLine == (int)line2.PhLine && line1.ConductorRef == line2.ConductorRef)
+                    if ((int)line1.PhLine == (int)line2.PhLine && line1.ConductorRef == line2.ConductorRef && line1.MapLine != null && line2.MapLine != null)
                     {
                         DessNode node1 = line1.OtherNode(node) as DessNode;
                         DessNode node2 = line2.OtherNode(node) as DessNode;
