@@ -412,6 +412,7 @@ namespace RENVAREN.UI.ESRI_Import
 			foreach (DataConfig config in tables)
 			{
 				data = Reader.GetTable(mReader.Database, config.TableName);
+				if (data == null) continue;
 
 				foreach (DataRow row in data.Rows)
 				{
