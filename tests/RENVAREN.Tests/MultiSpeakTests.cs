@@ -106,17 +106,19 @@ namespace RENVAREN.Tests
 		public void ExportWritesNodesLinesAndElementsThatReadBack()
 		{
 			mspObject[] items = Export();
-			Assert.Equal(new[] { "substation", "ohPrimaryLine", "switchDeviceBank", "ohPrimaryLine", "transformerBank", "ugPrimaryLine", "capacitor" },
+			Assert.Equal(new[] { "substation", "ohPrimaryLine", "switchDeviceBank", "ohPrimaryLine", "transformerBank", "ugPrimaryLine", "capacitorBank", "capacitor" },
 				items.Select(i => i.GetType().Name));
 			substation ss = (substation)items[0];
 			Assert.Equal(1m, ss.mapLocation.Item is CoordType c ? c.X : 0);
 			// Each object names the one before it as its parent section.
-			for (int i = 1; i < 6; i++)
+			for (int i = 1; i < 7; i++)
 			{
 				object[] section = items[i] is mspElectricLine line ? line.Items : ((mspConnectivityPoint)items[i]).Items;
 				Assert.Equal(items[i - 1].objectID, ((objectRef)section[0]).objectID);
 			}
 			Assert.Equal(2, ((ohPrimaryLine)items[3]).complexLine.Items.Length);
+			Assert.Equal(3, ((transformerBank)items[4]).transformerList[0].phases);
+			Assert.Equal("ohPrimaryLine", ((objectRef)((mspConnectivityPoint)items[4]).Items[0]).noun.Name);
 		}
 
 		[Fact]
