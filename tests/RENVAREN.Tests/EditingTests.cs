@@ -658,6 +658,8 @@ namespace RENVAREN.Tests
 			DPoint p = three.Transform(new DPoint(5, 5));
 			Assert.Equal(90, p.X, 6);
 			Assert.Equal(110, p.Y, 6);
+			// A horizontal chord has a vertical bisector (slope 1e20); the circle through the points is centred at (1, 1).
+			Assert.Equal(1, new Circle(new DPoint(0, 0), new DPoint(2, 0), new DPoint(0, 2)).Center.Y, 6);
 
 			DPointCollection pts = new DPointCollection(src);
 			foreach (Triangle t in DelauneyTriangulation.FindTriangles(pts))
