@@ -250,6 +250,8 @@ namespace RENVAREN.UI.Cleanup
 				{
 					Switch swt = switchQueue.Dequeue() as Switch;
 					DessNode node1 = swt.ParentNode as DessNode;
+					if (!node1.Elements.Contains(swt))
+						continue;	// moved already, with an earlier switch of its node
 					DessLine line = null;
 					// The chosen line is one whose up phases equal its full phasing. If several
 					// match, the last one wins.
