@@ -488,7 +488,7 @@ namespace RENVAREN.UI
 							if( obj is Line )
 							{
 								line = obj as Line;
-								if( changes.ContainsKey(line.ConductorRef) )
+								if( line.ConductorRef != null && changes.ContainsKey(line.ConductorRef) )
 									line.ConductorRef = changes[line.ConductorRef] as Conductor;
 							}
 						}
