@@ -330,6 +330,33 @@ namespace RENVAREN.Tests
 			Assert.Equal(new[] { 20.0, 20.0, 15.0 }, new[] { load.Loading[0].Re, load.Loading[1].Re, load.Loading[2].Re });
 		}
 
+		[Fact]
+		public void ScaleLoadsWizardLeavesSimpleLoadsAloneWhenOnlyDetailedOnesAreChosen()
+		{
+			DetailedLoad simple = (DetailedLoad)AddElement(ElementType.Load, n3);
+			simple.IsDetailed = false;
+			simple.Loading = new ComplexSet(new Complex(10, 0), new Complex(20, 0), new Complex(30, 0));
+			DetailedLoad detailed = (DetailedLoad)AddElement(ElementType.Load, AddNode("Pole 4", 300));
+			detailed.Category = (LoadCategory)Add(mSys.NewReference(ReferenceType.LoadCategory));
+			LoadSet set = new LoadSet { Season = (Season)Add(mSys.NewReference(ReferenceType.Season)), LoadingA = 10 };
+			detailed.Loads.Add(set);
+			using (FrmScaleLoads f = new FrmScaleLoads(mManager))
+			{
+				f.Show();
+				Gui.Wizard.Wizard wiz = (Gui.Wizard.Wizard)Field(f, "wizMain");
+				wiz.Next();		// categories and seasons: detailed loads only, as the page starts
+				foreach (string list in new[] { "lstCategories", "lstSeasons" })
+					((System.Windows.Forms.CheckedListBox)Field(f, list)).SetItemChecked(0, true);
+				wiz.Next();
+				wiz.Next();		// load values
+				((Telerik.WinControls.UI.RadTextBox)Field(f, "txtScaleA")).Text = "2";
+				wiz.Next();
+				wiz.Next();		// finish
+			}
+			Assert.Equal(20f, set.LoadingA);
+			Assert.Equal(10.0, simple.Loading[0].Re);
+		}
+
 		private static object Field(object o, string name)
 		{
 			return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
@@ -545,6 +572,35 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ImportLoadTakesTheDefaultUnitForAUnitTheLookupLacks()
+		{
+			Add(mSys.NewReference(ReferenceType.LoadCategory));
+			Season season = (Season)Add(mSys.NewReference(ReferenceType.Season));
+			System.Data.DataTable table = new System.Data.DataTable("Loads");
+			table.Columns.Add("Pole");
+			table.Columns.Add("kWh", typeof(float));
+			table.Columns.Add("Units");
+			table.Rows.Add("POLE 3", 3000f, "kW");
+			LoadUnit unit;
+			using (FrmImportLoad f = new FrmImportLoad(table, "loads.mdb", mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.No))
+			{
+				// Field types as kept from an earlier import, whose unit lookup lacks this table's unit.
+				Type fieldType = typeof(FrmImportLoad).GetNestedType("FieldType", System.Reflection.BindingFlags.NonPublic);
+				Hashtable fields = (Hashtable)Field(f, "mFieldTypes");
+				fields["Pole"] = Enum.Parse(fieldType, "Link");
+				fields["kWh"] = Enum.Parse(fieldType, "Load");
+				fields["Units"] = Enum.Parse(fieldType, "Unit");
+				((Hashtable)Field(f, "mLoadFields"))["kWh"] = season;
+				((Hashtable)Field(f, "mUnitLookup")).Clear();
+				unit = (LoadUnit)((Telerik.WinControls.UI.RadDropDownList)Field(f, "comboDefUnit")).SelectedValue;
+				Invoke(f, "buttonOK_Click", null, EventArgs.Empty);
+			}
+			DetailedLoad load = (DetailedLoad)n3.ContainsElmt(ElementType.Load);
+			Assert.Equal(unit, load.Loads[0].LoadUnit);
+		}
+
+		[Fact]
 		public void IntervalImportReportsADataFileItCannotOpenAndSkipsIt()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -629,6 +685,27 @@ namespace RENVAREN.Tests
 			}
 			Assert.Same(mCond, shortLine.ConductorRef);
 			Assert.Equal(PhaseType.ABC, (PhaseType)shortLine.PhLine);
+		}
+
+		[Fact]
+		public void ResetLinesPassesOverANeighbourWithNoConductor()
+		{
+			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
+			DessLine shortLine = AddLine(n3, AddNode("Tap", 205));
+			shortLine.Length = 5;
+			shortLine.ConductorRef = jumper;
+			AddLine(n3, AddNode("Service", 210)).ConductorRef = null;
+			using (FrmSetLines f = new FrmSetLines(mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes))
+			{
+				System.Windows.Forms.ListBox types = (System.Windows.Forms.ListBox)Field(f, "lstTypes");
+				types.SelectedItem = types.Items.Cast<RENVAREN.Util.ListItem>().Single(i => i.Value == jumper);
+				((System.Windows.Forms.RadioButton)Field(f, "radComplete")).Checked = true;
+				((System.Windows.Forms.CheckBox)Field(f, "chkConductor")).Checked = true;
+				((System.Windows.Forms.TextBox)Field(f, "txtLength")).Text = "10";
+				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+			}
+			Assert.Same(mCond, shortLine.ConductorRef);
 		}
 
 		/// <summary>Answers every message box (and the named dialog) shown while it lives, noting the boxes' texts.</summary>
