@@ -195,9 +195,15 @@ namespace RENVAREN.UI
                         if (b.Status == BackgroundLayerStatus.Loaded && b.Path.Length > 0)
                         {
                             mManager.Map.SupressRedraw = true;
-                            b.Load(mManager.StartProgress());
-                            mManager.EndProgress();
-                            mManager.Map.SupressRedraw = false;
+                            try
+                            {
+                                b.Load(mManager.StartProgress());
+                            }
+                            finally
+                            {
+                                mManager.EndProgress();
+                                mManager.Map.SupressRedraw = false;
+                            }
                         }
                 }
                 
