@@ -138,7 +138,7 @@ namespace RENVAREN.UI.ESRI_Import
 
             if (clearExisting)
             {
-                foreach (string s in hash.Keys)
+                foreach (string s in new ArrayList(hash.Keys))
                     hash[s] = 0;
             }
 
