@@ -116,13 +116,21 @@ namespace RENVAREN.Tests
 		[Fact]
 		public void FindNodeFindsANodeByName()
 		{
+			FindNodeByName("pu");
+			// Text that is no valid pattern, such as an unclosed bracket, is matched as it stands.
+			n1.Name = "Pump (main)";
+			FindNodeByName("pump (");
+		}
+
+		private void FindNodeByName(string text)
+		{
 			using (FrmFindNode f = new FrmFindNode())
 			{
 				f.Shown += (s, e) =>
 				{
 					Control tabs = f.Controls.Find("tabControl", true)[0];
 					((Telerik.WinControls.UI.RadPageView)tabs).SelectedPage = (Telerik.WinControls.UI.RadPageViewPage)f.Controls.Find("pageText", true)[0];
-					f.Controls.Find("txtTextName", true)[0].Text = "pu";
+					f.Controls.Find("txtTextName", true)[0].Text = text;
 					Control ok = f.Controls.Find("btnOk", true)[0];
 					((Telerik.WinControls.UI.RadButton)ok).PerformClick();   // searches; the one hit is preselected
 					((Telerik.WinControls.UI.RadButton)ok).PerformClick();   // accepts it
