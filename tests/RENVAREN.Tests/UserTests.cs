@@ -81,9 +81,9 @@ namespace RENVAREN.Tests
 		public void ImportXmlMergesASecondFileIntoTheOpenSystem()
 		{
 			// The file holds the two nodes, the bent line between them and a load; the open system
-			// has its own file.
+			// has its own file. The line is drawn from Node2's end, its ends a little off the nodes.
 			DessLine line = (DessLine)mSys.Lines.Values.Cast<Line>().First();
-			line.MapLine.Points = new DPointCollection(new[] { new DPoint(1, 2), new DPoint(3, 4), new DPoint(5, 2) });
+			line.MapLine.Points = new DPointCollection(new[] { new DPoint(5.5, 2), new DPoint(3, 4), new DPoint(0.5, 2) });
 			Element load = mSys.NewElement(ElementType.Load);
 			load.ParentNode = n1;
 			mSys.Elements.Add(load);
