@@ -129,6 +129,10 @@ namespace RENVAREN.Tests
 			Assert.Equal(3 * current * current * 0.6 / 1000, losses, 2);
 			Assert.Equal(current, F(Row(res, "Line", mLine23.ID), "CurrB"), 1);
 			Assert.Equal(typeof(LoadFlowAnalysis), res.AnalysisType);
+
+			// Given the system again, the same analysis solves the new copy from its own source.
+			lf.System = mSys;
+			Assert.Equal(PhaseVolts - drop, F(Row(lf.Run(), "Node", n3.ID), "VoltA"), 0);
 		}
 
 		[Fact]
@@ -177,8 +181,11 @@ namespace RENVAREN.Tests
 		public void ShortCircuitGivesTheFaultCurrentAtTheEndOfTheLine()
 		{
 			mCond.ZeroImp = new Complex(0.9, 1.2);
+			((DistributionTransformer)AddElement(ElementType.DistributionTransformer, n2)).TransRef =
+				(TransformerRef)Add(mSys.NewReference(ReferenceType.Transformer));
 			ShortCircuitAnalysis sc = new ShortCircuitAnalysis();
 			sc.System = mSys;
+			sc.MinVoltage = 0.9f;
 			Results res = sc.Run();
 			DataRow end = Row(res, "Node", n3.ID);
 
@@ -187,6 +194,10 @@ namespace RENVAREN.Tests
 			Assert.Equal(3 * PhaseVolts / 5.0, F(end, "MaxPhaseGroundCurr"), 0);
 			Assert.Equal(PhaseVolts * Math.Sqrt(3) / 2, F(end, "MaxPhasePhaseCurr"), 0);
 			Assert.Equal(PhaseVolts / 0.5, F(Row(res, "Node", n2.ID), "MaxThreePhaseCurr"), 0);
+			// The distribution transformer's low-voltage side uses the set minimum voltage too.
+			DataRow lv = Row(res, "NodeLV", n2.ID);
+			Assert.Equal(0.9f, F(lv, "MinVoltFactor"));
+			Assert.Equal(0.9 * F(lv, "MaxThreePhaseCurr"), F(lv, "MinThreePhaseCurr"), 0);
 		}
 
 		[Fact]
