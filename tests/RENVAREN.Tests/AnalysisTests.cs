@@ -418,6 +418,11 @@ namespace RENVAREN.Tests
 			DataTable changes = res.Data.Tables["SwitchChange"];
 			Assert.Single(changes.Select("Opened = false AND NodeID = " + n2.ID));
 			Assert.Single(changes.Select("Opened = true AND LineID > 0"));
+
+			// Run again on a fresh copy, the same analysis finds the same change.
+			opt.System = mSys;
+			changes = opt.Run().Data.Tables["SwitchChange"];
+			Assert.Single(changes.Select("Opened = false AND NodeID = " + n2.ID));
 		}
 
 		[Fact]
