@@ -182,10 +182,14 @@ namespace RENVAREN.Analysis
         }
 
         /// <summary>
-        /// Compares every cell; both operands must be non-null, since both are dereferenced.
+        /// Compares every cell; a null operand equals only another null.
         /// </summary>
         public static bool operator ==(YearPeriod a, YearPeriod b)
         {
+            if (object.ReferenceEquals(a, b))
+                return true;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                return false;
             for (int month = 0; month < 12; month++)
             {
                 for (int day = 0; day < 7; day++)
