@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.User;
 using RENVAREN.Util;
 
@@ -71,6 +72,7 @@ namespace RENVAREN.Analysis.User
 		{
 			/// <summary>Per phase "P / Q" scaling, e.g. "1.23 / 0.9".</summary>
 			public string[] Scaling { get; set; }
+			private string[] csv = new string[3];
 
 			public TableData(DataRowView row, RenvarenNode node)
 			{
@@ -81,12 +83,13 @@ namespace RENVAREN.Analysis.User
 				{
 					string ph = "ABC".Substring(i, 1);
 					Scaling[i] = String.Format("{0:0.##} / {1:0.##}", row["ScalingP" + ph], row["ScalingQ" + ph]);
+					csv[i] = String.Format(CultureInfo.InvariantCulture, "{0:0.##} / {1:0.##}", row["ScalingP" + ph], row["ScalingQ" + ph]);
 				}
 			}
 
 			public override string ToCsvRow()
 			{
-				return String.Format("{0},{1},{2}\n", ID, Name, String.Join(",", Scaling));
+				return String.Format("{0},{1},{2}\n", ID, Name, String.Join(",", csv));
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -210,6 +211,17 @@ namespace RENVAREN.Tests
 					Assert.Contains("<tr", report.ReportBody());
 					if (spurB != null && report is ReportLoadFlowTransformer)
 						Assert.InRange(((ReportLoadFlowTransformer.PowerTransChartData)report.GetBindingData(false).DataSet1.Single()).Loading, 40, 50);
+					// A comma-decimal culture splits no number of a CSV row into extra fields.
+					CultureInfo culture = CultureInfo.CurrentCulture;
+					CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+					try
+					{
+						BaseReport.BindingDataSet data = report.GetBindingData(false);
+						if (data != null && data.CSVHeaders != null)
+							foreach (BaseReport.BindingDataItem item in data.DataSet1)
+								Assert.True(data.CSVHeaders.Count(c => c == ',') == item.ToCsvRow().Count(c => c == ','), name + ": " + item.ToCsvRow());
+					}
+					finally { CultureInfo.CurrentCulture = culture; }
 				}
 
 				// The results' first theme styles some of the map's nodes or lines (the others keep the system's style).
