@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.User;
 using RENVAREN.Util;
 
@@ -79,6 +80,7 @@ namespace RENVAREN.Analysis.User
 		{
 			/// <summary>Max then min, positive, negative and zero sequence, as "R + jX".</summary>
 			public string[] Impedances { get; set; }
+			private string[] csv = new string[6];
 
 			public TableData(DataRowView row, RenvarenNode node)
 			{
@@ -90,6 +92,7 @@ namespace RENVAREN.Analysis.User
 					string col = (i < 3 ? "Max" : "Min") + Sequences[i % 3];
 					float r = (float)row[col + "R"], x = (float)row[col + "X"];
 					Impedances[i] = String.Format("{0:0.0000} {1} j{2:0.0000}", r, x < 0 ? "-" : "+", Math.Abs(x));
+					csv[i] = String.Format(CultureInfo.InvariantCulture, "{0:0.0000} {1} j{2:0.0000}", r, x < 0 ? "-" : "+", Math.Abs(x));
 				}
 			}
 
@@ -102,7 +105,7 @@ namespace RENVAREN.Analysis.User
 
 			public override string ToCsvRow()
 			{
-				return String.Format("{0},{1},{2}\n", ID, Name, String.Join(",", Impedances));
+				return String.Format("{0},{1},{2}\n", ID, Name, String.Join(",", csv));
 			}
 		}
 	}
