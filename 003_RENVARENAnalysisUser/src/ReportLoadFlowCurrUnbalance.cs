@@ -7,6 +7,7 @@ using RENVAREN.Util;
 using RENVAREN.BaseUI;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 namespace RENVAREN.Analysis.User
 {
@@ -42,6 +43,7 @@ namespace RENVAREN.Analysis.User
             public float Unbalance { get; set; }
             public String LossDiff { get; set; }
             public float LossDiffval { get; set; }
+            private String csvLossDiff;
             public CurrUnbalanceTableData(DataRow row, RenvarenLine line, float lossDiff, String lossDiffunit)
             {
                 ID = line.ID;
@@ -58,13 +60,14 @@ namespace RENVAREN.Analysis.User
                 // The kW prefix is written before the converter's unit description, matching the
                 // on-screen Loss Difference column.
                 LossDiff = string.Format("{0:#0.##} kW{1}", lossDiff, lossDiffunit);
+                csvLossDiff = string.Format(CultureInfo.InvariantCulture, "{0:#0.##} kW{1}", lossDiff, lossDiffunit);
                 LossDiffval = lossDiff;
             }
 
 
             public override String ToCsvRow()
             {
-                return String.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}\n", ID, Name, Node1, Node2, CurrA, CurrB, CurrC, Unbalance, LossDiff);
+                return String.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8}\n", ID, Name, Node1, Node2, CurrA, CurrB, CurrC, Unbalance, csvLossDiff);
             }
         }
         #region Public Methods
