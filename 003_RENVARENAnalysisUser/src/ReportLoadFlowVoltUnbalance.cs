@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 using RENVAREN;
@@ -105,7 +106,7 @@ namespace RENVAREN.Analysis.User
 			{
 				float voltA, voltB, voltC;
 				Node node = System.Nodes[(int)row["ID"]];
-				if (node == null)
+				if (!(node is RenvarenNode))
 					continue;
 
 				// Nodes with fewer than two phases have no unbalance to show and are left out.
@@ -162,7 +163,7 @@ namespace RENVAREN.Analysis.User
 			{
 				float minVal, maxVal, voltA, voltB, voltC;
 				Node node = System.Nodes[(int)row["ID"]];
-				if (node == null)
+				if (!(node is RenvarenNode))
 					continue;
 
 				if (node.LayerRef.Type == LayerType.Subtransmission)
@@ -246,7 +247,7 @@ namespace RENVAREN.Analysis.User
 
 			public override string ToCsvRow()
 			{
-				return string.Format("{0},{1},{2},{3},{4},{5}\n", ID, Name, VoltA, VoltB, VoltC, Unbalance);
+				return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5}\n", ID, Name, VoltA, VoltB, VoltC, Unbalance);
 			}
 		}
 		#endregion
