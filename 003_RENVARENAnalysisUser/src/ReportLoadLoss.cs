@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 using RENVAREN;
 using RENVAREN.Display;
@@ -101,7 +102,7 @@ namespace RENVAREN.Analysis.User
 			foreach (DataRowView row in view)
 			{
 				Line line = System.Lines[(int)row["ID"]];
-				if (line != null)
+				if (line is RenvarenLine)
 					set.Add(new TableData(row, line));
 			}
 
@@ -145,7 +146,7 @@ namespace RENVAREN.Analysis.User
 
 			public override string ToCsvRow()
 			{
-				return string.Format("{0},{1},{2},{3}\n", ID, Node1, Node2, Losses);
+				return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}\n", ID, Node1, Node2, Losses);
 			}
 
 		}
