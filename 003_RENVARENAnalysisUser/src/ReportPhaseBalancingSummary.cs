@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.User;
 using RENVAREN.Util;
 
@@ -100,7 +101,7 @@ namespace RENVAREN.Analysis.User
 
 			public override string ToCsvRow()
 			{
-				return String.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}\n", ChangeNum, ID, Name, Kind, NewPhasing,
+				return String.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8}\n", ChangeNum, ID, Name, Kind, NewPhasing,
 					IncrReal, IncrReactive, TotalReal, TotalReactive);
 			}
 		}
