@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 using RENVAREN.User;
@@ -165,7 +166,7 @@ namespace RENVAREN.Analysis.User {
                 // MAP VALUES TO POWERSYSTEM OBJECTS
                 RENVAREN.Node refNode = System.Nodes[( int )row["ID"]];
 
-                if ( refNode != null )
+                if ( refNode is RENVAREN.User.DessNode )
                     set.Add( new TableData( row, refNode, "Load" ) );
 
             }
@@ -184,10 +185,11 @@ namespace RENVAREN.Analysis.User {
             // LINE LOSS DATA
             foreach ( DataRowView row in lineData ) {
 
-                // Line losses are exported with no type or selection filter.
+                // Line losses are exported with no selection filter; lines that are not DessLines
+                // are skipped, as in the HTML table.
                 RENVAREN.Line refLine = System.Lines[( int )row["ID"]];
 
-                if ( refLine != null )
+                if ( refLine is RENVAREN.User.DessLine )
                     set.Add( new TableData( row, refLine, "Losses" ) );
 
             }
@@ -279,7 +281,7 @@ namespace RENVAREN.Analysis.User {
             public override string ToCsvRow() {
                 // The energies are written unformatted, with no thousands separators, so each
                 // value stays a single CSV field.
-                return string.Format( "{0},{1},{2},{3}\n",
+                return string.Format( CultureInfo.InvariantCulture, "{0},{1},{2},{3}\n",
                                                                 this.ID,
                                                                 EnergyA,
                                                                 EnergyB,
