@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using RENVAREN.Util;
 using RENVAREN.User;
 using RENVAREN.Detailed;
@@ -164,6 +165,7 @@ namespace RENVAREN.Analysis.User
                 public string Max { get; set; }
                 public string Min { get; set; }
                 public string Average { get; set; }
+                private string csv;
 
                 public Phase(DataRowView row, string p)
                 {
@@ -176,11 +178,15 @@ namespace RENVAREN.Analysis.User
                         row["MinRealLoad" + p], row["MinReactLoad" + p]);
                     Average = string.Format("{0:#0.#####} kW / {1:#0.#####} kVAr",
                         row["AvgRealLoad" + p], row["AvgReactLoad" + p]);
+                    csv = string.Format(CultureInfo.InvariantCulture, "{0:#0.#####} kW / {1:#0.#####} kVAr," +
+                        "{2:#0.#####} kW / {3:#0.#####} kVAr,{4:#0.#####} kW / {5:#0.#####} kVAr",
+                        row["MaxRealLoad" + p], row["MaxReactLoad" + p], row["MinRealLoad" + p],
+                        row["MinReactLoad" + p], row["AvgRealLoad" + p], row["AvgReactLoad" + p]);
                 }
 
                 public override string ToString()
                 {
-                    return Max + "," + Min + "," + Average;
+                    return csv;
                 }
             }
         }
