@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 using RENVAREN;
@@ -230,7 +231,12 @@ namespace RENVAREN.Analysis.User
 				set.Add(new TransformerTableData(nodeID, node.Name, ComplexKvaString((double)(float)row["PA"], (double)(float)row["QA"], 1),
 					ComplexKvaString((double)(float)row["PB"], (double)(float)row["QB"], 1),
 					ComplexKvaString((double)(float)row["PC"], (double)(float)row["QC"], 1),
-					trans.TotalKVA, (float)row["DistTransLoading"]));
+					trans.TotalKVA, (float)row["DistTransLoading"])
+				{
+					CsvLoads = ComplexKvaString((double)(float)row["PA"], (double)(float)row["QA"], 1, CultureInfo.InvariantCulture) + "," +
+						ComplexKvaString((double)(float)row["PB"], (double)(float)row["QB"], 1, CultureInfo.InvariantCulture) + "," +
+						ComplexKvaString((double)(float)row["PC"], (double)(float)row["QC"], 1, CultureInfo.InvariantCulture)
+				});
 			}
 
 			set.TrimExcess(); // get rid of excessive capacity in array
@@ -263,6 +269,7 @@ namespace RENVAREN.Analysis.User
 			public string LoadC { get; set; }
 			public float TransSize { get; set; }
 			public float Loading { get; set; }
+			internal string CsvLoads;
 
 			public TransformerTableData(int intid, string name, string lA, string lB, string lC, float tS, float loading)
 			{
@@ -277,7 +284,7 @@ namespace RENVAREN.Analysis.User
 
 			public override string ToCsvRow()
 			{
-				return string.Format("{0},{1},{2},{3},{4},{5},{6}\n", ID, Name, LoadA, LoadB, LoadC, TransSize, Loading);
+				return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}\n", ID, Name, CsvLoads, TransSize, Loading);
 			}
 		}
 		#endregion

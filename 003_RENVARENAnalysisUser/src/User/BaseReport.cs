@@ -72,16 +72,16 @@ namespace RENVAREN.User
 		}
 
 		/// <summary>"re unitRe + j im unitIm" with the given decimals, e.g. "1.500 kW + j0.200 kVAr".</summary>
-		protected string ComplexString(double re, double im, int decimals, string unitRe, string unitIm)
+		protected string ComplexString(double re, double im, int decimals, string unitRe, string unitIm, IFormatProvider culture = null)
 		{
 			string f = "F" + decimals;
-			return String.Format("{0} {1} {2} j{3} {4}", re.ToString(f), unitRe, im < 0 ? "-" : "+",
-				Math.Abs(im).ToString(f), unitIm);
+			return String.Format("{0} {1} {2} j{3} {4}", re.ToString(f, culture), unitRe, im < 0 ? "-" : "+",
+				Math.Abs(im).ToString(f, culture), unitIm);
 		}
 
-		protected string ComplexKvaString(double p, double q, int decimals = 1)
+		protected string ComplexKvaString(double p, double q, int decimals = 1, IFormatProvider culture = null)
 		{
-			return ComplexString(p, q, decimals, "kW", "kVAr");
+			return ComplexString(p, q, decimals, "kW", "kVAr", culture);
 		}
 
 		/// <summary>A named setting or result value of a report (value first, as its callers give it).</summary>
