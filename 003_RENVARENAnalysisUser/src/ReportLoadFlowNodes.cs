@@ -118,7 +118,7 @@ namespace RENVAREN.Analysis.User
             foreach (DataRowView rowView in viewSort)
             {
                 node = System.Nodes[(Int32)rowView["ID"]];
-                if (node == null)
+                if (!(node is RenvarenNode))
                     continue;
                 if (node.LayerRef.Type == LayerType.Primary)
                 {
@@ -237,7 +237,7 @@ namespace RENVAREN.Analysis.User
             {
                 var row = table.Rows[i];
                 var node = System.Nodes[(int)row["ID"]];
-                if (node == null || (showSelected && !(node as RenvarenNode).MapPoint.Selected))
+                if (!(node is RenvarenNode) || (showSelected && !(node as RenvarenNode).MapPoint.Selected))
                 {
                     table.Rows.Remove(row);
                     continue;
@@ -251,7 +251,7 @@ namespace RENVAREN.Analysis.User
         }
 
         /// <summary>
-        /// Builds node rows for the results, dropping rows whose ID no longer resolves. Unlike
+        /// Builds node rows for the results, dropping rows whose ID resolves to no RenvarenNode. Unlike
         /// FormatData it edits the results table in place and applies no selection filter.
         /// </summary>
         public static List<NodeTableData> GetNodeReportData(Results results, UserSystem System)
@@ -265,7 +265,7 @@ namespace RENVAREN.Analysis.User
             {
                 var row = tNode.Rows[i];
                 var node = System.Nodes[(int)row["ID"]];
-                if (node == null)
+                if (!(node is RenvarenNode))
                 {
                     tNode.Rows.Remove(row);
                     continue;
