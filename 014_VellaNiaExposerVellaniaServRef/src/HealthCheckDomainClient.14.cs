@@ -4,140 +4,140 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetBMLoadMinMaxAvgCompletedEventArgs> GetBMLoadMinMaxAvgCompleted {
             // Each handler is stored in its own backing delegate. Adding the same handler twice
             // makes it run twice per completion, and one removal leaves one call in place.
-            add { ni += value; }
+            add { getBMLoadMinMaxAvgCompleted += value; }
             // Removing a handler that was never added leaves the delegate unchanged.
-            remove { ni -= value; }
+            remove { getBMLoadMinMaxAvgCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<IsValidUserCompletedEventArgs> IsValidUserCompleted {
-            add { nj += value; }
-            remove { nj -= value; }
+            add { isValidUserCompleted += value; }
+            remove { isValidUserCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetWindowsAppStartupDataCompletedEventArgs> GetWindowsAppStartupDataCompleted {
-            add { nk += value; }
-            remove { nk -= value; }
+            add { getWindowsAppStartupDataCompleted += value; }
+            remove { getWindowsAppStartupDataCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<IsTokenValidCompletedEventArgs> IsTokenValidCompleted {
-            add { nl += value; }
-            remove { nl -= value; }
+            add { isTokenValidCompleted += value; }
+            remove { isTokenValidCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetUserFromTokenCompletedEventArgs> GetUserFromTokenCompleted {
-            add { nm += value; }
-            remove { nm -= value; }
+            add { getUserFromTokenCompleted += value; }
+            remove { getUserFromTokenCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetAllTransformerDisplayAlertsCompletedEventArgs> GetAllTransformerDisplayAlertsCompleted {
-            add { nn += value; }
-            remove { nn -= value; }
+            add { getAllTransformerDisplayAlertsCompleted += value; }
+            remove { getAllTransformerDisplayAlertsCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetAllUserLevelsCompletedEventArgs> GetAllUserLevelsCompleted {
-            add { no += value; }
-            remove { no -= value; }
+            add { getAllUserLevelsCompleted += value; }
+            remove { getAllUserLevelsCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<UpdateUserPasswordCompletedEventArgs> UpdateUserPasswordCompleted {
-            add { np += value; }
-            remove { np -= value; }
+            add { updateUserPasswordCompleted += value; }
+            remove { updateUserPasswordCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<ForgotPasswordCompletedEventArgs> ForgotPasswordCompleted {
-            add { nq += value; }
-            remove { nq -= value; }
+            add { forgotPasswordCompleted += value; }
+            remove { forgotPasswordCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<UpdateUserSecurityQAndACompletedEventArgs> UpdateUserSecurityQAndACompleted {
-            add { nr += value; }
-            remove { nr -= value; }
+            add { updateUserSecurityQAndACompleted += value; }
+            remove { updateUserSecurityQAndACompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<CheckUserSecurityQuestionCompletedEventArgs> CheckUserSecurityQuestionCompleted {
-            add { ns += value; }
-            remove { ns -= value; }
+            add { checkUserSecurityQuestionCompleted += value; }
+            remove { checkUserSecurityQuestionCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<AddUpdateUserCompletedEventArgs> AddUpdateUserCompleted {
-            add { nt += value; }
-            remove { nt -= value; }
+            add { addUpdateUserCompleted += value; }
+            remove { addUpdateUserCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetAllUserNamesCompletedEventArgs> GetAllUserNamesCompleted {
-            add { nu += value; }
-            remove { nu -= value; }
+            add { getAllUserNamesCompleted += value; }
+            remove { getAllUserNamesCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetUserLockCompleted {
             // These arguments carry no result, so a handler can only read Error, Cancelled and
             // UserState. A set Error means the lock change did not complete.
-            add { nv += value; }
-            remove { nv -= value; }
+            add { setUserLockCompleted += value; }
+            remove { setUserLockCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetAllUsersCompletedEventArgs> GetAllUsersCompleted {
-            add { nw += value; }
-            remove { nw -= value; }
+            add { getAllUsersCompleted += value; }
+            remove { getAllUsersCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<DeleteUserCompletedEventArgs> DeleteUserCompleted {
-            add { nx += value; }
-            remove { nx -= value; }
+            add { deleteUserCompleted += value; }
+            remove { deleteUserCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetOutageAreasNoEmailCompletedEventArgs> GetOutageAreasNoEmailCompleted {
-            add { ny += value; }
-            remove { ny -= value; }
+            add { getOutageAreasNoEmailCompleted += value; }
+            remove { getOutageAreasNoEmailCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetOutageAreasEmailSentCompletedEventArgs> GetOutageAreasEmailSentCompleted {
-            add { nz += value; }
-            remove { nz -= value; }
+            add { getOutageAreasEmailSentCompleted += value; }
+            remove { getOutageAreasEmailSentCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<GetOutageAreasFilteredCompletedEventArgs> GetOutageAreasFilteredCompleted {
-            add { oa += value; }
-            remove { oa -= value; }
+            add { getOutageAreasFilteredCompleted += value; }
+            remove { getOutageAreasFilteredCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<AddOutageByAreaCompletedEventArgs> AddOutageByAreaCompleted {
-            add { ob += value; }
-            remove { ob -= value; }
+            add { addOutageByAreaCompleted += value; }
+            remove { addOutageByAreaCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateOutageByAreaCompleted {
             // No result is returned, so a handler must check Error to learn whether the update
             // took effect.
-            add { oc += value; }
-            remove { oc -= value; }
+            add { updateOutageByAreaCompleted += value; }
+            remove { updateOutageByAreaCompleted -= value; }
         }
 
         /// <remarks/>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RestoreOutageByAreaCompleted {
             // As with the update, only Error, Cancelled and UserState are available to a handler.
-            add { od += value; }
-            remove { od -= value; }
+            add { restoreOutageByAreaCompleted += value; }
+            remove { restoreOutageByAreaCompleted -= value; }
         }
 
         /// <summary>

@@ -24,9 +24,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSendSystemModelGISUpdateAlertEmailCompleted(object state) {
-            if ((this.bw != null)) {
+            if ((this.sendSystemModelGISUpdateAlertEmailCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.bw(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.sendSystemModelGISUpdateAlertEmailCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -74,9 +74,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetReferenceBindingsCompleted(object state) {
-            if ((this.bx != null)) {
+            if ((this.getReferenceBindingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.bx(this, new GetReferenceBindingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReferenceBindingsCompleted(this, new GetReferenceBindingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSaveReferenceBindingsCompleted(object state) {
-            if ((this.bz != null)) {
+            if ((this.saveReferenceBindingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.bz(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.saveReferenceBindingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -175,9 +175,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnDeleteReferenceBindingsCompleted(object state) {
-            if ((this.ca != null)) {
+            if ((this.deleteReferenceBindingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ca(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteReferenceBindingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -226,9 +226,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnDeleteSystemModelVoltageLayerBindingCompleted(object state) {
-            if ((this.cb != null)) {
+            if ((this.deleteSystemModelVoltageLayerBindingCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cb(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteSystemModelVoltageLayerBindingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnSaveSystemModelVoltageLayerBindingCompleted(object state) {
-            if ((this.cc != null)) {
+            if ((this.saveSystemModelVoltageLayerBindingCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cc(this, new SaveSystemModelVoltageLayerBindingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveSystemModelVoltageLayerBindingCompleted(this, new SaveSystemModelVoltageLayerBindingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -328,9 +328,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnClearSystemModelUpdatesCompleted(object state) {
-            if ((this.cd != null)) {
+            if ((this.clearSystemModelUpdatesCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cd(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.clearSystemModelUpdatesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -378,9 +378,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetTransformerImportTermsCompleted(object state) {
-            if ((this.ce != null)) {
+            if ((this.getTransformerImportTermsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ce(this, new GetTransformerImportTermsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getTransformerImportTermsCompleted(this, new GetTransformerImportTermsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -428,9 +428,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetPendingSystemLineUpdatesCompleted(object state) {
-            if ((this.cf != null)) {
+            if ((this.getPendingSystemLineUpdatesCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cf(this, new GetPendingSystemLineUpdatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPendingSystemLineUpdatesCompleted(this, new GetPendingSystemLineUpdatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -1,9 +1,9 @@
 namespace VellaNia.Exposer.VellaniaServRef {
     public partial class HealthCheckDomainClient : System.ServiceModel.ClientBase<IHealthCheckDomain>, IHealthCheckDomain {
         private void OnGetAssetUpdatesForReportCompleted(object state) {
-            if ((this.cg != null)) {
+            if ((this.getAssetUpdatesForReportCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cg(this, new GetAssetUpdatesForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAssetUpdatesForReportCompleted(this, new GetAssetUpdatesForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -56,9 +56,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetAssetImportErrorsForReportCompleted(object state) {
-            if ((this.ch != null)) {
+            if ((this.getAssetImportErrorsForReportCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ch(this, new GetAssetImportErrorsForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAssetImportErrorsForReportCompleted(this, new GetAssetImportErrorsForReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -112,9 +112,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetSystemLoadDateFromFormDataCompleted(object state) {
-            if ((this.ci != null)) {
+            if ((this.getSystemLoadDateFromFormDataCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ci(this, new GetSystemLoadDateFromFormDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSystemLoadDateFromFormDataCompleted(this, new GetSystemLoadDateFromFormDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -167,9 +167,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetBoundaryMeterReadingsCompleted(object state) {
-            if ((this.cj != null)) {
+            if ((this.getBoundaryMeterReadingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cj(this, new GetBoundaryMeterReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getBoundaryMeterReadingsCompleted(this, new GetBoundaryMeterReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -220,9 +220,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetLineMonitorReadingsCompleted(object state) {
-            if ((this.ck != null)) {
+            if ((this.getLineMonitorReadingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ck(this, new GetLineMonitorReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getLineMonitorReadingsCompleted(this, new GetLineMonitorReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -273,9 +273,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetTransformerLoadReadingsCompleted(object state) {
-            if ((this.cl != null)) {
+            if ((this.getTransformerLoadReadingsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cl(this, new GetTransformerLoadReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getTransformerLoadReadingsCompleted(this, new GetTransformerLoadReadingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -324,9 +324,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetMaxTXLoadDateCompleted(object state) {
-            if ((this.cm != null)) {
+            if ((this.getMaxTXLoadDateCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cm(this, new GetMaxTXLoadDateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getMaxTXLoadDateCompleted(this, new GetMaxTXLoadDateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -374,9 +374,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetProposedOutageMetersCompleted(object state) {
-            if ((this.cn != null)) {
+            if ((this.getProposedOutageMetersCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cn(this, new GetProposedOutageMetersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getProposedOutageMetersCompleted(this, new GetProposedOutageMetersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -424,9 +424,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetMetersRestoredPendingConfirmationCompleted(object state) {
-            if ((this.co != null)) {
+            if ((this.getMetersRestoredPendingConfirmationCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.co(this, new GetMetersRestoredPendingConfirmationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getMetersRestoredPendingConfirmationCompleted(this, new GetMetersRestoredPendingConfirmationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -474,9 +474,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
 
         private void OnGetActiveEblastEmailListsCompleted(object state) {
-            if ((this.cp != null)) {
+            if ((this.getActiveEblastEmailListsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cp(this, new GetActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getActiveEblastEmailListsCompleted(this, new GetActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

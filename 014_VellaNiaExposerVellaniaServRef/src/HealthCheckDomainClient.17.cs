@@ -81,12 +81,12 @@ namespace VellaNia.Exposer.VellaniaServRef {
         /// subscribe before calling.
         /// </summary>
         private void OnUpdateActiveEblastEmailListsCompleted(object state) {
-            if ((this.cq != null)) {
+            if ((this.updateActiveEblastEmailListsCompleted != null)) {
                 // The state that InvokeAsync passes is its InvokeAsyncCompletedEventArgs. Its
                 // Results, Error, Cancelled and UserState are copied as they are into the typed
                 // event args.
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.cq(this, new UpdateActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateActiveEblastEmailListsCompleted(this, new UpdateActiveEblastEmailListsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

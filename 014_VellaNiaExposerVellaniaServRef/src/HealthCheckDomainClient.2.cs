@@ -53,14 +53,14 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     // Delegate.Combine, which builds a new multicast delegate rather than changing
                     // the old one. A copy of the field taken before raising keeps its own list,
                     // even if a handler is added or removed concurrently.
-                    if ((this.bw == null)) {
-                        this.bw = value;
+                    if ((this.sendSystemModelGISUpdateAlertEmailCompleted == null)) {
+                        this.sendSystemModelGISUpdateAlertEmailCompleted = value;
                     }
                     else {
                         // Combine keeps duplicates. Adding the same handler twice makes it run
                         // twice per completion, and Combine with a null value returns the existing
                         // delegate unchanged.
-                        this.bw = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.bw, value)));
+                        this.sendSystemModelGISUpdateAlertEmailCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.sendSystemModelGISUpdateAlertEmailCompleted, value)));
                     }
                 }
             }
@@ -69,7 +69,7 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     // Delegate.Remove drops only the last occurrence of the handler. If the
                     // handler was never added, or is null, the field is left unchanged. Removing
                     // the only remaining handler sets the field back to null.
-                    this.bw = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.bw, value)));
+                    this.sendSystemModelGISUpdateAlertEmailCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.sendSystemModelGISUpdateAlertEmailCompleted, value)));
                 }
             }
         }
@@ -81,17 +81,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetReferenceBindingsCompletedEventArgs> GetReferenceBindingsCompleted {
             add {
                 lock (this) {
-                    if ((this.bx == null)) {
-                        this.bx = value;
+                    if ((this.getReferenceBindingsCompleted == null)) {
+                        this.getReferenceBindingsCompleted = value;
                     }
                     else {
-                        this.bx = ((System.EventHandler<GetReferenceBindingsCompletedEventArgs>)(System.Delegate.Combine(this.bx, value)));
+                        this.getReferenceBindingsCompleted = ((System.EventHandler<GetReferenceBindingsCompletedEventArgs>)(System.Delegate.Combine(this.getReferenceBindingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.bx = ((System.EventHandler<GetReferenceBindingsCompletedEventArgs>)(System.Delegate.Remove(this.bx, value)));
+                    this.getReferenceBindingsCompleted = ((System.EventHandler<GetReferenceBindingsCompletedEventArgs>)(System.Delegate.Remove(this.getReferenceBindingsCompleted, value)));
                 }
             }
         }
@@ -103,17 +103,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveReferenceBindingsCompleted {
             add {
                 lock (this) {
-                    if ((this.bz == null)) {
-                        this.bz = value;
+                    if ((this.saveReferenceBindingsCompleted == null)) {
+                        this.saveReferenceBindingsCompleted = value;
                     }
                     else {
-                        this.bz = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.bz, value)));
+                        this.saveReferenceBindingsCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.saveReferenceBindingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.bz = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.bz, value)));
+                    this.saveReferenceBindingsCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.saveReferenceBindingsCompleted, value)));
                 }
             }
         }
@@ -125,17 +125,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteReferenceBindingsCompleted {
             add {
                 lock (this) {
-                    if ((this.ca == null)) {
-                        this.ca = value;
+                    if ((this.deleteReferenceBindingsCompleted == null)) {
+                        this.deleteReferenceBindingsCompleted = value;
                     }
                     else {
-                        this.ca = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.ca, value)));
+                        this.deleteReferenceBindingsCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.deleteReferenceBindingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.ca = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.ca, value)));
+                    this.deleteReferenceBindingsCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.deleteReferenceBindingsCompleted, value)));
                 }
             }
         }
@@ -143,17 +143,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteSystemModelVoltageLayerBindingCompleted {
             add {
                 lock (this) {
-                    if ((this.cb == null)) {
-                        this.cb = value;
+                    if ((this.deleteSystemModelVoltageLayerBindingCompleted == null)) {
+                        this.deleteSystemModelVoltageLayerBindingCompleted = value;
                     }
                     else {
-                        this.cb = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.cb, value)));
+                        this.deleteSystemModelVoltageLayerBindingCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.deleteSystemModelVoltageLayerBindingCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cb = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.cb, value)));
+                    this.deleteSystemModelVoltageLayerBindingCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.deleteSystemModelVoltageLayerBindingCompleted, value)));
                 }
             }
         }
@@ -165,17 +165,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs> SaveSystemModelVoltageLayerBindingCompleted {
             add {
                 lock (this) {
-                    if ((this.cc == null)) {
-                        this.cc = value;
+                    if ((this.saveSystemModelVoltageLayerBindingCompleted == null)) {
+                        this.saveSystemModelVoltageLayerBindingCompleted = value;
                     }
                     else {
-                        this.cc = ((System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs>)(System.Delegate.Combine(this.cc, value)));
+                        this.saveSystemModelVoltageLayerBindingCompleted = ((System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs>)(System.Delegate.Combine(this.saveSystemModelVoltageLayerBindingCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cc = ((System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs>)(System.Delegate.Remove(this.cc, value)));
+                    this.saveSystemModelVoltageLayerBindingCompleted = ((System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs>)(System.Delegate.Remove(this.saveSystemModelVoltageLayerBindingCompleted, value)));
                 }
             }
         }
@@ -183,17 +183,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ClearSystemModelUpdatesCompleted {
             add {
                 lock (this) {
-                    if ((this.cd == null)) {
-                        this.cd = value;
+                    if ((this.clearSystemModelUpdatesCompleted == null)) {
+                        this.clearSystemModelUpdatesCompleted = value;
                     }
                     else {
-                        this.cd = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.cd, value)));
+                        this.clearSystemModelUpdatesCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(this.clearSystemModelUpdatesCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cd = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.cd, value)));
+                    this.clearSystemModelUpdatesCompleted = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(this.clearSystemModelUpdatesCompleted, value)));
                 }
             }
         }
@@ -206,17 +206,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetTransformerImportTermsCompletedEventArgs> GetTransformerImportTermsCompleted {
             add {
                 lock (this) {
-                    if ((this.ce == null)) {
-                        this.ce = value;
+                    if ((this.getTransformerImportTermsCompleted == null)) {
+                        this.getTransformerImportTermsCompleted = value;
                     }
                     else {
-                        this.ce = ((System.EventHandler<GetTransformerImportTermsCompletedEventArgs>)(System.Delegate.Combine(this.ce, value)));
+                        this.getTransformerImportTermsCompleted = ((System.EventHandler<GetTransformerImportTermsCompletedEventArgs>)(System.Delegate.Combine(this.getTransformerImportTermsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.ce = ((System.EventHandler<GetTransformerImportTermsCompletedEventArgs>)(System.Delegate.Remove(this.ce, value)));
+                    this.getTransformerImportTermsCompleted = ((System.EventHandler<GetTransformerImportTermsCompletedEventArgs>)(System.Delegate.Remove(this.getTransformerImportTermsCompleted, value)));
                 }
             }
         }
@@ -224,17 +224,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs> GetPendingSystemLineUpdatesCompleted {
             add {
                 lock (this) {
-                    if ((this.cf == null)) {
-                        this.cf = value;
+                    if ((this.getPendingSystemLineUpdatesCompleted == null)) {
+                        this.getPendingSystemLineUpdatesCompleted = value;
                     }
                     else {
-                        this.cf = ((System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs>)(System.Delegate.Combine(this.cf, value)));
+                        this.getPendingSystemLineUpdatesCompleted = ((System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs>)(System.Delegate.Combine(this.getPendingSystemLineUpdatesCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cf = ((System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs>)(System.Delegate.Remove(this.cf, value)));
+                    this.getPendingSystemLineUpdatesCompleted = ((System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs>)(System.Delegate.Remove(this.getPendingSystemLineUpdatesCompleted, value)));
                 }
             }
         }
@@ -242,17 +242,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs> GetAssetUpdatesForReportCompleted {
             add {
                 lock (this) {
-                    if ((this.cg == null)) {
-                        this.cg = value;
+                    if ((this.getAssetUpdatesForReportCompleted == null)) {
+                        this.getAssetUpdatesForReportCompleted = value;
                     }
                     else {
-                        this.cg = ((System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs>)(System.Delegate.Combine(this.cg, value)));
+                        this.getAssetUpdatesForReportCompleted = ((System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs>)(System.Delegate.Combine(this.getAssetUpdatesForReportCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cg = ((System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs>)(System.Delegate.Remove(this.cg, value)));
+                    this.getAssetUpdatesForReportCompleted = ((System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs>)(System.Delegate.Remove(this.getAssetUpdatesForReportCompleted, value)));
                 }
             }
         }
@@ -260,17 +260,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs> GetAssetImportErrorsForReportCompleted {
             add {
                 lock (this) {
-                    if ((this.ch == null)) {
-                        this.ch = value;
+                    if ((this.getAssetImportErrorsForReportCompleted == null)) {
+                        this.getAssetImportErrorsForReportCompleted = value;
                     }
                     else {
-                        this.ch = ((System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs>)(System.Delegate.Combine(this.ch, value)));
+                        this.getAssetImportErrorsForReportCompleted = ((System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs>)(System.Delegate.Combine(this.getAssetImportErrorsForReportCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.ch = ((System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs>)(System.Delegate.Remove(this.ch, value)));
+                    this.getAssetImportErrorsForReportCompleted = ((System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs>)(System.Delegate.Remove(this.getAssetImportErrorsForReportCompleted, value)));
                 }
             }
         }
@@ -278,17 +278,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs> GetSystemLoadDateFromFormDataCompleted {
             add {
                 lock (this) {
-                    if ((this.ci == null)) {
-                        this.ci = value;
+                    if ((this.getSystemLoadDateFromFormDataCompleted == null)) {
+                        this.getSystemLoadDateFromFormDataCompleted = value;
                     }
                     else {
-                        this.ci = ((System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs>)(System.Delegate.Combine(this.ci, value)));
+                        this.getSystemLoadDateFromFormDataCompleted = ((System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs>)(System.Delegate.Combine(this.getSystemLoadDateFromFormDataCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.ci = ((System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs>)(System.Delegate.Remove(this.ci, value)));
+                    this.getSystemLoadDateFromFormDataCompleted = ((System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs>)(System.Delegate.Remove(this.getSystemLoadDateFromFormDataCompleted, value)));
                 }
             }
         }
@@ -296,17 +296,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs> GetBoundaryMeterReadingsCompleted {
             add {
                 lock (this) {
-                    if ((this.cj == null)) {
-                        this.cj = value;
+                    if ((this.getBoundaryMeterReadingsCompleted == null)) {
+                        this.getBoundaryMeterReadingsCompleted = value;
                     }
                     else {
-                        this.cj = ((System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs>)(System.Delegate.Combine(this.cj, value)));
+                        this.getBoundaryMeterReadingsCompleted = ((System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs>)(System.Delegate.Combine(this.getBoundaryMeterReadingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cj = ((System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs>)(System.Delegate.Remove(this.cj, value)));
+                    this.getBoundaryMeterReadingsCompleted = ((System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs>)(System.Delegate.Remove(this.getBoundaryMeterReadingsCompleted, value)));
                 }
             }
         }
@@ -314,17 +314,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetLineMonitorReadingsCompletedEventArgs> GetLineMonitorReadingsCompleted {
             add {
                 lock (this) {
-                    if ((this.ck == null)) {
-                        this.ck = value;
+                    if ((this.getLineMonitorReadingsCompleted == null)) {
+                        this.getLineMonitorReadingsCompleted = value;
                     }
                     else {
-                        this.ck = ((System.EventHandler<GetLineMonitorReadingsCompletedEventArgs>)(System.Delegate.Combine(this.ck, value)));
+                        this.getLineMonitorReadingsCompleted = ((System.EventHandler<GetLineMonitorReadingsCompletedEventArgs>)(System.Delegate.Combine(this.getLineMonitorReadingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.ck = ((System.EventHandler<GetLineMonitorReadingsCompletedEventArgs>)(System.Delegate.Remove(this.ck, value)));
+                    this.getLineMonitorReadingsCompleted = ((System.EventHandler<GetLineMonitorReadingsCompletedEventArgs>)(System.Delegate.Remove(this.getLineMonitorReadingsCompleted, value)));
                 }
             }
         }
@@ -332,17 +332,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs> GetTransformerLoadReadingsCompleted {
             add {
                 lock (this) {
-                    if ((this.cl == null)) {
-                        this.cl = value;
+                    if ((this.getTransformerLoadReadingsCompleted == null)) {
+                        this.getTransformerLoadReadingsCompleted = value;
                     }
                     else {
-                        this.cl = ((System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs>)(System.Delegate.Combine(this.cl, value)));
+                        this.getTransformerLoadReadingsCompleted = ((System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs>)(System.Delegate.Combine(this.getTransformerLoadReadingsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cl = ((System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs>)(System.Delegate.Remove(this.cl, value)));
+                    this.getTransformerLoadReadingsCompleted = ((System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs>)(System.Delegate.Remove(this.getTransformerLoadReadingsCompleted, value)));
                 }
             }
         }
@@ -350,17 +350,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetMaxTXLoadDateCompletedEventArgs> GetMaxTXLoadDateCompleted {
             add {
                 lock (this) {
-                    if ((this.cm == null)) {
-                        this.cm = value;
+                    if ((this.getMaxTXLoadDateCompleted == null)) {
+                        this.getMaxTXLoadDateCompleted = value;
                     }
                     else {
-                        this.cm = ((System.EventHandler<GetMaxTXLoadDateCompletedEventArgs>)(System.Delegate.Combine(this.cm, value)));
+                        this.getMaxTXLoadDateCompleted = ((System.EventHandler<GetMaxTXLoadDateCompletedEventArgs>)(System.Delegate.Combine(this.getMaxTXLoadDateCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cm = ((System.EventHandler<GetMaxTXLoadDateCompletedEventArgs>)(System.Delegate.Remove(this.cm, value)));
+                    this.getMaxTXLoadDateCompleted = ((System.EventHandler<GetMaxTXLoadDateCompletedEventArgs>)(System.Delegate.Remove(this.getMaxTXLoadDateCompleted, value)));
                 }
             }
         }
@@ -368,17 +368,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetProposedOutageMetersCompletedEventArgs> GetProposedOutageMetersCompleted {
             add {
                 lock (this) {
-                    if ((this.cn == null)) {
-                        this.cn = value;
+                    if ((this.getProposedOutageMetersCompleted == null)) {
+                        this.getProposedOutageMetersCompleted = value;
                     }
                     else {
-                        this.cn = ((System.EventHandler<GetProposedOutageMetersCompletedEventArgs>)(System.Delegate.Combine(this.cn, value)));
+                        this.getProposedOutageMetersCompleted = ((System.EventHandler<GetProposedOutageMetersCompletedEventArgs>)(System.Delegate.Combine(this.getProposedOutageMetersCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cn = ((System.EventHandler<GetProposedOutageMetersCompletedEventArgs>)(System.Delegate.Remove(this.cn, value)));
+                    this.getProposedOutageMetersCompleted = ((System.EventHandler<GetProposedOutageMetersCompletedEventArgs>)(System.Delegate.Remove(this.getProposedOutageMetersCompleted, value)));
                 }
             }
         }
@@ -386,17 +386,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs> GetMetersRestoredPendingConfirmationCompleted {
             add {
                 lock (this) {
-                    if ((this.co == null)) {
-                        this.co = value;
+                    if ((this.getMetersRestoredPendingConfirmationCompleted == null)) {
+                        this.getMetersRestoredPendingConfirmationCompleted = value;
                     }
                     else {
-                        this.co = ((System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs>)(System.Delegate.Combine(this.co, value)));
+                        this.getMetersRestoredPendingConfirmationCompleted = ((System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs>)(System.Delegate.Combine(this.getMetersRestoredPendingConfirmationCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.co = ((System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs>)(System.Delegate.Remove(this.co, value)));
+                    this.getMetersRestoredPendingConfirmationCompleted = ((System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs>)(System.Delegate.Remove(this.getMetersRestoredPendingConfirmationCompleted, value)));
                 }
             }
         }
@@ -409,17 +409,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs> GetActiveEblastEmailListsCompleted {
             add {
                 lock (this) {
-                    if ((this.cp == null)) {
-                        this.cp = value;
+                    if ((this.getActiveEblastEmailListsCompleted == null)) {
+                        this.getActiveEblastEmailListsCompleted = value;
                     }
                     else {
-                        this.cp = ((System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Combine(this.cp, value)));
+                        this.getActiveEblastEmailListsCompleted = ((System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Combine(this.getActiveEblastEmailListsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cp = ((System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Remove(this.cp, value)));
+                    this.getActiveEblastEmailListsCompleted = ((System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Remove(this.getActiveEblastEmailListsCompleted, value)));
                 }
             }
         }
@@ -431,17 +431,17 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs> UpdateActiveEblastEmailListsCompleted {
             add {
                 lock (this) {
-                    if ((this.cq == null)) {
-                        this.cq = value;
+                    if ((this.updateActiveEblastEmailListsCompleted == null)) {
+                        this.updateActiveEblastEmailListsCompleted = value;
                     }
                     else {
-                        this.cq = ((System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Combine(this.cq, value)));
+                        this.updateActiveEblastEmailListsCompleted = ((System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Combine(this.updateActiveEblastEmailListsCompleted, value)));
                     }
                 }
             }
             remove {
                 lock (this) {
-                    this.cq = ((System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Remove(this.cq, value)));
+                    this.updateActiveEblastEmailListsCompleted = ((System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs>)(System.Delegate.Remove(this.updateActiveEblastEmailListsCompleted, value)));
                 }
             }
         }

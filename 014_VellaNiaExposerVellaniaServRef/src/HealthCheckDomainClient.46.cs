@@ -348,9 +348,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnGetBMLoadMinMaxAvgCompleted(object state) {
-			if ((this.ni != null)) {
+			if ((this.getBMLoadMinMaxAvgCompleted != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.ni(this, new GetBMLoadMinMaxAvgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.getBMLoadMinMaxAvgCompleted(this, new GetBMLoadMinMaxAvgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -412,9 +412,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnIsValidUserCompleted(object state) {
-			if ((this.nj != null)) {
+			if ((this.isValidUserCompleted != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.nj(this, new IsValidUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.isValidUserCompleted(this, new IsValidUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -476,9 +476,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnGetWindowsAppStartupDataCompleted(object state) {
-			if ((this.nk != null)) {
+			if ((this.getWindowsAppStartupDataCompleted != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.nk(this, new GetWindowsAppStartupDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.getWindowsAppStartupDataCompleted(this, new GetWindowsAppStartupDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		
@@ -537,9 +537,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
 		}
 		
 		private void OnIsTokenValidCompleted(object state) {
-			if ((this.nl != null)) {
+			if ((this.isTokenValidCompleted != null)) {
 				System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-				this.nl(this, new IsTokenValidCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.isTokenValidCompleted(this, new IsTokenValidCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 		

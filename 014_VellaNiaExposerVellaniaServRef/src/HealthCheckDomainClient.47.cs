@@ -63,12 +63,12 @@ namespace VellaNia.Exposer.VellaniaServRef {
         private void OnGetUserFromTokenCompleted(object state) {
             // With no handler attached, the outcome is dropped. That includes any exception from
             // the call, since on this path the exception is carried only in e.Error.
-            if ((this.nm != null)) {
+            if ((this.getUserFromTokenCompleted != null)) {
                 // state is the args object built by InvokeAsync. e.Results is the array returned
                 // by OnEndGetUserFromToken, so Results[0] holds the User. When e.Error is set,
                 // Results was not filled from a return value.
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nm(this, new GetUserFromTokenCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getUserFromTokenCompleted(this, new GetUserFromTokenCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>
@@ -122,9 +122,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnGetAllTransformerDisplayAlertsCompleted(object state) {
-            if ((this.nn != null)) {
+            if ((this.getAllTransformerDisplayAlertsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nn(this, new GetAllTransformerDisplayAlertsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllTransformerDisplayAlertsCompleted(this, new GetAllTransformerDisplayAlertsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetAllTransformerDisplayAlertsAsync(VellaNia.Exposer.VellaniaServRef.User usr) {
@@ -170,9 +170,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnGetAllUserLevelsCompleted(object state) {
-            if ((this.no != null)) {
+            if ((this.getAllUserLevelsCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.no(this, new GetAllUserLevelsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllUserLevelsCompleted(this, new GetAllUserLevelsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetAllUserLevelsAsync(VellaNia.Exposer.VellaniaServRef.User usr) {
@@ -230,9 +230,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnUpdateUserPasswordCompleted(object state) {
-            if ((this.np != null)) {
+            if ((this.updateUserPasswordCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.np(this, new UpdateUserPasswordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateUserPasswordCompleted(this, new UpdateUserPasswordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void UpdateUserPasswordAsync(VellaNia.Exposer.VellaniaServRef.User userToUpdate, string password, bool passwordResetFlag, VellaNia.Exposer.VellaniaServRef.User loggedIn) {
@@ -294,9 +294,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnForgotPasswordCompleted(object state) {
-            if ((this.nq != null)) {
+            if ((this.forgotPasswordCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nq(this, new ForgotPasswordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.forgotPasswordCompleted(this, new ForgotPasswordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void ForgotPasswordAsync(string username, VellaNia.Exposer.VellaniaServRef.User usr, VellaNia.Exposer.VellaniaServRef.User usrToUpdate) {
@@ -354,9 +354,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnUpdateUserSecurityQAndACompleted(object state) {
-            if ((this.nr != null)) {
+            if ((this.updateUserSecurityQAndACompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nr(this, new UpdateUserSecurityQAndACompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateUserSecurityQAndACompleted(this, new UpdateUserSecurityQAndACompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void UpdateUserSecurityQAndAAsync(int userID, string question, string answer, VellaNia.Exposer.VellaniaServRef.User usr) {
@@ -417,9 +417,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnCheckUserSecurityQuestionCompleted(object state) {
-            if ((this.ns != null)) {
+            if ((this.checkUserSecurityQuestionCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.ns(this, new CheckUserSecurityQuestionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.checkUserSecurityQuestionCompleted(this, new CheckUserSecurityQuestionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void CheckUserSecurityQuestionAsync(string username, string secAnswer, VellaNia.Exposer.VellaniaServRef.User usr, VellaNia.Exposer.VellaniaServRef.User usrToUpdate) {
@@ -475,9 +475,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnAddUpdateUserCompleted(object state) {
-            if ((this.nt != null)) {
+            if ((this.addUpdateUserCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nt(this, new AddUpdateUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.addUpdateUserCompleted(this, new AddUpdateUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void AddUpdateUserAsync(VellaNia.Exposer.VellaniaServRef.User userToUpdate, VellaNia.Exposer.VellaniaServRef.User usr) {
@@ -527,9 +527,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
                     retVal};
         }
         private void OnGetAllUserNamesCompleted(object state) {
-            if ((this.nu != null)) {
+            if ((this.getAllUserNamesCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
-                this.nu(this, new GetAllUserNamesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllUserNamesCompleted(this, new GetAllUserNamesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetAllUserNamesAsync(VellaNia.Exposer.VellaniaServRef.User usr) {
@@ -582,12 +582,12 @@ namespace VellaNia.Exposer.VellaniaServRef {
             return null;
         }
         private void OnSetUserLockCompleted(object state) {
-            if ((this.nv != null)) {
+            if ((this.setUserLockCompleted != null)) {
                 System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IHealthCheckDomain>.InvokeAsyncCompletedEventArgs)(state));
                 // Only error, cancellation and user state are passed on, because e.Results is null
                 // for this operation (see OnEndSetUserLock). An args type that indexes into
                 // Results would throw here at run time.
-                this.nv(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.setUserLockCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>

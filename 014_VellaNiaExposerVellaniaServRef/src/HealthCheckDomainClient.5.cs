@@ -11,10 +11,10 @@ namespace VellaNia.Exposer.VellaniaServRef {
         public event System.EventHandler<GetPendingSwitchOperationsCompletedEventArgs> GetPendingSwitchOperationsCompleted {
             // Adding the same handler twice makes it run twice per completion; adding to an event
             // with no handlers yet just stores that handler.
-            add { fy += value; }
+            add { getPendingSwitchOperationsCompleted += value; }
             // Removing a handler that was never added changes nothing; if it was added twice, only
             // its last occurrence is removed.
-            remove { fy -= value; }
+            remove { getPendingSwitchOperationsCompleted -= value; }
         }
         
         /// <summary>
@@ -23,18 +23,18 @@ namespace VellaNia.Exposer.VellaniaServRef {
         /// operation as done.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteSwitchOperationCompleted {
-            add { fz += value; }
-            remove { fz -= value; }
+            add { deleteSwitchOperationCompleted += value; }
+            remove { deleteSwitchOperationCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RestoreOutageMeterCompleted {
-            add { ga += value; }
-            remove { ga -= value; }
+            add { restoreOutageMeterCompleted += value; }
+            remove { restoreOutageMeterCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetOutageMeterStatusCompleted {
-            add { gb += value; }
-            remove { gb -= value; }
+            add { setOutageMeterStatusCompleted += value; }
+            remove { setOutageMeterStatusCompleted -= value; }
         }
         
         /// <summary>
@@ -42,88 +42,88 @@ namespace VellaNia.Exposer.VellaniaServRef {
         /// request returned.
         /// </summary>
         public event System.EventHandler<GetBoundaryMetersByDateCompletedEventArgs> GetBoundaryMetersByDateCompleted {
-            add { gc += value; }
-            remove { gc -= value; }
+            add { getBoundaryMetersByDateCompleted += value; }
+            remove { getBoundaryMetersByDateCompleted -= value; }
         }
         
         public event System.EventHandler<CheckRealtimeUpdatedCompletedEventArgs> CheckRealtimeUpdatedCompleted {
-            add { gd += value; }
-            remove { gd -= value; }
+            add { checkRealtimeUpdatedCompleted += value; }
+            remove { checkRealtimeUpdatedCompleted -= value; }
         }
         
         public event System.EventHandler<CheckSystemModelUpdatedCompletedEventArgs> CheckSystemModelUpdatedCompleted {
-            add { ge += value; }
-            remove { ge -= value; }
+            add { checkSystemModelUpdatedCompleted += value; }
+            remove { checkSystemModelUpdatedCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> PopulateRealtimeTableCompleted {
-            add { gf += value; }
-            remove { gf -= value; }
+            add { populateRealtimeTableCompleted += value; }
+            remove { populateRealtimeTableCompleted -= value; }
         }
         
         public event System.EventHandler<GetRealtimeDataCompletedEventArgs> GetRealtimeDataCompleted {
-            add { gg += value; }
-            remove { gg -= value; }
+            add { getRealtimeDataCompleted += value; }
+            remove { getRealtimeDataCompleted -= value; }
         }
         
         public event System.EventHandler<GetLineMonitorCurrentFaultsCompletedEventArgs> GetLineMonitorCurrentFaultsCompleted {
-            add { gh += value; }
-            remove { gh -= value; }
+            add { getLineMonitorCurrentFaultsCompleted += value; }
+            remove { getLineMonitorCurrentFaultsCompleted -= value; }
         }
         
         public event System.EventHandler<GetReconciliationPointsRealtimeCompletedEventArgs> GetReconciliationPointsRealtimeCompleted {
-            add { gi += value; }
-            remove { gi -= value; }
+            add { getReconciliationPointsRealtimeCompleted += value; }
+            remove { getReconciliationPointsRealtimeCompleted -= value; }
         }
         
         public event System.EventHandler<GetReconciliationPointsByRangeCompletedEventArgs> GetReconciliationPointsByRangeCompleted {
-            add { gj += value; }
-            remove { gj -= value; }
+            add { getReconciliationPointsByRangeCompleted += value; }
+            remove { getReconciliationPointsByRangeCompleted -= value; }
         }
         
         public event System.EventHandler<GetLineDetailsCompletedEventArgs> GetLineDetailsCompleted {
-            add { gk += value; }
-            remove { gk -= value; }
+            add { getLineDetailsCompleted += value; }
+            remove { getLineDetailsCompleted -= value; }
         }
         
         public event System.EventHandler<GetLineLoadCompletedEventArgs> GetLineLoadCompleted {
-            add { gl += value; }
-            remove { gl -= value; }
+            add { getLineLoadCompleted += value; }
+            remove { getLineLoadCompleted -= value; }
         }
         
         public event System.EventHandler<GetLineVoltageCompletedEventArgs> GetLineVoltageCompleted {
-            add { gm += value; }
-            remove { gm -= value; }
+            add { getLineVoltageCompleted += value; }
+            remove { getLineVoltageCompleted -= value; }
         }
         
         public event System.EventHandler<GetLineOverloadCompletedEventArgs> GetLineOverloadCompleted {
-            add { gn += value; }
-            remove { gn -= value; }
+            add { getLineOverloadCompleted += value; }
+            remove { getLineOverloadCompleted -= value; }
         }
         
         public event System.EventHandler<GetCurrentMetersCompletedEventArgs> GetCurrentMetersCompleted {
-            add { go += value; }
-            remove { go -= value; }
+            add { getCurrentMetersCompleted += value; }
+            remove { getCurrentMetersCompleted -= value; }
         }
         
         public event System.EventHandler<GetCurrentTransformersCompletedEventArgs> GetCurrentTransformersCompleted {
-            add { gp += value; }
-            remove { gp -= value; }
+            add { getCurrentTransformersCompleted += value; }
+            remove { getCurrentTransformersCompleted -= value; }
         }
         
         public event System.EventHandler<GetCurrentLineMonitorsCompletedEventArgs> GetCurrentLineMonitorsCompleted {
-            add { gq += value; }
-            remove { gq -= value; }
+            add { getCurrentLineMonitorsCompleted += value; }
+            remove { getCurrentLineMonitorsCompleted -= value; }
         }
         
         public event System.EventHandler<GetCurrentBoundaryMetersCompletedEventArgs> GetCurrentBoundaryMetersCompleted {
-            add { gr += value; }
-            remove { gr -= value; }
+            add { getCurrentBoundaryMetersCompleted += value; }
+            remove { getCurrentBoundaryMetersCompleted -= value; }
         }
         
         public event System.EventHandler<GetCurrentLinesCompletedEventArgs> GetCurrentLinesCompleted {
-            add { gs += value; }
-            remove { gs -= value; }
+            add { getCurrentLinesCompleted += value; }
+            remove { getCurrentLinesCompleted -= value; }
         }
     }
 }

@@ -1887,45 +1887,45 @@ namespace VellaNia.Exposer.VellaniaServRef {
         
         private System.Threading.SendOrPostCallback onRestoreOutageByAreaCompletedDelegate;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bw;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> sendSystemModelGISUpdateAlertEmailCompleted;
         
-        private System.EventHandler<GetReferenceBindingsCompletedEventArgs> bx;
+        private System.EventHandler<GetReferenceBindingsCompletedEventArgs> getReferenceBindingsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bz;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> saveReferenceBindingsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ca;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteReferenceBindingsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cb;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteSystemModelVoltageLayerBindingCompleted;
         
-        private System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs> cc;
+        private System.EventHandler<SaveSystemModelVoltageLayerBindingCompletedEventArgs> saveSystemModelVoltageLayerBindingCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cd;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> clearSystemModelUpdatesCompleted;
         
-        private System.EventHandler<GetTransformerImportTermsCompletedEventArgs> ce;
+        private System.EventHandler<GetTransformerImportTermsCompletedEventArgs> getTransformerImportTermsCompleted;
         
-        private System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs> cf;
+        private System.EventHandler<GetPendingSystemLineUpdatesCompletedEventArgs> getPendingSystemLineUpdatesCompleted;
         
-        private System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs> cg;
+        private System.EventHandler<GetAssetUpdatesForReportCompletedEventArgs> getAssetUpdatesForReportCompleted;
         
-        private System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs> ch;
+        private System.EventHandler<GetAssetImportErrorsForReportCompletedEventArgs> getAssetImportErrorsForReportCompleted;
         
-        private System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs> ci;
+        private System.EventHandler<GetSystemLoadDateFromFormDataCompletedEventArgs> getSystemLoadDateFromFormDataCompleted;
         
-        private System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs> cj;
+        private System.EventHandler<GetBoundaryMeterReadingsCompletedEventArgs> getBoundaryMeterReadingsCompleted;
         
-        private System.EventHandler<GetLineMonitorReadingsCompletedEventArgs> ck;
+        private System.EventHandler<GetLineMonitorReadingsCompletedEventArgs> getLineMonitorReadingsCompleted;
         
-        private System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs> cl;
+        private System.EventHandler<GetTransformerLoadReadingsCompletedEventArgs> getTransformerLoadReadingsCompleted;
         
-        private System.EventHandler<GetMaxTXLoadDateCompletedEventArgs> cm;
+        private System.EventHandler<GetMaxTXLoadDateCompletedEventArgs> getMaxTXLoadDateCompleted;
         
-        private System.EventHandler<GetProposedOutageMetersCompletedEventArgs> cn;
+        private System.EventHandler<GetProposedOutageMetersCompletedEventArgs> getProposedOutageMetersCompleted;
         
-        private System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs> co;
+        private System.EventHandler<GetMetersRestoredPendingConfirmationCompletedEventArgs> getMetersRestoredPendingConfirmationCompleted;
         
-        private System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs> cp;
+        private System.EventHandler<GetActiveEblastEmailListsCompletedEventArgs> getActiveEblastEmailListsCompleted;
         
-        private System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs> cq;
+        private System.EventHandler<UpdateActiveEblastEmailListsCompletedEventArgs> updateActiveEblastEmailListsCompleted;
         
         public event System.EventHandler<GetEBlastDefaultsCompletedEventArgs> GetEBlastDefaultsCompleted;
         
@@ -2471,48 +2471,48 @@ namespace VellaNia.Exposer.VellaniaServRef {
         
         public event System.EventHandler<GetBMScadaMinMaxAvgCompletedEventArgs> GetBMScadaMinMaxAvgCompleted;
         
-        private System.EventHandler<GetBMLoadMinMaxAvgCompletedEventArgs> ni;
+        private System.EventHandler<GetBMLoadMinMaxAvgCompletedEventArgs> getBMLoadMinMaxAvgCompleted;
         
-        private System.EventHandler<IsValidUserCompletedEventArgs> nj;
+        private System.EventHandler<IsValidUserCompletedEventArgs> isValidUserCompleted;
         
-        private System.EventHandler<GetWindowsAppStartupDataCompletedEventArgs> nk;
+        private System.EventHandler<GetWindowsAppStartupDataCompletedEventArgs> getWindowsAppStartupDataCompleted;
         
-        private System.EventHandler<IsTokenValidCompletedEventArgs> nl;
+        private System.EventHandler<IsTokenValidCompletedEventArgs> isTokenValidCompleted;
         
-        private System.EventHandler<GetUserFromTokenCompletedEventArgs> nm;
+        private System.EventHandler<GetUserFromTokenCompletedEventArgs> getUserFromTokenCompleted;
         
-        private System.EventHandler<GetAllTransformerDisplayAlertsCompletedEventArgs> nn;
+        private System.EventHandler<GetAllTransformerDisplayAlertsCompletedEventArgs> getAllTransformerDisplayAlertsCompleted;
         
-        private System.EventHandler<GetAllUserLevelsCompletedEventArgs> no;
+        private System.EventHandler<GetAllUserLevelsCompletedEventArgs> getAllUserLevelsCompleted;
         
-        private System.EventHandler<UpdateUserPasswordCompletedEventArgs> np;
+        private System.EventHandler<UpdateUserPasswordCompletedEventArgs> updateUserPasswordCompleted;
         
-        private System.EventHandler<ForgotPasswordCompletedEventArgs> nq;
+        private System.EventHandler<ForgotPasswordCompletedEventArgs> forgotPasswordCompleted;
         
-        private System.EventHandler<UpdateUserSecurityQAndACompletedEventArgs> nr;
+        private System.EventHandler<UpdateUserSecurityQAndACompletedEventArgs> updateUserSecurityQAndACompleted;
         
-        private System.EventHandler<CheckUserSecurityQuestionCompletedEventArgs> ns;
+        private System.EventHandler<CheckUserSecurityQuestionCompletedEventArgs> checkUserSecurityQuestionCompleted;
         
-        private System.EventHandler<AddUpdateUserCompletedEventArgs> nt;
+        private System.EventHandler<AddUpdateUserCompletedEventArgs> addUpdateUserCompleted;
         
-        private System.EventHandler<GetAllUserNamesCompletedEventArgs> nu;
+        private System.EventHandler<GetAllUserNamesCompletedEventArgs> getAllUserNamesCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> nv;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> setUserLockCompleted;
         
-        private System.EventHandler<GetAllUsersCompletedEventArgs> nw;
+        private System.EventHandler<GetAllUsersCompletedEventArgs> getAllUsersCompleted;
         
-        private System.EventHandler<DeleteUserCompletedEventArgs> nx;
+        private System.EventHandler<DeleteUserCompletedEventArgs> deleteUserCompleted;
         
-        private System.EventHandler<GetOutageAreasNoEmailCompletedEventArgs> ny;
+        private System.EventHandler<GetOutageAreasNoEmailCompletedEventArgs> getOutageAreasNoEmailCompleted;
         
-        private System.EventHandler<GetOutageAreasEmailSentCompletedEventArgs> nz;
+        private System.EventHandler<GetOutageAreasEmailSentCompletedEventArgs> getOutageAreasEmailSentCompleted;
         
-        private System.EventHandler<GetOutageAreasFilteredCompletedEventArgs> oa;
+        private System.EventHandler<GetOutageAreasFilteredCompletedEventArgs> getOutageAreasFilteredCompleted;
         
-        private System.EventHandler<AddOutageByAreaCompletedEventArgs> ob;
+        private System.EventHandler<AddOutageByAreaCompletedEventArgs> addOutageByAreaCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> oc;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updateOutageByAreaCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> od;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> restoreOutageByAreaCompleted;
     }
 }

@@ -71,9 +71,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetAllUsersCompleted(object state) {
-            if ((this.nw != null)) {
+            if ((this.getAllUsersCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.nw(this, new GetAllUsersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllUsersCompleted(this, new GetAllUsersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -123,9 +123,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnDeleteUserCompleted(object state) {
-            if ((this.nx != null)) {
+            if ((this.deleteUserCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.nx(this, new DeleteUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteUserCompleted(this, new DeleteUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -174,9 +174,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetOutageAreasNoEmailCompleted(object state) {
-            if ((this.ny != null)) {
+            if ((this.getOutageAreasNoEmailCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.ny(this, new GetOutageAreasNoEmailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutageAreasNoEmailCompleted(this, new GetOutageAreasNoEmailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -224,9 +224,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetOutageAreasEmailSentCompleted(object state) {
-            if ((this.nz != null)) {
+            if ((this.getOutageAreasEmailSentCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.nz(this, new GetOutageAreasEmailSentCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutageAreasEmailSentCompleted(this, new GetOutageAreasEmailSentCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -277,9 +277,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnGetOutageAreasFilteredCompleted(object state) {
-            if ((this.oa != null)) {
+            if ((this.getOutageAreasFilteredCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.oa(this, new GetOutageAreasFilteredCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutageAreasFilteredCompleted(this, new GetOutageAreasFilteredCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -331,9 +331,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnAddOutageByAreaCompleted(object state) {
-            if ((this.ob != null)) {
+            if ((this.addOutageByAreaCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.ob(this, new AddOutageByAreaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.addOutageByAreaCompleted(this, new AddOutageByAreaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -382,9 +382,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnUpdateOutageByAreaCompleted(object state) {
-            if ((this.oc != null)) {
+            if ((this.updateOutageByAreaCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.oc(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.updateOutageByAreaCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -433,9 +433,9 @@ namespace VellaNia.Exposer.VellaniaServRef {
         }
         
         private void OnRestoreOutageByAreaCompleted(object state) {
-            if ((this.od != null)) {
+            if ((this.restoreOutageByAreaCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.od(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.restoreOutageByAreaCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
