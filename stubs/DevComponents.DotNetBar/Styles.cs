@@ -86,7 +86,7 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Layout
 {
-    // Holds the namespace that FrmMain.5.cs imports; nothing in it is called.
+    // Holds the namespace that FrmMain.EventHandlers.cs imports; nothing in it is called.
     internal static class Namespace
     {
     }
