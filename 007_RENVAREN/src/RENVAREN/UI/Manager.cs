@@ -858,14 +858,14 @@ namespace RENVAREN.UI
             int i;
             bool ret = false;
             List<PropertyDescriptor> oldprops = null;
-            List<object> oldvalues = null;
             List<object> newvalues = null;
+            List<object> oldvalues = null;
             object owner = this.Map;
 
             try
             {
                 // Edit the object
-                ret = mDlgManager.EditObject(obj, owner, false, out oldprops, out newvalues, out oldvalues);
+                ret = mDlgManager.EditObject(obj, owner, false, out oldprops, out oldvalues, out newvalues);
             }
             catch (Exception ex)
             {
@@ -877,24 +877,22 @@ namespace RENVAREN.UI
             {
                 // Remove duplicates
                 for (i = oldprops.Count - 1; i >= 0; i--)
-                    if ((oldvalues[i] != null && oldvalues[i].Equals(newvalues[i])) ||
-                        (oldvalues[i] == null && newvalues[i] == null))
+                    if ((newvalues[i] != null && newvalues[i].Equals(oldvalues[i])) ||
+                        (newvalues[i] == null && oldvalues[i] == null))
                     {
                         oldprops.RemoveAt(i);
-                        oldvalues.RemoveAt(i);
                         newvalues.RemoveAt(i);
+                        oldvalues.RemoveAt(i);
                     }
 
                 if (saveUndo)
                     mCmdManager.Do(new EditObjectCommand(obj, ((PowerSystem)mSystem).Descriptor.GetDescriptor(obj),
-                        new ArrayList(oldprops), new ArrayList(newvalues), new ArrayList(oldvalues)));
+                        new ArrayList(oldprops), new ArrayList(oldvalues), new ArrayList(newvalues)));
                 else
                 {
-                    // Without undo, the edited values are written onto the object. The dialog
-                    // hands back the original values first, so newvalues holds the originals and
-                    // oldvalues the edits (as the undo command above receives them).
+                    // Without undo, the edited values are written onto the object.
                     for (i = 0; i < oldprops.Count; i++)
-                        oldprops[i].SetValue(obj, oldvalues[i]);
+                        oldprops[i].SetValue(obj, newvalues[i]);
                 }
             }
             return ret;
