@@ -46,11 +46,11 @@ namespace MultispeakConnectivityModelExport
 
 		public void SaveMultispeakFile()
 		{
-			var diff = new SaveFileDialog();
-			diff.Title = "Save MultiSpeak Connectivity Model";
-			diff.Filter = "XML Files (*.xml)| *.xml";
-			diff.DefaultExt = ".xml";
-			var result = diff.ShowDialog();
+			var saveDialog = new SaveFileDialog();
+			saveDialog.Title = "Save MultiSpeak Connectivity Model";
+			saveDialog.Filter = "XML Files (*.xml)| *.xml";
+			saveDialog.DefaultExt = ".xml";
+			var result = saveDialog.ShowDialog();
 
 			
 			if (result == DialogResult.OK)
@@ -68,12 +68,12 @@ namespace MultispeakConnectivityModelExport
 				// The bar is first sized to the node count because the walk reports one step per
 				// node it passes. Nodes cut off behind an open switch or never reached leave the
 				// bar short of full.
-				int dump = usrSys.Nodes.Count;
-				mProgressWindow.SetProgressBarMaximum(dump);
+				int nodeCount = usrSys.Nodes.Count;
+				mProgressWindow.SetProgressBarMaximum(nodeCount);
 				// The chosen path is passed as the worker argument and read back in worker_DoWork.
 				// The export itself runs off the UI thread, so the window stays responsive. The
 				// progress and completion handlers run back on the thread that started the worker.
-				worker.RunWorkerAsync(diff.FileName);
+				worker.RunWorkerAsync(saveDialog.FileName);
 			}
 		}
 
@@ -369,12 +369,12 @@ namespace MultispeakConnectivityModelExport
 			ss.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
 			//Create the MapLocation
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode) aSource.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)aSource.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode) aSource.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)aSource.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			ss.mapLocation = point;
 
 			//Create the feeder that will go in this substation
@@ -426,12 +426,12 @@ namespace MultispeakConnectivityModelExport
 					break;
 			}
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)capacitor.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)capacitor.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)capacitor.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)capacitor.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			aCapacitor.mapLocation = point;
 
 			// The bank is always exported as switched on, whatever its actual state.
@@ -478,12 +478,12 @@ namespace MultispeakConnectivityModelExport
 			transformer.Items = new object[] { CreateParentSectionItem(parent), "TB-" + aTransformer.ID.ToString() };
 			transformer.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)aTransformer.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)aTransformer.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)aTransformer.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)aTransformer.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			transformer.mapLocation = point;
 
 			transformer.phaseCode = GetMSPhase((PhaseType)aTransformer.PhElement);
@@ -500,7 +500,7 @@ namespace MultispeakConnectivityModelExport
 			childTransformer.kva = aTransformer.TransRef.Size;
 			childTransformer.kvaSpecified = true;
 			// The phase count is the number of phases contained in PhElement.
-			childTransformer.phases = (int) aTransformer.PhElement.NumPhases();
+			childTransformer.phases = aTransformer.PhElement.NumPhases();
 			childTransformer.phasesSpecified = true;
 			childTransformer.impedance = (float) aTransformer.TappedImpedance.Im;
 			childTransformer.eaEquipment = aTransformer.TransRef.Description;
@@ -529,12 +529,12 @@ namespace MultispeakConnectivityModelExport
 			generator.phaseCode = GetMSPhase((PhaseType)genSource.PhElement);
 			generator.phaseCodeSpecified = true;
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)genSource.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)genSource.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)genSource.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)genSource.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			generator.mapLocation = point;
 
 			// The real power P is written into kvarLead and the reactive power Q into kvarLag.
@@ -567,12 +567,12 @@ namespace MultispeakConnectivityModelExport
 			transformer.Items = new object[] { CreateParentSectionItem(parent), "PT-" + powerTransformer.ID.ToString() };
 			transformer.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)powerTransformer.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)powerTransformer.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)powerTransformer.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)powerTransformer.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			transformer.mapLocation = point;
 
 			transformer.phaseCode = GetMSPhase((PhaseType)powerTransformer.PhElement);
@@ -590,7 +590,7 @@ namespace MultispeakConnectivityModelExport
 			childTransformer.facilityID = powerTransformer.Description;
 			childTransformer.kva = powerTransformer.Size;
 			childTransformer.kvaSpecified = true;
-			childTransformer.phases = (int)powerTransformer.PhElement.NumPhases();
+			childTransformer.phases = powerTransformer.PhElement.NumPhases();
 			childTransformer.phasesSpecified = true;
 			childTransformer.impedance = (float)powerTransformer.PrimaryNeutralImp.Im;
 			childTransformer.nLLoss = (float) powerTransformer.Losses.Im;
@@ -607,31 +607,31 @@ namespace MultispeakConnectivityModelExport
 		private ParentDetails CreateProtection(Element anElement, ParentDetails parent)
 		{
 			var protection = (RENVAREN.Detailed.Protection) anElement;
-			var caBank = new overcurrentDeviceBank();
+			var protectionBank = new overcurrentDeviceBank();
 
-			string objID = PROTECTIONSUFFIX + caBank.GetHashCode().ToString();
-			caBank.objectID = objID;
-			caBank.facilityID = "Prot-" + protection.ID.ToString();
-			caBank.verb = action.New;
+			string objID = PROTECTIONSUFFIX + protectionBank.GetHashCode().ToString();
+			protectionBank.objectID = objID;
+			protectionBank.facilityID = "Prot-" + protection.ID.ToString();
+			protectionBank.verb = action.New;
 
-			caBank.Items = new object[] { CreateParentSectionItem(parent), "Prot-" + protection.ID.ToString() };
-			caBank.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
+			protectionBank.Items = new object[] { CreateParentSectionItem(parent), "Prot-" + protection.ID.ToString() };
+			protectionBank.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)protection.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)protection.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)protection.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)protection.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
-			caBank.mapLocation = point;
+			point.Item = location;
+			protectionBank.mapLocation = point;
 
-			caBank.phaseCode = GetMSPhase((PhaseType)protection.PhElement);
-			caBank.phaseCodeSpecified = true;
+			protectionBank.phaseCode = GetMSPhase((PhaseType)protection.PhElement);
+			protectionBank.phaseCodeSpecified = true;
 
 			//Not handled in this sending engine, as we do not record ganged or unganged
 			//once it goes somewhere else, become available, we need to put it in
-			caBank.isGanged = true;
-			caBank.isGangedSpecified = true;
+			protectionBank.isGanged = true;
+			protectionBank.isGangedSpecified = true;
 
 			mspOverCurrentDevice smallProtection = null;
 
@@ -654,8 +654,8 @@ namespace MultispeakConnectivityModelExport
 
 			if (smallProtection == null)
 			{
-				mspList.Add(caBank);
-				return new ParentDetails(caBank.facilityID, GetSubType(anElement.SubType), objID);
+				mspList.Add(protectionBank);
+				return new ParentDetails(protectionBank.facilityID, GetSubType(anElement.SubType), objID);
 			}
 
 			smallProtection.objectID = protection.Description;
@@ -676,11 +676,11 @@ namespace MultispeakConnectivityModelExport
 
 			protList.Items = new mspOverCurrentDevice[] { smallProtection };
 
-			caBank.mspOverCurrentDeviceList = protList;
+			protectionBank.mspOverCurrentDeviceList = protList;
 
-			mspList.Add(caBank);
+			mspList.Add(protectionBank);
 
-			var parentDets = new ParentDetails(caBank.facilityID, GetSubType(anElement.SubType), objID);
+			var parentDets = new ParentDetails(protectionBank.facilityID, GetSubType(anElement.SubType), objID);
 			return parentDets;
 		}
 
@@ -700,12 +700,12 @@ namespace MultispeakConnectivityModelExport
 			regBank.Items = new object[] { CreateParentSectionItem(parent), "RB-" + regulator.ID.ToString() };
 			regBank.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)regulator.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)regulator.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)regulator.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)regulator.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			regBank.mapLocation = point;
 
 			var smallRegulator = new regulator();
@@ -738,12 +738,12 @@ namespace MultispeakConnectivityModelExport
 			swBank.Items = new object[] { CreateParentSectionItem(parent), "SB-" + switchObject.ID.ToString() };
 			swBank.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.parentSectionID, ItemsChoiceType.sectionID };
 
-			var localtionX = new CoordType();
-			localtionX.X = Convert.ToDecimal(((DessNode)switchObject.ParentNode).MapPoint.Point.X);
-			localtionX.Y = Convert.ToDecimal(((DessNode)switchObject.ParentNode).MapPoint.Point.Y);
-			localtionX.YSpecified = true;
+			var location = new CoordType();
+			location.X = Convert.ToDecimal(((DessNode)switchObject.ParentNode).MapPoint.Point.X);
+			location.Y = Convert.ToDecimal(((DessNode)switchObject.ParentNode).MapPoint.Point.Y);
+			location.YSpecified = true;
 			var point = new PointType();
-			point.Item = localtionX;
+			point.Item = location;
 			swBank.mapLocation = point;
 
 			swBank.phaseCode = GetMSPhase((PhaseType) switchObject.PhElement);
@@ -781,7 +781,7 @@ namespace MultispeakConnectivityModelExport
 				aConductor.objectID = objectID;
 				aConductor.verb = action.New;
 
-				var localtionX = new LineStringType();
+				var complexLine = new LineStringType();
 				CoordType coord = new CoordType();
 				// A line without map geometry falls back to a straight two-point path between its
 				// end nodes.
@@ -790,14 +790,14 @@ namespace MultispeakConnectivityModelExport
 				{
 					// Every map vertex is exported in order, so the written line follows the drawn
 					// route.
-					localtionX.Items = new object[line.Points.Count];
+					complexLine.Items = new object[line.Points.Count];
 					for (int i = 0; i < line.Points.Count; i++)
 					{
 						coord = new CoordType();
 						coord.X = Convert.ToDecimal(line.Points[i].X);
 						coord.Y = Convert.ToDecimal(line.Points[i].Y);
 						coord.YSpecified = true;
-						localtionX.Items[i] = coord;
+						complexLine.Items[i] = coord;
 					}
 				}
 				else
@@ -810,10 +810,10 @@ namespace MultispeakConnectivityModelExport
 					pt2.X = Convert.ToDecimal(((DessNode)aLine.Node2).MapPoint.Point.X);
 					pt2.Y = Convert.ToDecimal(((DessNode)aLine.Node2).MapPoint.Point.Y);
 					pt2.YSpecified = true;
-					localtionX.Items = new object[] {pt1, pt2};
+					complexLine.Items = new object[] {pt1, pt2};
 				}
 
-				aConductor.complexLine = localtionX;
+				aConductor.complexLine = complexLine;
 				aConductor.Items = new object[] { CreateParentSectionItem(parent), "Ln-" + aLine.ID.ToString() };
 				aConductor.ItemsElementName = new ItemsChoiceType2[] { ItemsChoiceType2.parentSectionID, ItemsChoiceType2.sectionID };
 				aConductor.phaseCode = GetMSPhase((PhaseType) aLine.PhLine);
@@ -831,19 +831,19 @@ namespace MultispeakConnectivityModelExport
 				aConductor.objectID = objectID;
 				aConductor.verb = action.New;
 
-				var localtionX = new LineStringType();
+				var complexLine = new LineStringType();
 				CoordType coord = new CoordType();
 				var line = (aLine as DessLine).MapLine;
 				if (line != null)
 				{
-					localtionX.Items = new object[line.Points.Count];
+					complexLine.Items = new object[line.Points.Count];
 					for (int i = 0; i < line.Points.Count; i++)
 					{
 						coord = new CoordType();
 						coord.X = Convert.ToDecimal(line.Points[i].X);
 						coord.Y = Convert.ToDecimal(line.Points[i].Y);
 						coord.YSpecified = true;
-						localtionX.Items[i] = coord;
+						complexLine.Items[i] = coord;
 					}
 				}
 				else
@@ -856,10 +856,10 @@ namespace MultispeakConnectivityModelExport
 					pt2.X = Convert.ToDecimal(((DessNode)aLine.Node2).MapPoint.Point.X);
 					pt2.Y = Convert.ToDecimal(((DessNode)aLine.Node2).MapPoint.Point.Y);
 					pt2.YSpecified = true;
-					localtionX.Items = new object[] { pt1, pt2 };
+					complexLine.Items = new object[] { pt1, pt2 };
 				}
 
-				aConductor.complexLine = localtionX;
+				aConductor.complexLine = complexLine;
 				aConductor.Items = new object[] { CreateParentSectionItem(parent), "Ln-" + aLine.ID.ToString() };
 				aConductor.ItemsElementName = new ItemsChoiceType2[] { ItemsChoiceType2.parentSectionID, ItemsChoiceType2.sectionID };
 				aConductor.phaseCode = GetMSPhase((PhaseType) aLine.PhLine);
