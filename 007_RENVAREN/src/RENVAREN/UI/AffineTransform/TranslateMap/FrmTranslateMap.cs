@@ -18,7 +18,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
     public partial class FrmTranslateMap : RadForm
     {
         private PointF centerPoint = new PointF(0f, 0f);
-        private string coordianteUnit = "";
+        private string coordinateUnit = "";
         private IContainer components = null;
         private RadGroupBox groupBox1;
         private RadButton buttonConvert;
@@ -81,7 +81,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             textBoxOldY.Text = "";
             textBoxNewX.Text = "";
             textBoxNewY.Text = "";
-            coordianteUnit = "";
+            coordinateUnit = "";
             buttonConvert.Enabled = false;
             isConverted = false;
             viewer.Visible = false;
@@ -164,7 +164,7 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
                 textBoxPath.Text = path;
                 textBoxOldX.Text = x;
                 textBoxOldY.Text = y;
-                coordianteUnit = unit;
+                coordinateUnit = unit;
                 buttonConvert.Enabled = true;
             }
         }
@@ -295,28 +295,28 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             if (old.X == current.X && old.Y == current.Y)
                 return Convert.ToDouble(textBoxNewX.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(textBoxNewY.Text).ToString(CultureInfo.InvariantCulture);
             //if we are not working in meters already - convert to meters for calculations
-            if (coordianteUnit == "Yards")
+            if (coordinateUnit == "Yards")
             {
                 old.X = old.X * 0.9144f;
                 old.Y = old.Y * 0.9144f;
                 current.X = current.X * 0.9144f;
                 current.Y = current.Y * 0.9144f;
             }
-            else if (coordianteUnit == "Millimeters")
+            else if (coordinateUnit == "Millimeters")
             {
                 old.X = old.X * 0.001f;
                 old.Y = old.Y * 0.001f;
                 current.X = current.X * 0.001f;
                 current.Y = current.Y * 0.001f;
             }
-            else if (coordianteUnit == "Feet")
+            else if (coordinateUnit == "Feet")
             {
                 old.X = old.X * 0.3048f;
                 old.Y = old.Y * 0.3048f;
                 current.X = current.X * 0.3048f;
                 current.Y = current.Y * 0.3048f;
             }
-            else if (coordianteUnit == "Centimeters")
+            else if (coordinateUnit == "Centimeters")
             {
                 old.X = old.X * 0.01f;
                 old.Y = old.Y * 0.01f;
@@ -330,45 +330,45 @@ namespace RENVAREN.UI.AffineTransform.TranslateMap
             // For a = 3, b = 4: c = 5, Acos((25 + 9 - 16) / 30) = Acos(0.6) ≈ 53.13° from the +X
             // axis, so the bearing is 90 - 53.13 = 36.87°.
             double c = Math.Sqrt((a * a) + (b * b)); //distance to the selected point
-            double dist = 0;
+            double angle = 0;
             if (a == 0)
-                dist = Math.Acos((c * c + a * a - b * b));//get the angle from the north direction
+                angle = Math.Acos((c * c + a * a - b * b));//get the angle from the north direction
             else
-                dist = Math.Acos((c * c + a * a - b * b) / (2 * c * a));//get the angle from the north direction
+                angle = Math.Acos((c * c + a * a - b * b) / (2 * c * a));//get the angle from the north direction
             // The law-of-cosines result has no sign, so each quadrant of (a, b) maps it to a
             // clockwise bearing from north. For a = 3, b = -4 the bearing is 53.13 + 90 = 143.13°.
             if (a >= 0 && b >= 0)
             {
-                dist = (dist * 180 / Math.PI);
-                dist = 90 - dist;
-                dist = (Math.PI * dist) / 180;
+                angle = (angle * 180 / Math.PI);
+                angle = 90 - angle;
+                angle = (Math.PI * angle) / 180;
             }
             else if (a >= 0 && b < 0)
             {
-                dist = (dist * 180 / Math.PI);
-                dist = dist + 90;
-                dist = (Math.PI * dist) / 180;
+                angle = (angle * 180 / Math.PI);
+                angle = angle + 90;
+                angle = (Math.PI * angle) / 180;
             }
             else if (a < 0 && b < 0)
             {
-                dist = (dist * 180 / Math.PI);
-                dist = dist + 90;
-                dist = (Math.PI * dist) / 180;
+                angle = (angle * 180 / Math.PI);
+                angle = angle + 90;
+                angle = (Math.PI * angle) / 180;
             }
             else if (a < 0 && b >= 0)
             {
-                dist = (dist * 180 / Math.PI);
-                dist = 90 - dist + 360;
-                dist = (Math.PI * dist) / 180;
+                angle = (angle * 180 / Math.PI);
+                angle = 90 - angle + 360;
+                angle = (Math.PI * angle) / 180;
             }
             //calculate distances to a new point
             double lat = (Math.PI * (centerPoint.Y)) / 180;
             double lon = (Math.PI * (centerPoint.X)) / 180;
             //assume earth's radius to be 6371 kilometers
             double latMod = Math.Asin(Math.Sin(lat) * Math.Cos(c / 6371000) +
-                                        Math.Cos(lat) * Math.Sin(c / 6371000) * Math.Cos(dist));
+                                        Math.Cos(lat) * Math.Sin(c / 6371000) * Math.Cos(angle));
 
-            double lonMod = lon + Math.Atan2(Math.Sin(dist) * Math.Sin(c / 6371000) * Math.Cos(lat),
+            double lonMod = lon + Math.Atan2(Math.Sin(angle) * Math.Sin(c / 6371000) * Math.Cos(lat),
                                         Math.Cos(c / 6371000) - Math.Sin(lat) * Math.Sin(latMod));
             latMod = 180 * latMod / Math.PI;
             lonMod = 180 * lonMod / Math.PI;
