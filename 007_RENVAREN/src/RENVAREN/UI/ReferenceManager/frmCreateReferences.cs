@@ -585,7 +585,7 @@ namespace RENVAREN.UI.ReferenceManager
 			LineProperties seqProp = new LineProperties();
 			Calculations calc = new Calculations();
 			UserConductor impCable = mSys.NewReference(ReferenceType.Conductor) as UserConductor;
-			CondData itemConducot;
+			CondData itemConductor;
 			CondData itemConductorN;
 			foreach (ListViewItem i in lvCables.Items)
 			{
@@ -600,12 +600,12 @@ namespace RENVAREN.UI.ReferenceManager
 
 				// Combo text is the same ToString key used to fill mDescToConductor, so these
 				// lookups match the entries stored at load.
-				itemConducot = mDescToConductor[i.SubItems[5].Text];
+				itemConductor = mDescToConductor[i.SubItems[5].Text];
 				itemConductorN = mDescToConductor[i.SubItems[6].Text];
 
-				cd.GMR = itemConducot.GMR;
-				cd.Resistance = itemConducot.resistance;
-				cd.Radius = itemConducot.radius;
+				cd.GMR = itemConductor.GMR;
+				cd.Resistance = itemConductor.resistance;
+				cd.Radius = itemConductor.radius;
 
 				nd.GMR = itemConductorN.GMR;
 				nd.Resistance = itemConductorN.resistance;
@@ -653,7 +653,7 @@ namespace RENVAREN.UI.ReferenceManager
 				string mat;
 				// Only the phase conductor's material decides the reference material. Any material
 				// string outside these four throws.
-				switch (itemConducot.material)
+				switch (itemConductor.material)
 				{
 					case "Copper":
 						impCable.Material = ConductorMaterial.Copper;
@@ -678,23 +678,23 @@ namespace RENVAREN.UI.ReferenceManager
 				impCable.ZeroImp = seqProp.ZZero;
 				impCable.PositiveImp = seqProp.ZPositive;
 				// The voltage is stored in volts and shown in kV, so 27600 appears as 27.6.
-				impCable.Description = String.Format("{0} {1} {2}ph {3} kV OH", itemConducot.size, mat, numPhase, lineVoltage/1000);
+				impCable.Description = String.Format("{0} {1} {2}ph {3} kV OH", itemConductor.size, mat, numPhase, lineVoltage/1000);
 				impCable.IsOverhead = true;
 				impCable.ChargingCap = (float)seqProp.ShuntPower;
 				impCable.NominalVoltage = lineVoltage;
-				impCable.CrossSection = itemConducot.xSection;
+				impCable.CrossSection = itemConductor.xSection;
 
                 // These are power-law fits on cross-section, with one fit for copper and one for
                 // everything else. For example, copper at 100 gives 29.61 * 100^0.642, about 569.
                 // The cast to int truncates.
-                double coldRate = impCable.Material == ConductorMaterial.Copper ? 29.61 * Math.Pow(itemConducot.xSection, .642) 
-                                    : 23.22 * Math.Pow(itemConducot.xSection, .644);
+                double coldRate = impCable.Material == ConductorMaterial.Copper ? 29.61 * Math.Pow(itemConductor.xSection, .642) 
+                                    : 23.22 * Math.Pow(itemConductor.xSection, .644);
                 impCable.ColdRating = (int)coldRate;
 				// The emergency ratings are set equal to the normal ratings.
 				impCable.ColdEmergencyRating = impCable.ColdRating;
 
-                double hotRate = impCable.Material == ConductorMaterial.Copper ? 20.21 * Math.Pow(itemConducot.xSection, .643)
-                                    : 16.28 * Math.Pow(itemConducot.xSection, .641);
+                double hotRate = impCable.Material == ConductorMaterial.Copper ? 20.21 * Math.Pow(itemConductor.xSection, .643)
+                                    : 16.28 * Math.Pow(itemConductor.xSection, .641);
                 impCable.HotRating = (int)hotRate;
 				impCable.HotEmergencyRating = impCable.HotRating;
 
