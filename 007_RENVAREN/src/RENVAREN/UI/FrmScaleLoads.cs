@@ -1000,7 +1000,7 @@ namespace RENVAREN.UI
         /// </summary>
         private void page3Type_CloseFromNext(object sender, Gui.Wizard.PageEventArgs e)
         {
-            if ((bool)radFactor.IsChecked)
+            if (radFactor.IsChecked)
                 e.Page = page4Factor;
             else
                 e.Page = page5Value;
@@ -1078,8 +1078,8 @@ namespace RENVAREN.UI
                 float constant = Extract.FloatValue(txtFactor.Text);
                 // In relative mode the preview multiplies the existing min and max; in absolute mode it shows the new value.
                 // With min 0.8, max 1.2 and factor 1.5 the preview reads 1.2 - 1.8.
-                float minRange = (bool)radAbsolute.IsChecked ? constant : constant * mMinFactor;
-                float maxRange = (bool)radAbsolute.IsChecked ? constant : constant * mMaxFactor;
+                float minRange = radAbsolute.IsChecked ? constant : constant * mMinFactor;
+                float maxRange = radAbsolute.IsChecked ? constant : constant * mMaxFactor;
                 lblNewFactor.Text = string.Format("{0:#.0##} - {1:#.0##}", minRange, maxRange);
                 if (minRange > -1000 && maxRange < 1000)
                     wizMain.NextEnabled = true;
@@ -1180,8 +1180,8 @@ namespace RENVAREN.UI
             if (haveDetailed)
                 lblLoadsAffected.Text += string.Format("Normal loads ({0})", nDetailed);
 
-            if ((bool)radFactor.IsChecked) {
-                if ((bool)radRelative.IsChecked)
+            if (radFactor.IsChecked) {
+                if (radRelative.IsChecked)
                     lblScalingOperation.Text = string.Format("Multiply scaling factors by {0}", Extract.FloatValue(txtFactor.Text));
                 else
                     lblScalingOperation.Text = string.Format("Set scaling factors to {0}", Extract.FloatValue(txtFactor.Text));
@@ -1218,9 +1218,9 @@ namespace RENVAREN.UI
                     foreach (LoadSet set in load.Loads) {
                         if (mSelSeasons.ContainsKey(set.Season)) {
                             // Load set with correct season
-                            if ((bool)radFactor.IsChecked && (bool)radAbsolute.IsChecked)
+                            if (radFactor.IsChecked && radAbsolute.IsChecked)
                                 set.Scaling = factor;
-                            else if ((bool)radFactor.IsChecked)
+                            else if (radFactor.IsChecked)
                                 set.Scaling *= factor;
                             else {
                                 set.LoadingA *= scale[0];
