@@ -230,30 +230,30 @@ namespace Syratec.Cleanup.Plugin
         /// <returns></returns>
         public static void FixMultiConnectSwitches(Manager manager)
         {
-            Queue<Switch> customers = new Queue<Switch>();
+            Queue<Switch> switchQueue = new Queue<Switch>();
             // Elements already taken off their node and replaced by clones at a new node.
             List<Element> moved = new List<Element>();
             // Connectivity is set first so PhConnected and UpPhases are current.
             manager.System.SetRadialConnectivity();
 
-            foreach (Switch customer in manager.System.Elements.Values(ElementType.Switch))
+            foreach (Switch swt in manager.System.Elements.Values(ElementType.Switch))
             {
                 // A candidate is a switch with no open phases on a connected node with more than
                 // two lines.
-                if (customer.ParentNode.Lines.Count > 2 && customer.PhOpen == 0 && ((customer.ParentNode.Lines[0] as Line).PhConnected) != 0)
+                if (swt.ParentNode.Lines.Count > 2 && swt.PhOpen == 0 && ((swt.ParentNode.Lines[0] as Line).PhConnected) != 0)
                 {
-                    customers.Enqueue(customer);
+                    switchQueue.Enqueue(swt);
                 }
             }
 
-            while (customers.Count > 0)
+            while (switchQueue.Count > 0)
             {
-                Switch customer1 = customers.Dequeue() as Switch;
-                if (moved.Contains(customer1))
+                Switch swt = switchQueue.Dequeue() as Switch;
+                if (moved.Contains(swt))
                 {
                     continue;
                 }
-                DessNode currNode = customer1.ParentNode as DessNode;
+                DessNode currNode = swt.ParentNode as DessNode;
 
                 DessLine goodLine = null;
                 foreach (DessLine line in currNode.Lines)
@@ -293,11 +293,11 @@ namespace Syratec.Cleanup.Plugin
 
                     // Elements move by adding a clone at the new node and taking the original off,
                     // all through the command manager.
-                    Switch customer2 = customer1.Clone(manager.System) as Switch;
-                    customer2.ParentNode = newNode;
+                    Switch newSwt = swt.Clone(manager.System) as Switch;
+                    newSwt.ParentNode = newNode;
 
-                    manager.CommandManager.Do(new AddElementCommand(customer1, manager.System, false));
-                    manager.CommandManager.Do(new AddElementCommand(customer2, manager.System, true));
+                    manager.CommandManager.Do(new AddElementCommand(swt, manager.System, false));
+                    manager.CommandManager.Do(new AddElementCommand(newSwt, manager.System, true));
 
                     // This loop ends only if each command with false takes origElmt off currNode.
                     while (currNode.Elements.Count > 0)
