@@ -61,7 +61,7 @@ namespace RENVAREN.UI
 			mMatchProp = matchProp;
             // The match property keeps its own unit preferences unless the dialog manager has
             // none. This happens even if the user cancels.
-            if (((RENVAREN.BaseUI.DialogManager)manager.DialogManager).UnitPreferences != null) mMatchProp.UnitPreferences = ((RENVAREN.BaseUI.DialogManager)manager.DialogManager).UnitPreferences;
+            if (manager.DialogManager.UnitPreferences != null) mMatchProp.UnitPreferences = manager.DialogManager.UnitPreferences;
 			mPropDesc = parentObjDesc.GetProperty( matchProp.PropertyName );
 			this.mParentDescriptor = parentObjDesc;
 			this.mSystem = system;
@@ -72,7 +72,7 @@ namespace RENVAREN.UI
             // follows the user's preferences. Load later uses this type to choose between the unit
             // control and the plain text box for float properties.
             ucValue.StringToType(mPropDesc.Name);
-            if (ucValue.Type != ConversionType.ukNone) ucValue.Unit = ((RENVAREN.BaseUI.DialogManager)mManager.DialogManager).UnitPreferences[ucValue.Type];
+            if (ucValue.Type != ConversionType.ukNone) ucValue.Unit = mManager.DialogManager.UnitPreferences[ucValue.Type];
 
             // ShowDialog blocks until the form closes, and the Load handler reads mMatchProp,
             // mPropDesc, mSystem and ucValue.Type, so all of them must be set before this call.
