@@ -468,11 +468,11 @@ namespace RENVAREN.Analysis.User.ArcFlash
 			// Every key is suppressed unless it is a digit, the first decimal point, Back, Delete
 			// or a left or right arrow.
 			e.SuppressKeyPress = true;
-			bool isCommaPresent = (sender as TextBox).Text.Contains('.');
+			bool isPointPresent = (sender as TextBox).Text.Contains('.');
 
 			if (((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) ||
 				(e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) ||
-				((e.KeyCode == Keys.Decimal || e.KeyCode == Keys.OemPeriod) && !isCommaPresent) ||
+				((e.KeyCode == Keys.Decimal || e.KeyCode == Keys.OemPeriod) && !isPointPresent) ||
 				e.KeyCode == Keys.Back ||
 				e.KeyCode == Keys.Delete ||
 				e.KeyCode == Keys.Left) || e.KeyCode == Keys.Right)
