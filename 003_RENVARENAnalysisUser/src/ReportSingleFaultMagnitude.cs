@@ -57,7 +57,7 @@ namespace RENVAREN.Analysis.User {
             bool showSelected = false;
             // The question is asked only when something is selected; with no selection every line
             // is shown without prompting.
-            if ( ( int )this.System.SelectedObjects.Count > 0 ) showSelected = MessageBox.Show( null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes;
+            if ( this.System.SelectedObjects.Count > 0 ) showSelected = MessageBox.Show( null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes;
 
             doc.BeginTable();
             bool alt = true;
@@ -144,7 +144,7 @@ namespace RENVAREN.Analysis.User {
             
             // REMOVE IF USING SELECTIONS ONLY
             bool showSelected = false;
-            if ( ( int )this.System.SelectedObjects.Count > 0 ) showSelected = MessageBox.Show( null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes;
+            if ( this.System.SelectedObjects.Count > 0 ) showSelected = MessageBox.Show( null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes;
 
             // The loop runs backward because rows are removed from the table while the view over
             // it is being walked.
@@ -348,7 +348,7 @@ namespace RENVAREN.Analysis.User {
             DataView lineData = new DataView(allLineData, "", "ID", DataViewRowState.CurrentRows);
 
             bool showSelected = false;
-            if ((int)this.System.SelectedObjects.Count > 0) showSelected = MessageBox.Show(null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            if (this.System.SelectedObjects.Count > 0) showSelected = MessageBox.Show(null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 
             doc.BeginTable();
             bool alt = true;
@@ -430,7 +430,7 @@ namespace RENVAREN.Analysis.User {
             bool showSelected = false;
             // This asks the question again, separately from the HTML report, so the export can be
             // filtered differently from the HTML.
-            if ((int)this.System.SelectedObjects.Count > 0) showSelected = MessageBox.Show(null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            if (this.System.SelectedObjects.Count > 0) showSelected = MessageBox.Show(null, "Show report only for selected nodes?", "Single Fault Current Report", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 
             // The loop runs backward because rows are removed from the table during the walk.
             for (int i = lineData.Count - 1; i >= 0; i--)

@@ -349,7 +349,7 @@ namespace RENVAREN.Analysis.User.ArcFlash {
         targetDat.Voltage = (txtVoltage.Text == "") ? 0 : Convert.ToInt32(txtVoltage.Text);
         UpdateRange();
         // The arc values are recalculated only for the empirical method.
-        if (((RadToggleButton)radEmpirical).IsChecked) {
+        if (radEmpirical.IsChecked) {
           RecalculateArcData();
         }
       }
@@ -549,7 +549,7 @@ namespace RENVAREN.Analysis.User.ArcFlash {
       // method.
       grpEmpiricalInfo.Enabled = radEmpirical.IsChecked;
       radGroupBox1.Enabled = radEmpirical.IsChecked;
-      if (((RadToggleButton)radEmpirical).IsChecked) RecalculateArcData();
+      if (radEmpirical.IsChecked) RecalculateArcData();
     }
 
     /// <summary>
