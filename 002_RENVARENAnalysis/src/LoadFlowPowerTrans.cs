@@ -42,7 +42,7 @@ namespace RENVAREN.Analysis
 
     public bool AutoTap()
     {
-      double voltMagInKV = 0;
+      double voltMagInPU = 0;
       float oldSetting, newSetting;
       bool changed = false;
       if (!this.IsAutomatic) return false;
@@ -66,21 +66,21 @@ namespace RENVAREN.Analysis
       // Line-drop compensation is taken off the per-unit value here, so it must be in per unit.
       if (this.IsLineDropCompensation) regAnalogue -= this.LineDropCompensation;
 
-      // Despite the name this is a per-unit magnitude, since the voltage was divided by the phase
+      // This is a per-unit magnitude, since the voltage was divided by the phase
       // nominal voltage above.
-      voltMagInKV = Complex.Abs(regAnalogue);
+      voltMagInPU = Complex.Abs(regAnalogue);
       oldSetting = (this.DoubleSecondary && this.IsTertiaryVoltRegulation) ? this.TapPositionTertiary : this.TapPosition;
       newSetting = oldSetting; 
       // Outside setting plus or minus deadband the tap moves one step; inside, it stays put. The
       // step sign depends on which side the tap is on and on the flow direction.
-      if (voltMagInKV > this.RegulatorSetting + this.RegulatorDeadband)
+      if (voltMagInPU > this.RegulatorSetting + this.RegulatorDeadband)
       {
         if ((isDown && !this.IsHVTap) || (!isDown && this.IsHVTap))
           newSetting -= this.TapStepSize; //Lower Voltage
         else
           newSetting += this.TapStepSize;//Lower Voltage
       }
-      if (voltMagInKV < this.RegulatorSetting - this.RegulatorDeadband)
+      if (voltMagInPU < this.RegulatorSetting - this.RegulatorDeadband)
       {
 
         if ((isDown && !this.IsHVTap) || (!isDown && this.IsHVTap))
