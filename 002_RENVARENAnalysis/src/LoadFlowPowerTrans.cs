@@ -121,21 +121,21 @@ namespace RENVAREN.Analysis
       {
         LoadFlowLine secondaryLine = this.GetBranch(this.SecondaryNode) as LoadFlowLine;
         LoadFlowLine tertiaryLine = this.GetBranch(this.TertiaryNode) as LoadFlowLine;
-        LoadFlowLine normalLine = null;
+        LoadFlowLine virtualLine = null;
         // The last virtual line on the parent node is taken as the primary winding branch.
         foreach (Line line in this.ParentNode.Lines)
-          if (line.Type == LineType.Virtual) normalLine = line as LoadFlowLine;
+          if (line.Type == LineType.Virtual) virtualLine = line as LoadFlowLine;
 
         // yArr holds the primary, secondary and tertiary tapped impedances in that order, matching
         // the three sums below.
         Complex[] yArr = this.YTappedImpedances;
 
         for (int i = 0; i < 3; i++)
-          if (this.PhElement[i] && normalLine.PhConnected[i])
+          if (this.PhElement[i] && virtualLine.PhConnected[i])
           {
-            if (transLine == null || transLine == normalLine)
-              series[i] += normalLine.Current[i] * (Complex.Conj(normalLine.Current[i])) *
-                           yArr[0] * this.BaseImpedance(normalLine.UpNode().NomVoltage) / 1000;
+            if (transLine == null || transLine == virtualLine)
+              series[i] += virtualLine.Current[i] * (Complex.Conj(virtualLine.Current[i])) *
+                           yArr[0] * this.BaseImpedance(virtualLine.UpNode().NomVoltage) / 1000;
             if (transLine == null || transLine == secondaryLine)
               series[i] += secondaryLine.Current[i] * (Complex.Conj(secondaryLine.Current[i])) *
                            yArr[1] * this.BaseImpedance(secondaryLine.UpNode().NomVoltage) / 1000;
