@@ -21,7 +21,7 @@ namespace RENVAREN.Analysis
     {
       Complex regVolt;
       double regRatedVoltPh;
-      double regVoltMagInKV = 0;
+      double regVoltMagInPU = 0;
       float oldSetting, newSetting;
       bool changed = false;
       Line normalLine = null;
@@ -38,14 +38,14 @@ namespace RENVAREN.Analysis
       regRatedVoltPh = this.ParentNode.NomVoltage / ComplexSet.SQRT3;
       // Compensation is given in per unit, so it is scaled to volts before being subtracted.
       if (this.IsLineDropCompensation) regVolt -= this.LineDropCompensation * regRatedVoltPh;
-      regVoltMagInKV = Complex.Abs(regVolt) / regRatedVoltPh;
+      regVoltMagInPU = Complex.Abs(regVolt) / regRatedVoltPh;
       oldSetting = this.TapPosition;
       newSetting = oldSetting; 
       // Unlike the power transformer, the direction is fixed: a high voltage always lowers the
       // tap.
-      if (regVoltMagInKV > this.RegulatorSetting + this.RegulatorDeadband)
+      if (regVoltMagInPU > this.RegulatorSetting + this.RegulatorDeadband)
         newSetting -= this.TapStep; //Lower Voltage
-      if (regVoltMagInKV < this.RegulatorSetting - this.RegulatorDeadband)
+      if (regVoltMagInPU < this.RegulatorSetting - this.RegulatorDeadband)
         newSetting += this.TapStep;//Raise Voltage
       newSetting = newSetting > this.MaxTap ? this.MaxTap : newSetting;
       newSetting = newSetting < this.MinTap ? this.MinTap : newSetting;
