@@ -265,7 +265,7 @@ namespace RENVAREN.Analysis
 		{
 			DataRow r = mData.Tables["NodeLV"].NewRow();
 
-            ShortCircuitAnalysis pfa = new ShortCircuitAnalysis();
+            ShortCircuitAnalysis scAnalysis = new ShortCircuitAnalysis();
 			PowerSystem scs = new PowerSystem();
 			Node n, n1;
 			Line l;
@@ -335,12 +335,12 @@ namespace RENVAREN.Analysis
 			scs.Lines.Add(l);
 
 			// Only the last low-voltage node is requested, so its result is the one read back.
-			pfa.System = scs;
+			scAnalysis.System = scs;
 			DessObjectCollection col = new DessObjectCollection();
 			col.Add(n);
-			pfa.ResultNodes = col;
-			pfa.Run();
-			SCResult res = pfa.mResults[n.ID] as SCResult;
+			scAnalysis.ResultNodes = col;
+			scAnalysis.Run();
+			SCResult res = scAnalysis.mResults[n.ID] as SCResult;
 			// Uses the low-voltage node's nominal voltage so the base current matches the
 			// secondary side.
 			r = NodeCalculations(node, n.NomVoltage, res, mData.Tables["NodeLV"], mAnalysis);
