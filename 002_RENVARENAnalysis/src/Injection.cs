@@ -156,7 +156,7 @@ namespace RENVAREN.Analysis
     {
 
       Complex powerPh;
-      ComplexSet currComplex = ComplexSet.Zero; ;
+      ComplexSet currComplex = ComplexSet.Zero;
 	    mPower = ComplexSet.Zero;
 
       float nomVoltagePh = (float)(nomVoltage / ComplexSet.SQRT3);
