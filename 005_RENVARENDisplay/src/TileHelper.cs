@@ -459,9 +459,9 @@ namespace RENVAREN.Display
                                     Bitmap newpicture = new Bitmap(256, 256);
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
-                                        using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                        using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                         {
-                                            draw.FillRectangle(blackBrush, 0, 0, 256, 256);
+                                            draw.FillRectangle(whiteBrush, 0, 0, 256, 256);
                                         }
                                     }
 
@@ -475,9 +475,9 @@ namespace RENVAREN.Display
                                 Bitmap picture = new Bitmap(256, 256);
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
-                                    using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                    using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                     {
-                                        draw.FillRectangle(blackBrush, 0, 0, 256, 256);
+                                        draw.FillRectangle(whiteBrush, 0, 0, 256, 256);
                                     }
                                 }
 
@@ -543,9 +543,9 @@ namespace RENVAREN.Display
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
-                                        using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                        using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                         {
-                                            draw.FillRectangle(blackBrush, 0, 0, newpicture.Width, newpicture.Height);
+                                            draw.FillRectangle(whiteBrush, 0, 0, newpicture.Width, newpicture.Height);
                                         }
                                     }
 
@@ -567,9 +567,9 @@ namespace RENVAREN.Display
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
-                                    using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                    using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                     {
-                                        draw.FillRectangle(blackBrush, 0, 0, picture.Width, picture.Height);
+                                        draw.FillRectangle(whiteBrush, 0, 0, picture.Width, picture.Height);
                                     }
                                 }
 
@@ -630,9 +630,9 @@ namespace RENVAREN.Display
                                     Bitmap picture = new Bitmap(256, 256);
                                     using (Graphics draw = Graphics.FromImage(picture))
                                     {
-                                        using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                        using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                         {
-                                            draw.FillRectangle(blackBrush, 0, 0, 256, 256);
+                                            draw.FillRectangle(whiteBrush, 0, 0, 256, 256);
                                         }
                                     }
 
@@ -645,9 +645,9 @@ namespace RENVAREN.Display
                                 Bitmap picture = new Bitmap(256, 256);
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
-                                    using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                    using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                     {
-                                        draw.FillRectangle(blackBrush, 0, 0, 256, 256);
+                                        draw.FillRectangle(whiteBrush, 0, 0, 256, 256);
                                     }
                                 }
                                 g.DrawImage(picture, GetLocationForTileIndex(x, y));
@@ -698,9 +698,9 @@ namespace RENVAREN.Display
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
-                                        using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                        using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                         {
-                                            draw.FillRectangle(blackBrush, 0, 0, newpicture.Width, newpicture.Height);
+                                            draw.FillRectangle(whiteBrush, 0, 0, newpicture.Width, newpicture.Height);
                                         }
                                     }
 
@@ -722,9 +722,9 @@ namespace RENVAREN.Display
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
-                                    using (SolidBrush blackBrush = new SolidBrush(Color.White))
+                                    using (SolidBrush whiteBrush = new SolidBrush(Color.White))
                                     {
-                                        draw.FillRectangle(blackBrush, 0, 0, picture.Width, picture.Height);
+                                        draw.FillRectangle(whiteBrush, 0, 0, picture.Width, picture.Height);
                                     }
                                 }
 
