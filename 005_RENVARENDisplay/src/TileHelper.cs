@@ -812,9 +812,8 @@ namespace RENVAREN.Display
                 graphics.Dispose();                
                 return bmp;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 return null;
             }
         }
