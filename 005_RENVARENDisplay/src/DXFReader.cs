@@ -498,13 +498,13 @@ namespace RENVAREN.Display
             pts.Add(ToDPoint(solid.Points[0]));
             // The tolerance is one thousandth of the Manhattan distance from corner 0 to corner 1.
             // If those two corners coincide, tol is 0 and no later point is ever dropped.
-            double tol = SquareDist(ToDPoint(solid.Points[0]), ToDPoint(solid.Points[1])) / 1000;
+            double tol = ManhattanDist(ToDPoint(solid.Points[0]), ToDPoint(solid.Points[1])) / 1000;
             for (int i = 1; i < solid.Points.Count; i++)
             {
                 DPoint p = ToDPoint(solid.Points[(i >= 2 && solid.Points.Count == 4) ? 5 - i : i]);
                 bool match = false;
                 for (int j = 0; j < pts.Count; j++)
-                    if (SquareDist(p, pts[j]) < tol)
+                    if (ManhattanDist(p, pts[j]) < tol)
                     {
                         match = true;
                         break;
@@ -523,7 +523,7 @@ namespace RENVAREN.Display
         /// This returns the Manhattan distance |dx|+|dy| and not a squared distance: (0,0) to (3,4)
         /// gives 7.
         /// </summary>
-        private double SquareDist(DPoint pt1, DPoint pt2)
+        private double ManhattanDist(DPoint pt1, DPoint pt2)
         {
             return Math.Abs(pt1.X - pt2.X) + Math.Abs(pt1.Y - pt2.Y);
         }
