@@ -384,7 +384,7 @@ namespace RENVAREN.Display
             }
             else
             {
-                double i = ellipse.StartParameter;
+                double i;
                 // A partial ellipse is sampled on the unit circle from the start parameter to the
                 // end parameter, with the exact end appended after the loop.
                 double endParam = ellipse.EndParameter;
