@@ -511,7 +511,7 @@ namespace RENVAREN.BaseUI
 					if (((DessObject)element).SubType == 5)
 					{
 						Load existingLoad = element as Load;
-						if (existingLoad.IsUnmetered && (object)existingLoad != (object)load)
+						if (existingLoad.IsUnmetered && existingLoad != load)
 						{
 							unmeteredLoadCount++;
 						}
@@ -539,7 +539,7 @@ namespace RENVAREN.BaseUI
 			{
 				foreach(Detailed.LoadSet loadSet2 in this.mLoadSets)
 				{
-					if((object)loadSet1 != (object)loadSet2)
+					if(loadSet1 != loadSet2)
 					{
 						if((loadSet1.Season.Months & loadSet2.Season.Months) != 0)
 						{
