@@ -135,7 +135,7 @@ namespace VellaNia_Host.Controls
                         else if (editObject is Line)
                         {
                             // if Line, call editObject
-                            mManager.EditObject(editObject, true);// this is the only way it gets update properly. - JIRA 28
+                            mManager.EditObject(editObject, true);// this is the only way it gets update properly.
                         }
                         break;
                 }
