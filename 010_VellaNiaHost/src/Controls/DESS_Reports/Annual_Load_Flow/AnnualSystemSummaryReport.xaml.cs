@@ -33,7 +33,6 @@ namespace VellaNia_Host.Controls.DESS_Reports.Annual_Load_Flow
         /// </summary>
         public void SetChartType(string chartType)
         {
-            ItemMapping eMapping = chart.SeriesMappings[0].ItemMappings[0];
             switch (chartType)
             {
                 case "Power":
