@@ -142,24 +142,11 @@ namespace RENVAREN.Tests
 			DetailedLoad load = (DetailedLoad)AddElement(ElementType.Load);
 			load.PhElementValue = PhaseType.A;
 			int messages;
-			bool ok = Edit(load, find =>
+			bool ok = Edit(load, find => OnLoadSetDialog(f =>
 			{
-				Timer loadSet = new Timer { Interval = 100 };
-				loadSet.Tick += delegate
-				{
-					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "FrmLoadSet");
-					if (f == null)
-						return;
-					loadSet.Stop();
-					f.Controls.Find("txtLoadingA", true)[0].Text = "25";
-					((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
-				};
-				using (loadSet)
-				{
-					loadSet.Start();
-					((Button)find("btnAddLoadSet")).PerformClick();
-				}
-			}, out messages);
+				f.Controls.Find("txtLoadingA", true)[0].Text = "25";
+				((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
+			}, () => ((Button)find("btnAddLoadSet")).PerformClick()), out messages);
 
 			Assert.True(ok);
 			Assert.Equal(0, messages);
@@ -189,28 +176,34 @@ namespace RENVAREN.Tests
 			LoadSet set = new LoadSet { LoadingA = 30 };
 			load.Loads.Add(set);
 			int messages;
-			bool ok = Edit(load, find =>
+			bool ok = Edit(load, find => OnLoadSetDialog(f => ((Button)f.Controls.Find("okButton", true)[0]).PerformClick(), () =>
 			{
-				Timer loadSet = new Timer { Interval = 100 };
-				loadSet.Tick += delegate
-				{
-					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "FrmLoadSet");
-					if (f == null)
-						return;
-					loadSet.Stop();
-					((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
-				};
-				using (loadSet)
-				{
-					loadSet.Start();
-					((ListView)find("lvLoadSet")).Items[0].Selected = true;
-					((Button)find("btnEditLoadSet")).PerformClick();
-				}
-			}, out messages);
+				((ListView)find("lvLoadSet")).Items[0].Selected = true;
+				((Button)find("btnEditLoadSet")).PerformClick();
+			}), out messages);
 
 			Assert.True(ok);
 			LoadSet saved = load.Loads.Cast<LoadSet>().Single();
 			Assert.Equal(new[] { 30f, 0f, 0f }, new[] { saved.LoadingA, saved.LoadingB, saved.LoadingC });
+		}
+
+		/// <summary>Runs open, which shows the modal load set dialog, and acts on that dialog once it shows.</summary>
+		private static void OnLoadSetDialog(Action<Form> act, Action open)
+		{
+			Timer loadSet = new Timer { Interval = 100 };
+			loadSet.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "FrmLoadSet");
+				if (f == null)
+					return;
+				loadSet.Stop();
+				act(f);
+			};
+			using (loadSet)
+			{
+				loadSet.Start();
+				open();
+			}
 		}
 
 		[Fact]
