@@ -555,16 +555,7 @@ namespace RENVAREN.Tests
 			table.Columns.Add("kWh", typeof(float));
 			table.Rows.Add("POLE 3", 3000f);
 			table.Rows.Add("Nowhere", 10f);
-			using (FrmImportLoad f = new FrmImportLoad(table, "loads.mdb", mManager))
-			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.No))
-			{
-				Type fieldType = typeof(FrmImportLoad).GetNestedType("FieldType", System.Reflection.BindingFlags.NonPublic);
-				Hashtable fields = (Hashtable)Field(f, "mFieldTypes");
-				fields["Pole"] = Enum.Parse(fieldType, "Link");
-				fields["kWh"] = Enum.Parse(fieldType, "Load");
-				((Hashtable)Field(f, "mLoadFields"))["kWh"] = season;
-				Invoke(f, "buttonOK_Click", null, EventArgs.Empty);
-			}
+			ImportLoads(table, season, null);
 			DetailedLoad load = (DetailedLoad)n3.ContainsElmt(ElementType.Load);
 			Assert.Same(cat, load.Category);
 			Assert.Same(season, load.Loads[0].Season);
@@ -581,23 +572,33 @@ namespace RENVAREN.Tests
 			table.Columns.Add("kWh", typeof(float));
 			table.Columns.Add("Units");
 			table.Rows.Add("POLE 3", 3000f, "kW");
-			LoadUnit unit;
+			LoadUnit unit = default(LoadUnit);
+			ImportLoads(table, season, (f, fields, fieldType) =>
+			{
+				// Field types as kept from an earlier import, whose unit lookup lacks this table's unit.
+				fields["Units"] = Enum.Parse(fieldType, "Unit");
+				((Hashtable)Field(f, "mUnitLookup")).Clear();
+				unit = (LoadUnit)((Telerik.WinControls.UI.RadDropDownList)Field(f, "comboDefUnit")).SelectedValue;
+			});
+			DetailedLoad load = (DetailedLoad)n3.ContainsElmt(ElementType.Load);
+			Assert.Equal(unit, load.Loads[0].LoadUnit);
+		}
+
+		/// <summary>Imports the table's loads with Pole as the link field and kWh as the season's load field.</summary>
+		private void ImportLoads(System.Data.DataTable table, Season season, Action<FrmImportLoad, Hashtable, Type> more)
+		{
 			using (FrmImportLoad f = new FrmImportLoad(table, "loads.mdb", mManager))
 			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.No))
 			{
-				// Field types as kept from an earlier import, whose unit lookup lacks this table's unit.
 				Type fieldType = typeof(FrmImportLoad).GetNestedType("FieldType", System.Reflection.BindingFlags.NonPublic);
 				Hashtable fields = (Hashtable)Field(f, "mFieldTypes");
 				fields["Pole"] = Enum.Parse(fieldType, "Link");
 				fields["kWh"] = Enum.Parse(fieldType, "Load");
-				fields["Units"] = Enum.Parse(fieldType, "Unit");
 				((Hashtable)Field(f, "mLoadFields"))["kWh"] = season;
-				((Hashtable)Field(f, "mUnitLookup")).Clear();
-				unit = (LoadUnit)((Telerik.WinControls.UI.RadDropDownList)Field(f, "comboDefUnit")).SelectedValue;
+				if (more != null)
+					more(f, fields, fieldType);
 				Invoke(f, "buttonOK_Click", null, EventArgs.Empty);
 			}
-			DetailedLoad load = (DetailedLoad)n3.ContainsElmt(ElementType.Load);
-			Assert.Equal(unit, load.Loads[0].LoadUnit);
 		}
 
 		[Fact]
