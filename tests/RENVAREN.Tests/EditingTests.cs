@@ -673,6 +673,7 @@ namespace RENVAREN.Tests
 			shortLine.Length = 5;
 			shortLine.ConductorRef = jumper;
 			shortLine.PhLine = PhaseType.A;
+			AddLine(n3, AddNode("Service", 210)).ConductorRef = null;	// a neighbour with no conductor is passed over
 			using (FrmSetLines f = new FrmSetLines(mManager))
 			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes))
 			{
@@ -686,27 +687,6 @@ namespace RENVAREN.Tests
 			}
 			Assert.Same(mCond, shortLine.ConductorRef);
 			Assert.Equal(PhaseType.ABC, (PhaseType)shortLine.PhLine);
-		}
-
-		[Fact]
-		public void ResetLinesPassesOverANeighbourWithNoConductor()
-		{
-			Conductor jumper = (Conductor)Add(mSys.NewReference(ReferenceType.Conductor));
-			DessLine shortLine = AddLine(n3, AddNode("Tap", 205));
-			shortLine.Length = 5;
-			shortLine.ConductorRef = jumper;
-			AddLine(n3, AddNode("Service", 210)).ConductorRef = null;
-			using (FrmSetLines f = new FrmSetLines(mManager))
-			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes))
-			{
-				System.Windows.Forms.ListBox types = (System.Windows.Forms.ListBox)Field(f, "lstTypes");
-				types.SelectedItem = types.Items.Cast<RENVAREN.Util.ListItem>().Single(i => i.Value == jumper);
-				((System.Windows.Forms.RadioButton)Field(f, "radComplete")).Checked = true;
-				((System.Windows.Forms.CheckBox)Field(f, "chkConductor")).Checked = true;
-				((System.Windows.Forms.TextBox)Field(f, "txtLength")).Text = "10";
-				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
-			}
-			Assert.Same(mCond, shortLine.ConductorRef);
 		}
 
 		/// <summary>Answers every message box (and the named dialog) shown while it lives, noting the boxes' texts.</summary>
