@@ -532,14 +532,8 @@ namespace RENVAREN.Display
                                 }
                                 else // white background
                                 {
-                                    Bitmap newpicture = new Bitmap(256, 256);
-                                    Bitmap blank = newpicture;
-
-                                    newpicture =
-                                        ResizeBitmap(newpicture,
-                                            (int)Math.Floor(newpicture.Width * Math.Pow(2, zoomDiff)),
-                                            (int)Math.Floor(newpicture.Height * Math.Pow(2, zoomDiff)));
-                                    blank.Dispose();
+                                    int size = (int)Math.Floor(256 * Math.Pow(2, zoomDiff));
+                                    Bitmap newpicture = new Bitmap(size, size);
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
@@ -556,14 +550,8 @@ namespace RENVAREN.Display
                             }
                             else
                             {
-                                Bitmap picture = new Bitmap(256, 256);
-                                Bitmap blank = picture;
-
-                                picture =
-                                    ResizeBitmap(picture,
-                                        (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
-                                        (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
-                                blank.Dispose();
+                                int size = (int)Math.Floor(256 * Math.Pow(2, zoomDiff));
+                                Bitmap picture = new Bitmap(size, size);
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
@@ -687,14 +675,8 @@ namespace RENVAREN.Display
                                 }
                                 else // white background
                                 {
-                                    Bitmap newpicture = new Bitmap(256, 256);
-                                    Bitmap blank = newpicture;
-
-                                    newpicture =
-                                        ResizeBitmap(newpicture,
-                                            (int)Math.Floor(newpicture.Width * Math.Pow(2, zoomDiff)),
-                                            (int)Math.Floor(newpicture.Height * Math.Pow(2, zoomDiff)));
-                                    blank.Dispose();
+                                    int size = (int)Math.Floor(256 * Math.Pow(2, zoomDiff));
+                                    Bitmap newpicture = new Bitmap(size, size);
 
                                     using (Graphics draw = Graphics.FromImage(newpicture))
                                     {
@@ -711,14 +693,8 @@ namespace RENVAREN.Display
                             }
                             else
                             {
-                                Bitmap picture = new Bitmap(256, 256);
-                                Bitmap blank = picture;
-
-                                picture =
-                                    ResizeBitmap(picture,
-                                        (int)Math.Floor(picture.Width * Math.Pow(2, zoomDiff)),
-                                        (int)Math.Floor(picture.Height * Math.Pow(2, zoomDiff)));
-                                blank.Dispose();
+                                int size = (int)Math.Floor(256 * Math.Pow(2, zoomDiff));
+                                Bitmap picture = new Bitmap(size, size);
 
                                 using (Graphics draw = Graphics.FromImage(picture))
                                 {
