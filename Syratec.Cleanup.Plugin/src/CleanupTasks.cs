@@ -231,8 +231,6 @@ namespace Syratec.Cleanup.Plugin
         public static void FixMultiConnectSwitches(Manager manager)
         {
             Queue<Switch> switchQueue = new Queue<Switch>();
-            // Elements already taken off their node and replaced by clones at a new node.
-            List<Element> moved = new List<Element>();
             // Connectivity is set first so PhConnected and UpPhases are current.
             manager.System.SetRadialConnectivity();
 
@@ -249,11 +247,11 @@ namespace Syratec.Cleanup.Plugin
             while (switchQueue.Count > 0)
             {
                 Switch swt = switchQueue.Dequeue() as Switch;
-                if (moved.Contains(swt))
-                {
-                    continue;
-                }
                 DessNode currNode = swt.ParentNode as DessNode;
+                if (!currNode.Elements.Contains(swt))
+                {
+                    continue;   // moved already, with an earlier switch of its node
+                }
 
                 DessLine goodLine = null;
                 foreach (DessLine line in currNode.Lines)
@@ -307,7 +305,6 @@ namespace Syratec.Cleanup.Plugin
 
                         newElmt.ParentNode = newNode;
 
-                        moved.Add(origElmt);
                         manager.CommandManager.Do(new AddElementCommand(origElmt, manager.System, false));
                         manager.CommandManager.Do(new AddElementCommand(newElmt, manager.System, true));
                     }
