@@ -111,6 +111,7 @@ namespace RENVAREN.Analysis
 			catch (Exception ex)
 			{
 				string message = ex.Message;
+				throw;
 			}
 
 			return CreateResults();

@@ -198,6 +198,12 @@ namespace RENVAREN.Tests
 			DataRow lv = Row(res, "NodeLV", n2.ID);
 			Assert.Equal(0.9f, F(lv, "MinVoltFactor"));
 			Assert.Equal(0.9 * F(lv, "MaxThreePhaseCurr"), F(lv, "MinThreePhaseCurr"), 0);
+
+			// A failure during a run (here a log entry that is not a node ID) gives no results and an error.
+			sc.SetProperty("Log File", System.IO.Path.GetTempFileName());
+			sc.SetProperty("Log Nodes", "end");
+			Assert.Null(sc.Run());
+			Assert.Equal(ErrorType.Internal, sc.Errors.MaxSeverity);
 		}
 
 		[Fact]
