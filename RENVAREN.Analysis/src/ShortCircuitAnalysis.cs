@@ -314,7 +314,7 @@ namespace RENVAREN.Analysis
 						// Example: with 12470 V nominal, conv = 1e8 / 12470^2, about 0.643 pu per
 						// ohm. Only Node1's voltage is used, so both ends are taken to share a
 						// nominal voltage.
-						conv = MegaVolt / (line.Node1.NomVoltage * line.Node1.NomVoltage);
+						conv = MegaVolt / ((double)line.Node1.NomVoltage * line.Node1.NomVoltage);
 						// line cannot be null inside this loop, so the linezero branch is never
 						// taken here.
 						zero = (line == null) ? linezero : line.ConductorRef.ZeroImp * line.Length / 1000 * conv;
@@ -462,8 +462,8 @@ namespace RENVAREN.Analysis
 			Complex zlt2 = lvtZ * conv;
 			// Neutral impedances in ohms become per unit by dividing by the base impedance
 			// V^2/1e8.
-			Complex hvn = (hvGrnd) ? hvnZ / (hvNode.NomVoltage * hvNode.NomVoltage / MegaVolt) : Complex.Zero;
-			Complex lvn = (lvGrnd) ? lvnZ / (lvNode.NomVoltage * lvNode.NomVoltage / MegaVolt) : Complex.Zero;
+			Complex hvn = (hvGrnd) ? hvnZ / ((double)hvNode.NomVoltage * hvNode.NomVoltage / MegaVolt) : Complex.Zero;
+			Complex lvn = (lvGrnd) ? lvnZ / ((double)lvNode.NomVoltage * lvNode.NomVoltage / MegaVolt) : Complex.Zero;
 			Complex lineZ = new Complex(.0000000001, .0000000001);
 			Complex hvn_adjust = lineZ;
 			Complex lvn_adjust = lineZ;

@@ -222,6 +222,27 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void ShortCircuitAt66kVTakesTheLinesAndTheNeutralOnTheirBase()
+		{
+			// The feeder at 66 kV, the transformer grounded through 43.56 ohm on the primary: 1 pu on 100 MVA.
+			mLayer.Voltage = 66000;
+			Node sec = AddTransformer();
+			PowerTransformer trans = (PowerTransformer)n3.ContainsElmt(ElementType.PowerTransformer);
+			trans.Winding = WindingType.GroundedWye_GroundedWye;
+			trans.PrimaryNeutralImp = new Complex(43.56, 0);
+			ShortCircuitAnalysis sc = new ShortCircuitAnalysis();
+			sc.System = mSys;
+			Results res = sc.Run();
+
+			// Three-phase at n3: V / (sqrt3 |2 Z1|). At the secondary, Z1 = Z2 = lines + transformer and
+			// Z0 = Z1 + 3 * 1 pu; the lines are (0.6 + j0.8) * 1e8 / 66000^2.
+			Assert.Equal(66000 / Math.Sqrt(3), F(Row(res, "Node", n3.ID), "MaxThreePhaseCurr"), 0);
+			double base66 = 1e8 / (66000.0 * 66000), re = 3 * (1 + 0.6 * base66) + 3, im = 3 * (6 + 0.8 * base66);
+			double expected = 3 * 1e8 / (Math.Sqrt(3) * 400) / Math.Sqrt(re * re + im * im);
+			Assert.InRange(F(Row(res, "Node", sec.ID), "MaxPhaseGroundCurr"), expected - 1, expected + 1);
+		}
+
+		[Fact]
 		public void OpenSwitchSplitsTheFeeder()
 		{
 			AddLoad(n3, 100, 0);
