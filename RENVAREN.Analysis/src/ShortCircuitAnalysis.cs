@@ -184,7 +184,7 @@ namespace RENVAREN.Analysis
 			}
 			// Machine nodes are kept only at maximum fault level. At minimum, machines are left
 			// out unless included through the setting.
-			if (type == FaultLevel.Max)
+			if (type == FaultLevel.Max || mMinIncludeMotorGen)
 				foreach(Element element in sys.Elements.Values(ElementType.MotorGenerator))
 					(element.ParentNode as SCNode).Preserve = true;
 

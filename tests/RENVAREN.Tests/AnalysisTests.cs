@@ -207,6 +207,24 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void MinimumFaultTakesInAMotorOnASpurWhenAsked()
+		{
+			// A motor on a spur n3 - n4 that is not a result node.
+			Node n4 = AddNode();
+			AddLine(n3, n4);
+			AddElement(ElementType.MotorGenerator, n4);
+			ShortCircuitAnalysis sc = new ShortCircuitAnalysis();
+			sc.System = mSys;
+			sc.ResultNodes = new DessObjectCollection { n3 };
+			sc.MinFaultIncludeMotorGen = true;
+			DataRow end = Row(sc.Run(), "Node", n3.ID);
+
+			// With the same source at both levels, the motor feeds the minimum fault as it does the maximum.
+			Assert.True(F(end, "MaxThreePhaseCurr") > PhaseVolts + 100);
+			Assert.Equal(F(end, "MaxThreePhaseCurr"), F(end, "MinThreePhaseCurr"), 0);
+		}
+
+		[Fact]
 		public void ShortCircuitBehindATransformerAddsItsImpedance()
 		{
 			Node sec = AddTransformer();
