@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using RENVAREN;
 using RENVAREN.Analysis;
 using RENVAREN.Analysis.User;
+using RENVAREN.Analysis.User.ArcFlash;
 using RENVAREN.BaseUI;
 using RENVAREN.Detailed;
 using RENVAREN.Display;
@@ -234,6 +235,51 @@ namespace RENVAREN.Tests
 					if ((theme.ThemeType & ThemeType.Line) != 0 && theme.LineStyle(line) != null)
 						styled++;
 				Assert.True(styled > 0, type.Name + " theme " + theme.GetType().Name);
+			}
+		}
+
+		[Fact]
+		public void ArcFlashKeepsTheEnteredGapAndHoldsItToTheIeeeRange()
+		{
+			Build();
+			// A fuse at n2 clears the arc at n3.
+			ProtectionRef fuseRef = (ProtectionRef)Add(mSys.NewReference(ReferenceType.ProtectionRef));
+			TCElement melt = new TCElement { Name = "Melt", Type = TCElementType.Single };
+			melt.Curves.Add(new TCCurve());
+			melt.Curves[0].Points.AddRange(new[] { new System.Drawing.PointF(100, 100), new System.Drawing.PointF(100000, 0.01f) });
+			fuseRef.CurveElements.Add(melt);
+			Protection fuse = (Protection)AddElement(ElementType.Protection, n2);
+			fuse.ProtectionRef = fuseRef;
+			fuse.Settings.Add(new TCElementSetting("Melt"));
+			mSys.Select(new DessObjectCollection { n3 }, false);
+			using (FrmArcFlash form = new FrmArcFlash(mSys, null))
+			{
+				Func<string, Control> box = name => form.Controls.Find(name, true)[0];
+				// The node's faults are fetched through FrmDessData, as its Get Data button does.
+				EventHandler idle = (s, e) =>
+				{
+					FrmDessData data = Application.OpenForms.OfType<FrmDessData>().FirstOrDefault(f => f.Visible);
+					foreach (string name in new[] { "btnGetData", "btnOK" })
+						if (data != null)
+							((Button)data.Controls.Find(name, true)[0]).PerformClick();
+				};
+				Application.Idle += idle;
+				try
+				{
+					form.Show();
+					((Button)box("btnGetData")).PerformClick();
+				}
+				finally { Application.Idle -= idle; }
+
+				// 11 kV open air: IEEE 1584 gap 13 to 153mm. A new voltage in that band keeps the gap entered.
+				box("txtDistance").Text = "100";
+				box("txtVoltage").Text = "12000";
+				Assert.Equal("100", box("txtDistance").Text);
+				// A gap beyond 153mm is refused: the node is left out of the report.
+				((CheckBox)box("chkIgnoreWarnings")).Checked = true;
+				box("txtDistance").Text = "200";
+				((Button)box("btnOK")).PerformClick();
+				Assert.Empty(form.Report.Data.Tables["ArcFlash"].Rows);
 			}
 		}
 

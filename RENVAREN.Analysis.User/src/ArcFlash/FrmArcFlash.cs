@@ -398,14 +398,12 @@ namespace RENVAREN.Analysis.User.ArcFlash {
         lblRange.Text = String.Format("(IEEE 1584 value: {0}mm)", mMinRange);
       }
       else {
-        // For Open Air and Switchgear with a real range, the bounds used by Validate are widened
-        // to 0..100000 and the gap is reset to 13.
+        // For Open Air and Switchgear with a real range, a gap outside it (or an unparsable one)
+        // is reset to 13, which lies in each of their ranges; Validate keeps to the range.
         if (cmbEquipType.SelectedIndex == 0 || cmbEquipType.SelectedIndex == 1) {
-          mMinRange = 00;
-          mMaxRange = 100000;
           // Writing txtDistance.Text raises txtDistance_TextChanged, which runs RecalculateArcData
           // again.
-          txtDistance.Text = "13";
+          if (mGap < mMinRange || mGap > mMaxRange) txtDistance.Text = "13";
           txtDistance.Enabled = true;
           lblRange.Text = "";
         }
