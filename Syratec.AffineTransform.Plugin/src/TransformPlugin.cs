@@ -45,10 +45,11 @@ namespace Syratec.AffineTransform.Plugin
 		}
 
 		/// <summary>
-		/// Removes the commands, but the update handler added in OnConnect remains subscribed.
+		/// Detaches the update handler added in OnConnect (it reads the command) and removes the commands.
 		/// </summary>
 		public void OnDisconnect()
 		{
+			mManager.UserCommands.CommandUpdate -= new EventHandler(UserCommands_CommandUpdate);
 			mManager.UserCommands.Remove("cmdToolsTransformMap");
 			mManager.UserCommands.Remove("cmdToolsTranslateSystem");
 		}

@@ -86,6 +86,11 @@ namespace RENVAREN.Tests
 				Assert.Equal(90, node.MapPoint.Point.X, 6);
 				Assert.Equal(110, node.MapPoint.Point.Y, 6);
 				Assert.True(frm.IsDisposed);
+
+				// Disconnected, the plug-in's commands go and its update handler (which reads them) no longer runs.
+				((IDessPlugIn)manager.ModuleManager.Modules["Transform plugin"]).OnDisconnect();
+				Assert.Null(manager.UserCommands["cmdToolsTransformMap"]);
+				Application.RaiseIdle(EventArgs.Empty);
 			}
 			finally
 			{
