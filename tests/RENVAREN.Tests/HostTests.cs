@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using RENVAREN.Display;
 using RENVAREN.UI;
+using RENVAREN.User;
 using VellaNia_Host.Switching;
 using Xunit;
 
@@ -96,16 +98,41 @@ namespace RENVAREN.Tests
 			Assert.Empty(Application.OpenForms.OfType<FrmSwitchingOrder>());
 		}
 
-		/// <summary>Behind the expiry check, the switching-order window opens (its designer reads its icon resource).</summary>
+		/// <summary>
+		/// Behind the expiry check, the switching-order window opens (its designer reads its icon resource).
+		/// A switch at the end of a single line, chosen on the map, offers no operation.
+		/// </summary>
 		[Fact]
 		public void SwitchingOrderWindowOpensOnTheSystem()
 		{
 			mManager.NewSystem();
+			UserSystem sys = mManager.System;
+			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
+			sys.References.Add(layer);
+			DessNode[] n = new DessNode[2];
+			for (int i = 0; i < 2; i++)
+			{
+				n[i] = (DessNode)sys.NewNode();
+				n[i].LayerRef = layer;
+				n[i].MapPoint = new MapPoint(new DPoint(10 * i, 0));
+				sys.Nodes.Add(n[i]);
+			}
+			Element sw = sys.NewElement(ElementType.Switch);
+			sw.ParentNode = n[1];
+			sys.Elements.Add(sw);
+			DessLine line = (DessLine)sys.NewLine();
+			line.Node1 = n[0];
+			line.Node2 = n[1];
+			line.PhLine = PhaseType.ABC;
+			line.MapLine = new MapLine(new DPointCollection(n[0].MapPoint.Point, n[1].MapPoint.Point));
+			sys.Lines.Add(line);
 			using (FrmSwitchingOrder window = new FrmSwitchingOrder(mManager))
 			{
 				window.Show(mManager.MainForm);
 				Assert.True(window.Visible);
 				Assert.NotNull(window.Icon);
+				sys.Select(new DessObjectCollection { n[1] }, false);
+				Assert.False(window.Controls.Find("btnOperate", true)[0].Enabled);
 			}
 		}
 

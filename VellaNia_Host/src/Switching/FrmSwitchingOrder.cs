@@ -303,9 +303,10 @@ namespace VellaNia_Host.Switching
         {
             DessObjectCollection selected = mSystem.SelectedObjects;
             Switch sw = null;
-            // Only a single selected node carrying a switch can be operated. Anything else clears
-            // the preview and disables the button.
-            if (selected.Count == 1 && selected[0] is Node)
+            // Only a single selected node carrying a switch, with at least the two lines that
+            // GetCurrentChange takes as its sides, can be operated. Anything else clears the
+            // preview and disables the button.
+            if (selected.Count == 1 && selected[0] is Node && (selected[0] as Node).Lines.Count > 1)
                 sw = (selected[0] as Node).ContainsElmt(ElementType.Switch) as Switch;
             if (sw == null)
             {
