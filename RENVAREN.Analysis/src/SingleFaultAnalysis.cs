@@ -233,7 +233,7 @@ namespace RENVAREN.Analysis
 			// Fault resistance in ohms converted to per unit on a base of NomVoltage squared over
 			// 1e8, so the code assumes a 100 MVA base with NomVoltage in volts; e.g. 10 ohms at
 			// 11000 V gives 10 / 1.21 = 8.26 pu.
-			Complex Z0 = new Complex(mFaultResistance / (faultNode.NomVoltage * faultNode.NomVoltage / 1e8), 0);
+			Complex Z0 = new Complex(mFaultResistance / ((double)faultNode.NomVoltage * faultNode.NomVoltage / 1e8), 0);
 			ComplexSet fz = new ComplexSet(invAdmitRc[0][faultNodeIndex],
 											invAdmitRc[1][faultNodeIndex],
 											invAdmitRc[2][faultNodeIndex]);

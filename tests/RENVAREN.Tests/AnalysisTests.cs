@@ -373,6 +373,12 @@ namespace RENVAREN.Tests
 			DataRow line = Row(res, "Line", mLine23.ID);
 			Assert.Equal(3 * PhaseVolts / 5.0, F(line, "MaxCurrent_A"), 0);
 			Assert.Equal(0, F(line, "MaxCurrent_B"), 1);
+
+			// At 66 kV with 1 ohm in the fault: 3 V / |Z0 + Z1 + Z2 + 3 Rf| = 3 V / |6 + j4|.
+			mLayer.Voltage = 66000;
+			sf.System = mSys;
+			sf.FaultResistance = 1;
+			Assert.Equal(3 * 66000 / Math.Sqrt(3) / Math.Sqrt(52), F(Row(sf.Run(), "Line", mLine23.ID), "MaxCurrent_A"), 0);
 		}
 
 		[Fact]
