@@ -887,8 +887,7 @@ namespace RENVAREN.Analysis
 			{
 				SCLink link = links[i] as SCLink;
 				SCResult up = mResults[link.UpnodeID] as SCResult;
-				// zcurr is the upstream node's own ComplexSet, and it is modified in place and
-				// then assigned to the spur node.
+				// ComplexSet is a value type, so zcurr is a copy: the upstream result is left as it is.
 				ComplexSet zcurr = (type == FaultLevel.Max) ? up.MinImpedance : up.MaxImpedance;
 				// New impedance is upnode's previous impedance plus the series impedance of the line
 				for (int phase = 0; phase < 3; phase++)
