@@ -128,5 +128,17 @@ namespace RENVAREN.Tests
 			switchDeviceBank bank = Export().OfType<switchDeviceBank>().Single();
 			Assert.Equal(position.Open, bank.mspSwitchDeviceList.Items[0].position);
 		}
+
+		[Fact]
+		public void MotorGeneratorExportsItsRealPowerAsKwOut()
+		{
+			DessNode n5 = AddNode(5, mOverhead);
+			AddLine((DessNode)mSwitch.ParentNode, n5);
+			MotorGenerator mg = (MotorGenerator)AddElement(ElementType.MotorGenerator, n5);
+			mg.Power = new Complex(500, 200);
+			generator gen = Export().OfType<generator>().Single();
+			Assert.Equal(500f, gen.kwOut);
+			Assert.Equal(200f, gen.kvarLag);
+		}
 	}
 }

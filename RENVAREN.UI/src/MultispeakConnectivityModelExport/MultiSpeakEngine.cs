@@ -537,9 +537,9 @@ namespace MultispeakConnectivityModelExport
 			point.Item = location;
 			generator.mapLocation = point;
 
-			// The real power P is written into kvarLead and the reactive power Q into kvarLag.
-			generator.kvarLead = (float) genSource.PowerP;
-			generator.kvarLeadSpecified = true;
+			// The real power P is written into kwOut and the reactive power Q into kvarLag.
+			generator.kwOut = (float) genSource.PowerP;
+			generator.kwOutSpecified = true;
 			generator.kvarLag = (float) genSource.PowerQ;
 			generator.kvarLagSpecified = true;
 
