@@ -256,8 +256,8 @@ namespace RENVAREN.Display
 
 		internal override void Draw(Graphics g,Transform transform,Map mMap=null)
 		{
-			LineStyle aStyleToUse=(mLineStyle==null)?IntLayer.DefaultLineStyle:mLineStyle;
-			RegionStyle aRStyleToUse=(mRegionStyle==null)?IntLayer.DefaultRegionStyle:mRegionStyle;
+			LineStyle aStyleToUse=(mLineStyle==null)?(IntLayer==null?new LineStyle():IntLayer.DefaultLineStyle):mLineStyle;
+			RegionStyle aRStyleToUse=(mRegionStyle==null)?(IntLayer==null?new RegionStyle():IntLayer.DefaultRegionStyle):mRegionStyle;
 			// Objects that are not on a layer draw fully opaque.
 			int aAlpha=IntLayer==null?255:IntLayer.Alpha;			
 

@@ -71,6 +71,18 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void PolygonWithNoStyleOffALayerDrawsWithTheDefaultStyles()
+		{
+			Map map = NewMap();
+			MapPolygon polygon = new MapPolygon();
+			polygon.Rings.Add(new DPointCollection(new[] { new DPoint(-20, -20), new DPoint(20, -20), new DPoint(20, 20), new DPoint(-20, 20) }));
+			Bitmap bmp = new Bitmap(200, 200);
+			using (Graphics g = Graphics.FromImage(bmp))
+				polygon.Draw(g, map.CoordinateTransform, null, DrawingPhase.None);
+			Assert.Equal(new RegionStyle().ForeColor.ToArgb(), bmp.GetPixel(100, 100).ToArgb());
+		}
+
+		[Fact]
 		public void SetViewZoomAndPanChangeTheViewExtent()
 		{
 			Map map = NewMap();
