@@ -331,7 +331,7 @@ namespace RENVAREN.Display
       {
          if (mText == null || mText.Length == 0)
             return;
-         TextStyle style = mStyle == null ? IntLayer.DefaultTextStyle : mStyle;
+         TextStyle style = mStyle == null ? (IntLayer == null ? new TextStyle() : IntLayer.DefaultTextStyle) : mStyle;
          Point ptPt = transform.ToDevice(mPt);
          // This uses the rectangle from the last bound calculation, so it depends on bounds having
          // been computed beforehand.

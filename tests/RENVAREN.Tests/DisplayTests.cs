@@ -80,6 +80,11 @@ namespace RENVAREN.Tests
 			using (Graphics g = Graphics.FromImage(bmp))
 				polygon.Draw(g, map.CoordinateTransform, null, DrawingPhase.None);
 			Assert.Equal(new RegionStyle().ForeColor.ToArgb(), bmp.GetPixel(100, 100).ToArgb());
+
+			// A text with no style off a layer draws in the default text style too.
+			MapText text = new MapText("Aa", new DPoint(0, 0), null, 20);
+			using (Graphics g = Graphics.FromImage(bmp))
+				text.Draw(g, map.CoordinateTransform, null, DrawingPhase.None);
 		}
 
 		[Fact]
