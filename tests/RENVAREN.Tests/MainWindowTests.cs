@@ -45,10 +45,10 @@ namespace RENVAREN.Tests
 		}
 
 		/// <summary>A system file with one layer and two nodes joined by a line.</summary>
-		private string SampleFile(string name)
+		private string SampleFile(string name, CoordinateUnit unit = CoordinateUnit.Meters)
 		{
 			UserSystem sys = new UserSystem();
-			sys.CoordinateUnit = CoordinateUnit.Meters;
+			sys.CoordinateUnit = unit;
 			DessLayer layer = (DessLayer)sys.NewReference(ReferenceType.Layer);
 			sys.References.Add(layer);
 			sys.References.Add(sys.NewReference(ReferenceType.Conductor));
@@ -190,6 +190,24 @@ namespace RENVAREN.Tests
 			Assert.False(mManager.System.IsDirty);
 			Assert.Single(mManager.Map.Layers.Cast<object>());
 			Assert.Equal("Select", mManager.Map.CurrentToolName);
+		}
+
+		[Fact]
+		public void LatLongMapStillTracksThePointerWhenOpenIsCancelled()
+		{
+			mManager.MainForm.FileOpenSM(SampleFile("latlong", CoordinateUnit.LatLong));
+			using (Timer cancel = new Timer { Interval = 100 })
+			{
+				cancel.Tick += delegate { Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open System")?.Close(); };
+				cancel.Start();
+				mManager.MainForm.DoCommand("cmdFileOpen");
+			}
+
+			// The pointer moves to a corner of the map, clear of the line.
+			Map map = mManager.Map;
+			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0) });
+			Assert.StartsWith(" Zoom Level:", mManager.MainForm.StatusBarViewModel.WidthOrZoom);
 		}
 
 		[Fact]

@@ -791,7 +791,7 @@ namespace RENVAREN.UI
 
         /// <summary>
         /// Shows the open dialog and opens the chosen file. A cancelled dialog returns before the
-        /// wait cursor is set, but coordinate tracking has already been removed by then.
+        /// wait cursor is set or coordinate tracking is removed, so the open map goes on tracking.
         /// </summary>
         private void FileOpen()
         {
@@ -801,9 +801,9 @@ namespace RENVAREN.UI
             dlg.Title = "Open System";
             dlg.Filter = UserDirectoryConstants.AllDessFilesFilter;
 
-            map.CoordinatePointed -= new Map.CoordinateHandler(map_TrackPosition);
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
+            map.CoordinatePointed -= new Map.CoordinateHandler(map_TrackPosition);
 
             temp = Cursor;
             Cursor = Cursors.WaitCursor;
