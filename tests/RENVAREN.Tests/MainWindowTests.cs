@@ -274,6 +274,15 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void OnlyPrintTakesCtrlP()
+		{
+			string[] withCtrlP = new[] { "mnuFile", "mnuEdit", "mnuQuery", "mnuView", "mnuAnalysis", "mnuTools", "mnuTheme", "mnuReport", "mnuHelp" }
+				.SelectMany(m => mManager.UserCommands[m].ButtonItem.SubItems.OfType<ButtonItem>())
+				.Where(i => i.Shortcuts.Contains(eShortcut.CtrlP)).Select(i => i.Name).ToArray();
+			Assert.Equal(new[] { "cmdFilePrint" }, withCtrlP);
+		}
+
+		[Fact]
 		public void LinesWithoutAConductorAreSelected()
 		{
 			mManager.OpenSystem(SampleFile("noref"));

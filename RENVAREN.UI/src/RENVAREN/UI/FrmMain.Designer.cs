@@ -954,7 +954,6 @@ namespace RENVAREN.UI
 			this.cmdEditSystemProperties.Description = "Show system properties dialog";
 			this.cmdEditSystemProperties.GlobalName = "cmdEditSystemProperties";
 			this.cmdEditSystemProperties.Name = "cmdEditSystemProperties";
-			this.cmdEditSystemProperties.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlP);
 			this.cmdEditSystemProperties.Text = "&System Properties...";
 			this.cmdEditSystemProperties.Tooltip = "System Properties";
 			// 
