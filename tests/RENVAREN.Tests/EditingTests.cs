@@ -452,6 +452,44 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void CopySubstationInfoKeepsTheSourceItCopiedOntoTheTransformersNode()
+		{
+			UserSystem other = new UserSystem();
+			DessLayer layer = (DessLayer)other.NewReference(ReferenceType.Layer);
+			layer.Voltage = mLayer.Voltage;
+			other.References.Add(layer);
+			DessNode[] sub = new DessNode[2];
+			for (int i = 0; i < 2; i++)
+			{
+				sub[i] = (DessNode)other.NewNode();
+				sub[i].LayerRef = layer;
+				sub[i].MapPoint = new MapPoint(new DPoint(500 + 100 * i, 0));
+				other.Nodes.Add(sub[i]);
+			}
+			Element source = other.NewElement(ElementType.Source);
+			source.ID = 2;	// the open system's source is 1
+			source.ParentNode = sub[0];
+			other.Elements.Add(source);
+			PowerTransformer trans = (PowerTransformer)other.NewElement(ElementType.PowerTransformer);
+			trans.ParentNode = sub[0];
+			trans.SecondaryNode = sub[1];
+			other.Elements.Add(trans);
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dss.xml");
+			other.Save(file);
+			List<string> messages = new List<string>();
+			using (FrmCopySubstationInfo f = new FrmCopySubstationInfo(mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages))
+			{
+				((Telerik.WinControls.UI.RadTextBox)Field(f, "txtPath")).Text = file;
+				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+			}
+			File.Delete(file);
+			Node hv = mSys.Nodes.Values.Cast<DessNode>().Single(n => n.MapPoint.Point.X == 500);
+			Assert.Equal(new[] { ElementType.Source, ElementType.PowerTransformer }, hv.Elements.Cast<Element>().Select(e => (ElementType)e.SubType).ToArray());
+			Assert.Equal(new[] { "Copied 1 sources and 1 power transformers." }, messages);
+		}
+
+		[Fact]
 		public void NodeTypeDialogReplacesTheVisibilityRulesAsOneUndoableStep()
 		{
 			using (FrmNodeType f = new FrmNodeType(null))

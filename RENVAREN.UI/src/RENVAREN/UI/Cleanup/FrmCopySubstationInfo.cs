@@ -167,13 +167,15 @@ namespace RENVAREN.UI.Cleanup
 				}
 
 				//Remove any power transformers and switches on the target side that would interfere with adding the power transformer.
-				while (n1.Elements.Count > 0)
-					to.Elements.Remove(n1.Elements[0].SubType, n1.Elements[0].ID);
-				while (n2.Elements.Count > 0)
-					to.Elements.Remove(n2.Elements[0].SubType, n2.Elements[0].ID);
+				int[] interfering = { (int)ElementType.PowerTransformer, (int)ElementType.Switch };
+				Element e;
+				while ((e = n1.ContainsElmt(interfering)) != null)
+					to.Elements.Remove(e.SubType, e.ID);
+				while ((e = n2.ContainsElmt(interfering)) != null)
+					to.Elements.Remove(e.SubType, e.ID);
 				if (n3 != null)
-					while (n3.Elements.Count > 0)
-						to.Elements.Remove(n3.Elements[0].SubType, n3.Elements[0].ID);
+					while ((e = n3.ContainsElmt(interfering)) != null)
+						to.Elements.Remove(e.SubType, e.ID);
 
 				//Copy the data from the power transformer, and set the cloned data's parents.
 				try
