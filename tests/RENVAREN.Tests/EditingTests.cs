@@ -490,6 +490,24 @@ namespace RENVAREN.Tests
 		}
 
 		[Fact]
+		public void CreateReferencesResetsAHeightThatIsNoNumberWhenTheBoxIsLeft()
+		{
+			List<string> messages = new List<string>();
+			using (RENVAREN.UI.ReferenceManager.frmCreateReferences f = new RENVAREN.UI.ReferenceManager.frmCreateReferences(mManager))
+			using (AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK, messages))
+			{
+				Telerik.WinControls.UI.RadTextBox height = (Telerik.WinControls.UI.RadTextBox)Field(f, "txtHeight");
+				height.Text = "six";	// then the box is left for Add To List
+				typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(height, new object[] { EventArgs.Empty });
+				Invoke(f, "btnAddCable_Click", null, EventArgs.Empty);
+				Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+			}
+			Assert.Equal(new[] { "You must enter a number" }, messages);
+			Conductor line = mSys.References.Values(ReferenceType.Conductor).Cast<Conductor>().Single(c => c != mCond);
+			Assert.True(line.PositiveImp.Im > 0);
+		}
+
+		[Fact]
 		public void NodeTypeDialogReplacesTheVisibilityRulesAsOneUndoableStep()
 		{
 			using (FrmNodeType f = new FrmNodeType(null))

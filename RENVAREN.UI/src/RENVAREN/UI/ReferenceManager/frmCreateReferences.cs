@@ -306,8 +306,8 @@ namespace RENVAREN.UI.ReferenceManager
         }
 
         /// <summary>
-        /// Writing Text inside its own TextChanged raises the event again. Each rewrite converges,
-        /// because the value is normalised and then clamped to 0.1 through 25.
+        /// Runs when the box is left, so a value is checked once it has been typed: it is
+        /// normalised and then clamped to 0.1 through 25.
         /// </summary>
         private void txtCableSpacing_TextChanged(object sender, EventArgs e)
         {
@@ -1306,6 +1306,7 @@ namespace RENVAREN.UI.ReferenceManager
 			this.txtVoltage.TabIndex = 6;
 			this.txtVoltage.TabStop = false;
 			this.txtVoltage.Text = "27600";
+			this.txtVoltage.Leave += new System.EventHandler(this.txtVoltage_TextChanged);
 
 			this.lbl3PhaseVoltage.Location = new System.Drawing.Point(6, 275);
 			this.lbl3PhaseVoltage.Name = "lbl3PhaseVoltage";
@@ -1394,6 +1395,7 @@ namespace RENVAREN.UI.ReferenceManager
 			this.txtSpacing.TabIndex = 5;
 			this.txtSpacing.TabStop = false;
 			this.txtSpacing.Text = "1";
+			this.txtSpacing.Leave += new System.EventHandler(this.txtCableSpacing_TextChanged);
 
 			this.txtHeight.Location = new System.Drawing.Point(333, 82);
 			this.txtHeight.Name = "txtHeight";
@@ -1401,6 +1403,7 @@ namespace RENVAREN.UI.ReferenceManager
 			this.txtHeight.TabIndex = 8;
 			this.txtHeight.TabStop = false;
 			this.txtHeight.Text = "6";
+			this.txtHeight.Leave += new System.EventHandler(this.txtCableHeight_TextChanged);
 
 			this.gbxArrangement.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.gbxArrangement.Controls.Add(this.chkNeutral);
