@@ -458,14 +458,21 @@ namespace RENVAREN.Tests
 			DessLayer layer = (DessLayer)other.NewReference(ReferenceType.Layer);
 			layer.Voltage = mLayer.Voltage;
 			other.References.Add(layer);
-			DessNode[] sub = new DessNode[2];
-			for (int i = 0; i < 2; i++)
+			// The substation's two nodes, and a node where the open system's n1 stands.
+			DessNode[] sub = new DessNode[3];
+			for (int i = 0; i < 3; i++)
 			{
 				sub[i] = (DessNode)other.NewNode();
 				sub[i].LayerRef = layer;
-				sub[i].MapPoint = new MapPoint(new DPoint(500 + 100 * i, 0));
+				sub[i].MapPoint = new MapPoint(new DPoint(i < 2 ? 500 + 100 * i : 0, 0));
 				other.Nodes.Add(sub[i]);
 			}
+			DessLine feeder = (DessLine)other.NewLine();	// with no conductor
+			feeder.Node1 = sub[0];
+			feeder.Node2 = sub[2];
+			feeder.PhLine = PhaseType.ABC;
+			feeder.MapLine = new MapLine(new DPointCollection(sub[0].MapPoint.Point, sub[2].MapPoint.Point));
+			other.Lines.Add(feeder);
 			Element source = other.NewElement(ElementType.Source);
 			source.ID = 2;	// the open system's source is 1
 			source.ParentNode = sub[0];
@@ -487,6 +494,7 @@ namespace RENVAREN.Tests
 			Node hv = mSys.Nodes.Values.Cast<DessNode>().Single(n => n.MapPoint.Point.X == 500);
 			Assert.Equal(new[] { ElementType.Source, ElementType.PowerTransformer }, hv.Elements.Cast<Element>().Select(e => (ElementType)e.SubType).ToArray());
 			Assert.Equal(new[] { "Copied 1 sources and 1 power transformers." }, messages);
+			Assert.Null(hv.Lines.Cast<DessLine>().Single(l => l.OtherNode(hv) == n1).ConductorRef);
 		}
 
 		[Fact]

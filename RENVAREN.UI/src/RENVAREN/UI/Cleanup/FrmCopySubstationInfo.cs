@@ -298,10 +298,12 @@ namespace RENVAREN.UI.Cleanup
 
 		/// <summary>
 		/// Conductors are matched by description only, and the first match is used. Otherwise a
-		/// clone of the pattern is added to the system's references.
+		/// clone of the pattern is added to the system's references. A line with no conductor
+		/// gets none.
 		/// </summary>
 		private Conductor GetConductorRef(UserSystem system, Conductor pattern)
 		{
+			if (pattern == null) return null;
 			foreach (Conductor cond in system.References.Values(3))
 				if (cond.Description == pattern.Description)
 					return cond;
