@@ -208,6 +208,14 @@ namespace RENVAREN.Tests
 			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
 				.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0) });
 			Assert.StartsWith(" Zoom Level:", mManager.MainForm.StatusBarViewModel.WidthOrZoom);
+
+			// Over the line, which has no conductor, the tip is built without the error window.
+			bool error = false;
+			PointF mid = map.CoordinateTransform.ToDevice(new DPoint(5, 5));
+			using (WhenShown<FrmExceptionInfo>(d => { error = true; d.Close(); }))
+				typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)mid.X, (int)mid.Y, 0) });
+			Assert.False(error);
 		}
 
 		[Fact]

@@ -342,7 +342,7 @@ namespace RENVAREN.UI
                             // either end node.
                             coordString += "\nLayer: " + line.DetermineLayer().Voltage.ToString() + "V";
                             coordString += "\nPhasing: " + this.mManager.System.PhaseName(line.PhLine);
-                            coordString += "\nConductor: " + line.ConductorRef.ID.ToString() + ": " + line.ConductorRef.Description;
+                            if (line.ConductorRef != null) coordString += "\nConductor: " + line.ConductorRef.ID.ToString() + ": " + line.ConductorRef.Description;
                             if (this.mManager.Results != null) coordString += "\n\n" + mManager.Results.GetTooltipInfo(false, line.ID);
                         }
                         mapTip.SetToolTip(map, coordString);
