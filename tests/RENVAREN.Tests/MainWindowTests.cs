@@ -205,16 +205,16 @@ namespace RENVAREN.Tests
 
 			// The pointer moves to a corner of the map, clear of the line.
 			Map map = mManager.Map;
-			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0) });
+			Action<int, int> pointTo = (x, y) => typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+			pointTo(2, 2);
 			Assert.StartsWith(" Zoom Level:", mManager.MainForm.StatusBarViewModel.WidthOrZoom);
 
 			// Over the line, which has no conductor, the tip is built without the error window.
 			bool error = false;
 			PointF mid = map.CoordinateTransform.ToDevice(new DPoint(5, 5));
 			using (WhenShown<FrmExceptionInfo>(d => { error = true; d.Close(); }))
-				typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(map, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)mid.X, (int)mid.Y, 0) });
+				pointTo((int)mid.X, (int)mid.Y);
 			Assert.False(error);
 		}
 
